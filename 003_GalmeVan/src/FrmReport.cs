@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+
+using Ionic.Zip;
+using IBiTeX509Service;
+using UIConfig;
+using GalmeVan.EODSessionReportDocument;
+using GalmeVan.GCCContractsSettings;
+using GalmeVan.DataController;
+using TradeSessionReports;
+using GalmeVan.Support;
+
+namespace GalmeVan
+{
+  public partial class FrmReport : Form
+  {
+    public FrmReport()
+    {
+      InitializeComponent();
+MessageBox.Show("FrmReport() InitializeComponent()");
+      // The report is loaded from the assembly's embedded resource by this manifest name, not from
+      // ReportPath.
+      this.rptViewer.LocalReport.ReportEmbeddedResource = "GalmeVan.Report.rdlc";
+MessageBox.Show("ReportEmbeddedResource");
+    }
+
+    private void FrmReport_Load(object sender, EventArgs e)
+    {
+MessageBox.Show("FrmReport_Load !!!");
+    }
+  }
+}

@@ -1,0 +1,5 @@
+namespace Secure
+{
+		public delegate void ProcessErrorDelegate (string strError);
+
+}
