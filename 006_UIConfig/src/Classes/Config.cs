@@ -363,7 +363,7 @@ namespace UIConfig.Classes
             }
             catch
             {
-                ConfigTable.Remove(frm.Name);
+                ConfigTable.Remove(frm.Name + ".MdiChildren");
                 return false;
             }
         }
@@ -401,7 +401,7 @@ namespace UIConfig.Classes
         {
             if (ctrl == null || ctrl.TabPages.Count <= 0) { return false; }
 
-            int? nSelIndex = ConfigTable[name] as int?;
+            int? nSelIndex = ConfigTable[name.Trim()] as int?;
             if (nSelIndex != null)
             {
                 if (ctrl.TabPages.Count <= nSelIndex) { return false; }
@@ -444,7 +444,6 @@ namespace UIConfig.Classes
             }
             catch
             {
-                ConfigTable = null;
                 return string.Empty;
             }
         }
@@ -474,7 +473,6 @@ namespace UIConfig.Classes
             }
             catch
             {
-                ConfigTable = null;
             }
         }
 
