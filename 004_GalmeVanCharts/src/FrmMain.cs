@@ -54,7 +54,11 @@ namespace GalmeVan.Charts
         {
             using (fnChartForPeriodTableAdapter ta = new fnChartForPeriodTableAdapter())
             {
-                return ta.GetData(dtStart, dtEnd);
+                // The function returns every contract traded in the period: keep nContractID's rows.
+                ChartDataSet.fnChartForPeriodDataTable tbl = ta.GetData(dtStart, dtEnd);
+                foreach (ChartDataSet.fnChartForPeriodRow r in tbl.Select("ContractID <> " + nContractID))
+                    tbl.RemovefnChartForPeriodRow(r);
+                return tbl;
             }
         }
 
