@@ -302,6 +302,8 @@ namespace GalveVio
             {
                 if (bindSrcCertificates.Count > 0) bindSrcCertificates.Position = 0;
             }
+            // Mono's ComboBox drops its selection when the bound list is replaced.
+            cmbCert.SelectedIndex = bindSrcCertificates.Position;
         }
 
 
@@ -542,8 +544,9 @@ namespace GalveVio
                 Cursor = Cursors.WaitCursor;
 
                 string strMsg = String.Empty;
-                // Nothing is loaded until a token list is bound and a token is current.
-                if ((lstTokenDevices == null) || !(lstTokenDevices.Count > 0) ||
+                // Nothing is loaded until a token list is bound and a token is current (Mono raises
+                // PositionChanged at position -1 while binding, where Current throws).
+                if ((lstTokenDevices == null) || !(lstTokenDevices.Count > 0) || (bindSrcTokenDevices.Position < 0) ||
                         (bindSrcTokenDevices.DataSource == null) || (bindSrcTokenDevices.Current == null))
                 {
                     return;
@@ -558,19 +561,19 @@ namespace GalveVio
                 {
                     case TokenCommon.TokenMediaType.MEDIA_FIXED_CODE:
                         nResult = InitCertListFromDeviceToken_377((uint)TokenDevice.UsbSlot, out strMsg);
-                        if (nResult < 0)
+                        if (nResult < 0 && strMsg.Length > 0)
                             MessageBox.Show(this, strMsg, Text,
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                     case TokenCommon.TokenMediaType.MEDIA_REMOVABLE:
                         nResult = InitCertListFromFileToken_377((uint)TokenDevice.UsbSlot, out strMsg);
-                        if (nResult < 0)
+                        if (nResult < 0 && strMsg.Length > 0)
                             MessageBox.Show(this, strMsg, Text,
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                     case TokenCommon.TokenMediaType.MEDIA_SMART_12:
                         nResult = InitCertListFromToken_318(TokenDevice.DeviceName, out strMsg);
-                        if (nResult < 0)
+                        if (nResult < 0 && strMsg.Length > 0)
                             MessageBox.Show(this, strMsg, Text,
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
@@ -580,6 +583,8 @@ namespace GalveVio
                         if (lstSertificates != null) lstSertificates.Clear();
                         bindSrcCertificates.ResetBindings(false);
                         strMsg = TranslateAuthMsg.DeviceUnknown;
+                        MessageBox.Show(this, strMsg, Text,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                 }//switch (TokenDevice.DeviceType)
             }
@@ -620,7 +625,7 @@ namespace GalveVio
 
                 //Read cert from smart-card
                 var certBytes = NKICard.Instance.GetSertRawFromNKI(strCardName, 1, out strErr);
-                if (certBytes != null && strError.Length <= 0)
+                if (certBytes != null && strErr.Length <= 0)
                 {
                     Certificate cert = new Certificate(certBytes);
                     if (cert != null) lstCert.Add(cert);
@@ -629,9 +634,6 @@ namespace GalveVio
                 
                 if ((lstCert == null) || !(lstCert.Count > 0))
                 {
-                    if (strError.Length > 0)
-                        MessageBox.Show(this, strError, Text,
-                            MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return -1;
                 }
                 // The list of found certificates replaces lstSertificates and is then bound with
@@ -672,9 +674,6 @@ namespace GalveVio
                     Av337Token.Instance.GetCertificateListFromDeviceToken(nSlot, out strError);
                 if ((lstCert == null) || !(lstCert.Count > 0))
                 {
-                    if (strError.Length > 0)
-                        MessageBox.Show(this, strError, Text,
-                            MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return -1;
                 }
                 // The result replaces the emptied list; the return value is its count, or -1 when
@@ -714,9 +713,6 @@ namespace GalveVio
 
                 if ((lstCert == null) || !(lstCert.Count > 0))
                 {
-                    if (strError.Length > 0)
-                        MessageBox.Show(this, strError, Text,
-                            MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return -1;
                 }
                 lstSertificates = CertificateWithAttribute.GetCertWithAttribList(lstCert);
@@ -732,6 +728,7 @@ namespace GalveVio
                 cmbCert.DisplayMember = "CN";
                 cmbCert.ValueMember = "Cert";
                 bindSrcCertificates.Position = 0;
+                cmbCert.SelectedIndex = 0;
 
                 return lstSertificates.Count;
             }
@@ -965,12 +962,10 @@ namespace GalveVio
             catch (Exception ex)
             {
                 //Здесь нужно показать сообщение об ошибке
-                string strMsg = strMsg = String.Format("{0}{1}{2}{1}Inner Exception:{1}{3}",
+                string strMsg = String.Format("{0}{1}{2}{1}Inner Exception:{1}{3}",
                     TranslateAuthMsg.NotConnection, Environment.NewLine, ex.Message, 
                     (ex.InnerException != null) ? ex.InnerException.Message : "");
 
-                if (ex.InnerException != null)
-                    strMsg += ex.InnerException.Message;
                 MessageBox.Show(this, strMsg, Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 

@@ -607,9 +607,9 @@ namespace Secure
                 }
 
                 bytesRead = inputStream.Read(buffer, currentPos, bufferLength);
-                currentPos += bufferLength;
+                currentPos += bytesRead;
                 totalRead += bytesRead;
-            } while (bytesRead == bufferLength);
+            } while (bytesRead > 0);
             // Getting the bytes
             byte[] raw = new byte[totalRead];
             Array.Copy(buffer, raw, totalRead);
