@@ -61,7 +61,7 @@ namespace BITx509Service
         public string OU { get; private set; }
         public Certificate Cert { get; private set; }
 
-        private string Attribute(Org.BouncyCastle.Asn1.DerObjectIdentifier oid)
+        private string Attribute(DerObjectIdentifier oid)
         {
             if (Cert == null) return String.Empty;
             IList values = Cert.X509.SubjectDN.GetValueList(oid);
