@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
+// WinForms tests share one message loop and Application.OpenForms: run them one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GalmeVan.Tests
 {
     /// <summary>Drives modal dialogs: acts on the first open form of a type once the message loop shows it.</summary>
