@@ -6,7 +6,7 @@ using Microsoft.Reporting.WinForms;
 
 using UIConfig;
 using UIConfig.Forms;
-using UIConfig.UserConfiguration;
+using static UIConfig.UserConfiguration;
 
 using FutureReports.ReportData;
 
@@ -83,7 +83,7 @@ namespace FutureReports
                 {
                     BindingSource bs = new BindingSource( dsReport, tbl.TableName );
                     ReportDataSource rptDs = new ReportDataSource( "ReportDataSet_" + tbl.TableName, bs );
-                    if ( !rptViewer.LocalReport.DataSources.Contains( rptDs ) )
+                    if ( rptViewer.LocalReport.DataSources[rptDs.Name] == null )
                     {
                         rptViewer.LocalReport.DataSources.Add( rptDs );
                     }
@@ -134,7 +134,7 @@ namespace FutureReports
                         {
                             BindingSource bs = new BindingSource( dsReport, s );
                             ReportDataSource rptDs = new ReportDataSource( "ReportDataSet_" + s, bs );
-                            if ( !rptViewer.LocalReport.DataSources.Contains( rptDs ) )
+                            if ( rptViewer.LocalReport.DataSources[rptDs.Name] == null )
                             {
                                 rptViewer.LocalReport.DataSources.Add( rptDs );
                             }
@@ -179,7 +179,7 @@ namespace FutureReports
                 // Here the data source is added before the report resource is assigned, unlike the
                 // other constructors.
                 ReportDataSource rptDs = new ReportDataSource( "ReportDataSet_" + tbl.TableName, bindSrc );
-                if ( !rptViewer.LocalReport.DataSources.Contains( rptDs ) )
+                if ( rptViewer.LocalReport.DataSources[rptDs.Name] == null )
                 {
                     rptViewer.LocalReport.DataSources.Add( rptDs );
                 }
@@ -277,16 +277,16 @@ namespace FutureReports
 
                     foreach ( DataTable dt in dsReport.Tables )
                     {
-                        // Only tables present in the supplied data set with at least one row are
-                        // merged and bound. Empty or missing tables get no data source.
-                        if ( dsRptData.Tables.Contains( dt.TableName ) && dsRptData.Tables[dt.TableName].Rows.Count > 0 )
+                        // Every table present in the supplied data set is merged and bound, empty
+                        // ones too, so a report that also declares an empty table still prints.
+                        if ( dsRptData.Tables.Contains( dt.TableName ) )
                         {
                             // Merge copies rows into the form's typed table, so the binding source
                             // reads the form's data set and not the caller's.
                             dsReport.Merge( dsRptData.Tables[dt.TableName] );
                             BindingSource bs = new BindingSource( dsReport, dt.TableName );
                             ReportDataSource rptDs = new ReportDataSource( "ReportDataSet_" + dt.TableName, bs );
-                            if ( !rptViewer.LocalReport.DataSources.Contains( rptDs ) )
+                            if ( rptViewer.LocalReport.DataSources[rptDs.Name] == null )
                             {
                                 rptViewer.LocalReport.DataSources.Add( rptDs );
                             }
@@ -341,12 +341,12 @@ namespace FutureReports
             {
                 foreach ( DataTable dt in dsReport.Tables )
                 {
-                    if ( dsRptData.Tables.Contains( dt.TableName ) && dsRptData.Tables[dt.TableName].Rows.Count > 0 )
+                    if ( dsRptData.Tables.Contains( dt.TableName ) )
                     {
                         dsReport.Merge( dsRptData.Tables[dt.TableName] );
                         BindingSource bs = new BindingSource( dsReport, dt.TableName );
                         ReportDataSource rptDs = new ReportDataSource( "ReportDataSet_" + dt.TableName, bs );
-                        if ( !rptViewer.LocalReport.DataSources.Contains( rptDs ) )
+                        if ( rptViewer.LocalReport.DataSources[rptDs.Name] == null )
                         {
                             rptViewer.LocalReport.DataSources.Add( rptDs );
                         }

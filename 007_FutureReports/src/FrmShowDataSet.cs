@@ -59,6 +59,9 @@ namespace FutureReports
             // Passing true makes the grid rebuild its columns, because each table has its own
             // schema.
             bindSrc.ResetBindings(true);
+            // Mono's grid does not rebuild its columns on that reset: bind it again.
+            dtgView.DataSource = null;
+            dtgView.DataSource = bindSrc;
         }
         #endregion
     }

@@ -44,9 +44,8 @@ namespace FutureReports.ExportFiles
                     pri.WindowStyle = ProcessWindowStyle.Normal;
                     pri.CreateNoWindow = false;
                     proc.StartInfo = pri;
-                    // With shell execution Start can return false when no new process is created,
-                    // yet bRetVal is still set to true after the block, so the result only
-                    // reflects whether an exception was thrown.
+                    // With shell execution Start can return false when no new process is created;
+                    // that is a failed start too, reported with its message.
                     if (!proc.Start())
                     {
                         strExMsg = "Помилка: StartExcel " + strFileName;
@@ -54,7 +53,7 @@ namespace FutureReports.ExportFiles
                         proc.Close();
                     }
                 }
-                bRetVal = true;
+                bRetVal = strExMsg.Length == 0;
 
             }
             catch (Exception x)
@@ -97,7 +96,7 @@ namespace FutureReports.ExportFiles
                         proc.Close();
                     }
                 }
-                bRetVal = true;
+                bRetVal = strExMsg.Length == 0;
 
             }
             catch (Exception x)
@@ -139,7 +138,7 @@ namespace FutureReports.ExportFiles
                         // The data source name must equal the dataset name used in the report
                         // definition, e.g. table "Orders" binds to "ReportDataSet_Orders".
                         ReportDataSource rds = new ReportDataSource("ReportDataSet_" + dt.TableName, bs);
-                        if (!report.LocalReport.DataSources.Contains(rds))
+                        if (report.LocalReport.DataSources[rds.Name] == null)
                         {
                             report.LocalReport.DataSources.Add(rds);
                         }

@@ -228,7 +228,7 @@ namespace FutureReports.ToExcel
                                 case "A_After":
                                 case "P_After":
                                     (oSheetOsv.Cells[i, j1 + 1] as Microsoft.Office.Interop.Excel.Range).EntireColumn.NumberFormat
-                                        = "# ##0,00";
+                                        = "#,##0.00";
                                     break;
                                 case "Acc":
                                 case "EDRPOU":
@@ -273,6 +273,8 @@ namespace FutureReports.ToExcel
             catch (Exception ex)
             {
                 strMsg = ex.Message;
+                // The user gets the workbook as far as it came and owns (closes) it.
+                oExcelApp.Visible = true;
                 return false;
             }
             finally
@@ -423,7 +425,7 @@ namespace FutureReports.ToExcel
                                 case "MoneyIn":
                                 case "MoneyOut":
                                     (oSheetReestr1.Cells[i, j1 + 1] as Microsoft.Office.Interop.Excel.Range).EntireColumn.NumberFormat
-                                        = "# ##0,00";
+                                        = "#,##0.00";
                                     break;
                                 case "Account":
                                 case "CrossAccount":
@@ -695,6 +697,8 @@ namespace FutureReports.ToExcel
             catch (Exception ex)
             {
                 strMsg = ex.Message;
+                // The user gets the workbook as far as it came and owns (closes) it.
+                oExcelApp.Visible = true;
                 return false;
             }
             finally
