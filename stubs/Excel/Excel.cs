@@ -70,14 +70,13 @@ namespace Microsoft.Office.Interop.Excel
         internal void Save(string strFile)
         {
             XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
-            var styles = new List<string>();
+            var styles = new List<XElement>();
             Func<Style, XAttribute> styleId = st =>
             {
                 XElement x = st.ToXml(ss);
                 if (x == null) return null;
-                string key = x.ToString();
-                int n = styles.IndexOf(key);
-                if (n < 0) { styles.Add(key); n = styles.Count - 1; }
+                int n = styles.FindIndex(y => XNode.DeepEquals(x, y));
+                if (n < 0) { styles.Add(x); n = styles.Count - 1; }
                 return new XAttribute(ss + "StyleID", "s" + (n + 1));
             };
             var sheets = Sheets.List.Select(sh => new XElement(ss + "Worksheet", new XAttribute(ss + "Name", sh.Name),
@@ -88,9 +87,8 @@ namespace Microsoft.Office.Interop.Excel
                         g.OrderBy(c => c.Key.Item2).Select(c => sh.CellXml(ss, c.Key.Item1, c.Key.Item2, c.Value, styleId))))))).ToList();
             var doc = new XDocument(new XProcessingInstruction("mso-application", "progid=\"Excel.Sheet\""),
                 new XElement(ss + "Workbook", new XAttribute(XNamespace.Xmlns + "ss", ss),
-                    new XElement(ss + "Styles", styles.Select((s, i) =>
+                    new XElement(ss + "Styles", styles.Select((x, i) =>
                     {
-                        XElement x = XElement.Parse(s);
                         x.SetAttributeValue(ss + "ID", "s" + (i + 1));
                         return x;
                     })),

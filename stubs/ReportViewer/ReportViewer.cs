@@ -230,7 +230,7 @@ namespace Microsoft.Reporting.WinForms
                 else if (item.Name.LocalName == "Tablix")
                 {
                     string strSet = Elements(item, "DataSetName").Select(x => x.Value).First();
-                    sb.Append(Table(item, dctSets[strSet], DataSources[strSet].Value)).Append('\n');
+                    sb.Append('\n').Append(Table(item, dctSets[strSet], DataSources[strSet].Value));
                 }
             }
             return sb.ToString();

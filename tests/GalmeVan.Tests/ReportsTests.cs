@@ -136,6 +136,13 @@ namespace GalmeVan.Tests
             Assert.Null(grey(cell("Реєстр операцій", 6, 6)));
 
             File.Delete(newest());
+            Assert.True(new COsvToExcel(DateTime.Today, osv, reestr).ToExel(out strMsg), strMsg);
+            book = XElement.Load(newest());
+            XElement col = book.Elements(ss + "Worksheet").Single(w => (string)w.Attribute(ss + "Name") == "Реєстр обліку ГК")
+                .Descendants(ss + "Column").Single(x => (int)x.Attribute(ss + "Index") == 5);   // A_Before
+            Assert.Equal("#,##0.00", (string)book.Descendants(ss + "Style").Single(s => (string)s.Attribute(ss + "ID") == (string)col.Attribute(ss + "StyleID"))
+                .Element(ss + "NumberFormat").Attribute(ss + "Format"));
+            File.Delete(newest());
             Assert.False(new COsvToExcel(DateTime.Today, DateTime.Today, "B1", "", "", "", osv, null).ToExelByPeriod(out strMsg));
             Assert.NotNull(newest());   // a failed register still hands the workbook to the user
             File.Delete(newest());
