@@ -1,11 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using FutureReports;
-using RalbeTix.ChatClient;
-using CommonFenveRas;
 using System.Diagnostics;
-using GlobalRes;
 
 namespace GalmeVan {
     /// <summary>

@@ -4,8 +4,6 @@ using System.ServiceModel;
 using System.Threading;
 using System.Net.Sockets;
 //
-using GalmeVan.Core;
-using GalmeVan.Settings;
 using GalmeVan.Properties;
 using GalmeVan.IFuture;
 using GalmeVan.DataServiceDuplex;
@@ -88,12 +86,12 @@ namespace GalmeVan.DataController
 
         /// <summary>
         /// The thread checks bCloseApp after each wait or sleep, so it may finish the request in
-        /// progress before it exits.
+        /// progress before it exits. The flag is set before the thread is woken.
         /// </summary>
         public override void ExitController()
         {
-            evtStop.Set();
             bCloseApp = true;
+            evtStop.Set();
         }
 
         public override void WaitOne()
@@ -123,10 +121,13 @@ namespace GalmeVan.DataController
                 try
                 {
                     DataTransferResponce cResponceFromSvr = null;
-                    // Leaving the loop ends the thread; because StartController starts it only
-                    // once, polling then stops for good.
+                    // Without a service client the thread waits to be woken (login, refresh)
+                    // instead of ending: StartController starts it only once.
                     if (CDataController.Instance.SvcClient == null)
-                        break;
+                    {
+                        evtStop.WaitOne();
+                        continue;
+                    }
                     try
                     {
                         // Requests added while a pass runs collect in the buffer and are merged

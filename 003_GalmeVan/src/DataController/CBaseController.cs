@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Xml.Schema;
-using Cl3ClientLib;
 //
-using GalmeVan.Core;
 //
-using GalmeVan.Settings;
 using GalmeVan.Properties;
 using GalmeVan.IFuture;
 using GalmeVan.DataServiceDuplex;

@@ -4,9 +4,7 @@ using System.ServiceModel;
 using System.Diagnostics;
 using System.Net.Sockets; 
 //
-using GalmeVan.Core;
 
-using GalmeVan.Settings;
 using GalmeVan.Properties;
 using GalmeVan.IFuture;
 using GalmeVan.DataServiceDuplex;
@@ -122,14 +120,17 @@ namespace GalmeVan.DataController
         }
         #endregion
         /// <summary>
-        /// Subscribe only when not yet started; this override never sets bIsStarted.
+        /// Subscribe only when not yet started.
         /// </summary>
         public override void StartController(int nTimerInterval)
         {
             try
             {
                 if(bIsStarted == false)
+                {
                     CDuplexController.Instance.Subscribe();
+                    bIsStarted = true;
+                }
             }
             catch (System.Exception ex)
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using System.ServiceModel;
-using GalmeVan.DataController.DataServiceDuplex;
 using GalmeVan.IFutureData;
 using GalmeVan.Properties;
 using GalmeVan.DataController;

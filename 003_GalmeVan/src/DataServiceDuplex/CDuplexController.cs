@@ -6,7 +6,6 @@ using System.ServiceModel;
 using GalmeVan.DataController;
 using GalmeVan.DataServiceDuplex;
 using GalmeVan.Properties;
-using GalmeVan.DataController.DataServiceDuplex;
 
 namespace GalmeVan.DataServiceDuplex
 {
@@ -139,6 +138,7 @@ namespace GalmeVan.DataServiceDuplex
 			var endpoint = new EndpointAddress(new Uri(CGetUri.GetUri(strIP, nPort)));
 
 			cDuplexClient = new RenroTec.RenroTecServiceClient(context, "wsDualHttpEndPoint", endpoint);
+			cDuplexClient.Faulted += OnChannelFaulted;
 
             var binding = (WSDualHttpBinding)cDuplexClient.Endpoint.Binding;
 			binding.Security.Mode = WSDualHttpSecurityMode.None;

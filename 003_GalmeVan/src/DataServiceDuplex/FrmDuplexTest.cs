@@ -91,7 +91,7 @@ namespace GalmeVan.DataServiceDuplex
 
 		private void FrmDuplexTest_FormClosing(object sender, FormClosingEventArgs e)
 		{
-
+			CDuplexController.Instance.evtClientCallbackProcessing -= CallbackDataProcessing;
 		}
 
 		private void btnTest_Click(object sender, EventArgs e)

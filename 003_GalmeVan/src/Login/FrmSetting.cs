@@ -98,8 +98,8 @@ namespace GalmeVan.Login
 
         public bool UseProxy
         {
-            get { return GalmeVan.Properties.Settings.Default.UseAuthProxy; }
-            set { GalmeVan.Properties.Settings.Default.UseAuthProxy = value; }
+            get { return GalmeVan.Properties.Settings.Default.IsUseAutentProxy; }
+            set { GalmeVan.Properties.Settings.Default.IsUseAutentProxy = value; }
         }
 
         public string ProxyName

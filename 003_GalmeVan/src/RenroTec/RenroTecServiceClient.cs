@@ -41,6 +41,12 @@ namespace RenroTec
         {
         }
         
+        public event System.EventHandler Faulted
+        {
+            add { ((System.ServiceModel.ICommunicationObject)this).Faulted += value; }
+            remove { ((System.ServiceModel.ICommunicationObject)this).Faulted -= value; }
+        }
+
         public void Subscribe(string strData)
         {
             base.Channel.Subscribe(strData);
