@@ -98,7 +98,7 @@ namespace GalmeVan.DataController
                     return false;
                 }
                 CloseSvcClient();
-                cSvcClient = new FutureClient("BasicHttpBinding_IFuture", Settings.Default.UriString);
+                cSvcClient = new FutureClient(CreateBinding(), new EndpointAddress(Settings.Default.UriString));
                 cLoginResponse = cSvcClient.Login(strArmID, rawRequest);
                 if (cLoginResponse == null || !cLoginResponse.bIsSuccess)
                 {
@@ -355,6 +355,22 @@ namespace GalmeVan.DataController
         {
             using (SHA256 sha = SHA256.Create())
                 return sha.ComputeHash(Encoding.UTF8.GetBytes(strArmID ?? string.Empty));
+        }
+
+        /// <summary>
+        /// Typed DataTables cross the wire: large quotas.
+        /// </summary>
+        private static BasicHttpBinding CreateBinding()
+        {
+            BasicHttpBinding cBinding = new BasicHttpBinding(BasicHttpSecurityMode.None);
+            cBinding.MaxReceivedMessageSize = int.MaxValue;
+            cBinding.MaxBufferSize = int.MaxValue;
+            cBinding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+            cBinding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+            cBinding.ReaderQuotas.MaxBytesPerRead = int.MaxValue;
+            cBinding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
+            cBinding.SendTimeout = TimeSpan.FromMinutes(2);
+            return cBinding;
         }
 
         private static CBaseController CreateAsyncController()
