@@ -161,6 +161,22 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void PollingController_StartedBeforeTheServiceClient_RunsOnceItExists()
+        {
+            CAsyncController cController = new CAsyncController();
+            cController.StartController(100);
+            LoginAndListen();
+            BlockingCollection<DataTransferResponce> lstOwn = new BlockingCollection<DataTransferResponce>();
+            cController.evtHasNewFutureData += r => lstOwn.Add(r);
+            cController.InitAsyncController(CDataController.ArmID, CDataController.BrokerID);
+            cController.RefreshController(-1);
+            cController.RefreshController(-1);
+            DataTransferResponce cResponce;
+            Assert.True(lstOwn.TryTake(out cResponce, 15000));
+            cController.ExitController();
+        }
+
+        [Fact]
         public void Logout_StopsController()
         {
             LoginAndListen();
