@@ -112,6 +112,23 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void Login_OlderClientThanRequired_GetsUploaderLinks()
+        {
+            cHost.Service.SetMinClientVersion("99.0.0.0");
+            try
+            {
+                string strMsg;
+                Assert.False(CDataController.Instance.Login("trader1", "1111", null, out strMsg));
+                Assert.True(CDataController.Instance.LoginResponse.bIsNeedUpdate);
+                Assert.Equal("http://127.0.0.1:9002/GalmeVan.zip", CDataController.Instance.LoginResponse.strLinkZip);
+            }
+            finally
+            {
+                cHost.Service.SetMinClientVersion("0.0.0.0");
+            }
+        }
+
+        [Fact]
         public void Order_ComesBackInOrdersDelta_AndRemoveMarksItRemoved()
         {
             LoginAndListen();
@@ -169,11 +186,14 @@ namespace GalmeVan.Tests
             BlockingCollection<DataTransferResponce> lstOwn = new BlockingCollection<DataTransferResponce>();
             cController.evtHasNewFutureData += r => lstOwn.Add(r);
             cController.InitAsyncController(CDataController.ArmID, CDataController.BrokerID);
-            cController.RefreshController(-1);
-            cController.RefreshController(-1);
-            DataTransferResponce cResponce;
-            Assert.True(lstOwn.TryTake(out cResponce, 15000));
+            DataTransferResponce cResponce = null;
+            for (int i = 0; i < 15 && cResponce == null; i++)
+            {
+                cController.RefreshController(-1);
+                lstOwn.TryTake(out cResponce, 1000);
+            }
             cController.ExitController();
+            Assert.NotNull(cResponce);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 // Stand-in for the exchange server: hosts ExchangeService (GalmeVan.DataController.IFuture).
 using System;
 using System.IO;
+using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using GalmeVan.DataController;
@@ -10,7 +11,10 @@ namespace Server.Exchange
     public sealed class ExchangeHost : IDisposable
     {
         public const string Address = "http://127.0.0.1:9000/GalmeVan.IFuture";
+        /// <summary>Where the files of Exchange/Update (the new client's zip the login answer links to) are served.</summary>
+        public const string UpdateAddress = "http://127.0.0.1:9002/";
         private readonly ServiceHost cHost;
+        private readonly HttpListener cUpdateListener = new HttpListener();
 
         public ExchangeService Service { get; private set; }
 
@@ -22,6 +26,39 @@ namespace Server.Exchange
             ServiceDebugBehavior cDebug = cHost.Description.Behaviors.Find<ServiceDebugBehavior>();
             cDebug.IncludeExceptionDetailInFaults = true;
             cHost.Open();
+            cUpdateListener.Prefixes.Add(UpdateAddress);
+            cUpdateListener.Start();
+            cUpdateListener.BeginGetContext(ServeUpdate, null);
+        }
+
+        /// <summary>
+        /// GET /name answers the file Exchange/Update/name beside the program, or 404.
+        /// </summary>
+        private void ServeUpdate(IAsyncResult ar)
+        {
+            HttpListenerContext cContext;
+            try
+            {
+                cContext = cUpdateListener.EndGetContext(ar);
+                cUpdateListener.BeginGetContext(ServeUpdate, null);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            using (HttpListenerResponse cResponse = cContext.Response)
+            {
+                string strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Exchange", "Update", Path.GetFileName(cContext.Request.Url.AbsolutePath));
+                if (!File.Exists(strFile))
+                {
+                    cResponse.StatusCode = 404;
+                    return;
+                }
+                byte[] rawFile = File.ReadAllBytes(strFile);
+                cResponse.ContentType = "application/zip";
+                cResponse.ContentLength64 = rawFile.Length;
+                cResponse.OutputStream.Write(rawFile, 0, rawFile.Length);
+            }
         }
 
         /// <summary>
@@ -53,6 +90,7 @@ namespace Server.Exchange
 
         public void Dispose()
         {
+            cUpdateListener.Close();
             try
             {
                 cHost.Close();
