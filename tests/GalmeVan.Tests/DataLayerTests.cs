@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -27,6 +28,8 @@ namespace GalmeVan.Tests
         {
             SynchronizationContext.SetSynchronizationContext(null);
             CDataController.ArmID = "ARM001";
+            string strPinMsg;
+            Assert.True(BITx509Service.CryptoService.CheckPin(BITx509Service.TokenCommon.TokenMediaType.MEDIA_REMOVABLE, "12345678", 0, out strPinMsg), strPinMsg);
         }
 
         public void Dispose()
@@ -175,6 +178,10 @@ namespace GalmeVan.Tests
             Assert.Equal(150m, rLimit.BlockLmtSum - rLimit0.BlockLmtSum);
             Assert.Equal(600m, rLimit.BlockSaldo - rLimit0.BlockSaldo);
             Assert.Equal(-750m, rLimit.AvailableSum - rLimit0.AvailableSum);
+
+            // The charts are drawn from the agreements.
+            DataRowCollection rowsCandles = CDataController.Instance.GetCandlestickChart(1, DateTime.Today, DateTime.Today, 3, 1, DateTime.MinValue).Rows;
+            Assert.Equal(1000m, rowsCandles[rowsCandles.Count - 1]["PriceClose"]);
         }
 
         [Fact]

@@ -330,6 +330,21 @@ namespace GalmeVan.DataController
         }
         #endregion Reports and dictionaries
 
+        #region Charts (the chart forms' delegates of GalmeVan.Charts return DataTable)
+        public IFutureChartDataSet.fnChartContractsForPeriodDataTable GetContractsForChart(DateTime dtStart, DateTime dtEnd)
+        {
+            return cSvcClient.GetContractsForChart(dtStart, dtEnd);
+        }
+        public IFutureChartDataSet.fnChartForPeriodDataTable GetVolumeChart(long nContractID, DateTime dtStart, DateTime dtEnd)
+        {
+            return cSvcClient.GetVolumeChart(nContractID, dtStart, dtEnd);
+        }
+        public IFutureChartDataSet.fnGetContractQuotesForCandleSTicksChartDataTable GetCandlestickChart(long nContractID, DateTime dtStart, DateTime dtEnd, int nIntervalType, int nInterval, DateTime dtLastReceivedDate)
+        {
+            return cSvcClient.GetCandlestickChart(nContractID, dtStart, dtEnd, nIntervalType, nInterval, dtLastReceivedDate);
+        }
+        #endregion Charts
+
         #region Private Methods
         /// <summary>
         /// CSecure.PackSignMsg: serialise, sign with the token, pack with the key.
