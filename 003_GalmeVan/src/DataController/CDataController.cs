@@ -139,7 +139,9 @@ namespace GalmeVan.DataController
             strMsg = string.Empty;
             try
             {
-                cAsyncController.ExitController();
+                // A controller that never started stays usable for the next login.
+                if (cAsyncController.IsStarted)
+                    cAsyncController.ExitController();
                 if (cSvcClient != null)
                     cSvcClient.Logout(strArmID);
                 return true;
