@@ -226,7 +226,7 @@ namespace RalbeTix.ChatClient
 
 		private void dtgViewChat_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
-			if ((e.RowIndex >= 0) && (bindSrcСhatMessages.Count > 0) && (e.RowIndex <= bindSrcСhatMessages.Count))
+			if ((e.RowIndex >= 0) && (bindSrcСhatMessages.Count > 0) && (e.RowIndex < bindSrcСhatMessages.Count))
 			{
 				DataRowView rowView = (DataRowView)bindSrcСhatMessages[e.RowIndex];
 

@@ -42,7 +42,7 @@ namespace RalbeTix.ChatClient
                 // Only the date parts are compared, so equal dates load a single day.
                 if (dtPickStartDate.Value.Date > dtPickEndDate.Value.Date)
                 {
-                    MessageBox.Show(this, "Кінцева дата перевищую початкову.", Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, "Початкова дата перевищує кінцеву.", Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 using (DataSetChatData.ChatMessagesArcDataTable dtChatMessages =
@@ -76,7 +76,7 @@ namespace RalbeTix.ChatClient
 
         private void tsMiCopy_Click(object sender, EventArgs e)
         {
-            if (dtgViewChat.CurrentCell.Value != null)
+            if ((dtgViewChat.CurrentCell != null) && (dtgViewChat.CurrentCell.Value != null))
             {
                 if (bindSrcСhatMessages.Count > 0)
                 {
@@ -176,7 +176,7 @@ namespace RalbeTix.ChatClient
 
         private void dtgViewChat_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if ((e.RowIndex < 0) || (e.RowIndex > bindSrcСhatMessages.Count) || (bindSrcСhatMessages.Count <= 0))
+            if ((e.RowIndex < 0) || (e.RowIndex >= bindSrcСhatMessages.Count) || (bindSrcСhatMessages.Count <= 0))
             {
                 return;
             }

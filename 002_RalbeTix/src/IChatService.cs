@@ -91,6 +91,7 @@ namespace RalbeTix
         public ICahatData.DataSetChatData.ChatClientsDataTable NotReadingMsgCountTable;
     }
 
+    [DataContract()]
     public class ChatDataTransferResponce
     {
         [DataMember]
@@ -103,6 +104,17 @@ namespace RalbeTix
         public List<ChatMessagesResponce> lstChatMessagesResponces;
         [DataMember]
         public List<CChatNotReadingMsgCount> lstChatNotReadingMsgCount;
+    }
+
+    [DataContract()]
+    public class ChatMessagesResponce
+    {
+        [DataMember]
+        public string ReceiverArmID = string.Empty;
+        [DataMember]
+        public int LastMessageID;
+        [DataMember]
+        public ICahatData.DataSetChatData.ChatMessagesDataTable ChatMessagesDataTable;
     }
 
     [DataContract()]

@@ -249,13 +249,9 @@ namespace RalbeTix.ChatClient.DataController
 					if (cResponse.NotReadingMsgCountTable != null)
 					{
 						object objCount = cResponse.NotReadingMsgCountTable.Compute("SUM(MessageCount)", "(IsNull(MessageCount, 0) > 0)");
-						if (objCount == null || Convert.IsDBNull(objCount))
+						if (objCount != null && !Convert.IsDBNull(objCount))
 						{
-							nResult = 0;
-						}
-						else
-						{
-                            nResult = Convert.ToInt32(objCount);
+                            nResult += Convert.ToInt32(objCount);
 						}
 					}
 				}

@@ -77,6 +77,7 @@ namespace RalbeTix.ChatClient.DataController
         /// </summary>
         public override void ExitController()
         {
+            bCloseApp = true;
             evtStop.Set();
         }
 
@@ -108,7 +109,7 @@ namespace RalbeTix.ChatClient.DataController
 
                 int nSleepTime = nTimerInterval - (int)cTimerPeriod.TotalMilliseconds;
                 if( nSleepTime > 10 )
-                    Thread.Sleep(nSleepTime);
+                    evtStop.WaitOne(nSleepTime);
 
                 if (bCloseApp)
                     return;

@@ -74,10 +74,7 @@ namespace RalbeTix.ChatClient.DataController.ChatDuplex
             {
                 dataCallback = new RalbeTixDuplexCallback();
                 dataCallback.evtChatCallBackProcessing += CallbackDataProcessing;
-                if (evtShowMessage != null)
-                {
-                    dataCallback.evtShowMessage += evtShowMessage;
-                }
+                dataCallback.evtShowMessage += strMessage => evtShowMessage?.Invoke(strMessage);
                 context = new InstanceContext(dataCallback);
             }
         }
@@ -136,6 +133,7 @@ namespace RalbeTix.ChatClient.DataController.ChatDuplex
             EndpointAddress addr;
             addr = new EndpointAddress(new Uri(CDuplexUri.GetUri(strIP, nPort)));
             cDuplexClient = new RalbeTixDuplexClient(context, "ChatDuplexEndPoint", addr);
+            cDuplexClient.InnerDuplexChannel.Faulted += OnChannelFaulted;
             // Меняем привязку на WS
             WSDualHttpBinding myWSDualHttpBinding = (WSDualHttpBinding)cDuplexClient.Endpoint.Binding;
             myWSDualHttpBinding.Security.Mode = WSDualHttpSecurityMode.None;

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RalbeTix.ChatClient;
+using RalbeTix.ChatClient.DataController;
+using Xunit;
+
+namespace GalmeVan.Tests
+{
+    /// <summary>Two workstations (ARM001, ARM002) through CChatDataController against the stand-in chat server.</summary>
+    public class ChatTests : IDisposable
+    {
+        private const int nPort = 19010;
+        private readonly System.ServiceModel.ServiceHost host = Server.Chat.ChatService.Start("http://127.0.0.1:" + nPort + "/RalbeTix.IChatService");
+        private readonly List<string> lstErrors = new List<string>();
+        private readonly List<bool> lstHasNotReading = new List<bool>();
+
+        public void Dispose()
+        {
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList()) frm.Close();
+            CChatDataController.Instance.ExitController();
+            host.Close();
+            Assert.Empty(lstErrors);
+        }
+
+        /// <summary>Starts this process's chat as workstation strArmID (polling; a long interval, so only refreshes wake it).</summary>
+        private void Workstation(string strArmID)
+        {
+            CChatDataController.Instance.InitController(new CChatDataControllerSetting(strArmID, "BR1", 60000, false, "", "", 0, false, "", "", "", "None",
+                "127.0.0.1", nPort, false, 9011, 4002));
+            var cController = CChatDataController.Instance.AsyncController;
+            cController.evtShowMessage += m => { if (cController == CChatDataController.Instance.AsyncController) lstErrors.Add(m); };
+            CChatDataController.Instance.AsyncController.evtIsHasNotReadingMsg += b => { lock (lstHasNotReading) lstHasNotReading.Add(b); };
+        }
+
+        private static void WaitFor(Func<bool> cond)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!cond() && sw.ElapsedMilliseconds < 10000) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(cond());
+        }
+
+        private static DataGridView Grid(Form frm, string name = "dtgViewChat") => Ui.Find<DataGridView>(frm, name);
+
+        private static object Cell(DataGridView dgv, int nRow, string strProperty) =>
+            dgv.Rows[nRow].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == strProperty).Value;
+
+        /// <summary>Answers the next message box with dlgResult and keeps its text.</summary>
+        private static void Answer(DialogResult dlgResult, List<string> lstTexts)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var frm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (frm == null) return;
+                timer.Stop();
+                timer.Dispose();
+                lstTexts.Add((string)frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm));
+                frm.DialogResult = dlgResult;
+            };
+            timer.Start();
+        }
+
+        private static Color ForeColorOfRow(FrmChat frm, int nRow)
+        {
+            var args = new DataGridViewCellFormattingEventArgs(0, nRow, null, typeof(string), new DataGridViewCellStyle());
+            typeof(FrmChat).GetMethod("dtgViewChat_CellFormatting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, args });
+            return args.CellStyle.ForeColor;
+        }
+
+        [Fact]
+        public void MessageFromAReachesBAndIsReadThere()
+        {
+            Workstation("ARM001");
+            var frmA = new FrmChat("ARM002", 0);
+            frmA.Show();
+            Ui.Click(frmA, "btnSendMessage");                                  // an empty message is not sent
+            Ui.Find<RichTextBox>(frmA, "richTxtBxChatMessage").Text = "Добрий день";
+            Ui.Click(frmA, "btnSendMessage");
+            WaitFor(() => Grid(frmA).RowCount == 1);
+            Assert.Equal("Добрий день", Cell(Grid(frmA), 0, "ChatMessage"));
+            Assert.Equal(Color.Gray, ForeColorOfRow(frmA, 0));
+            frmA.Close();
+
+            Workstation("ARM002");
+            WaitFor(() => lstHasNotReading.LastOrDefault());
+            var frmClients = new FrmChatClients();
+            frmClients.Show();
+            var dgvClients = Grid(frmClients, "dtgViewClients");
+            WaitFor(() => dgvClients.RowCount == 2 && Cell(dgvClients, 0, "MessageCount") is int n && n == 1);
+            Assert.Equal(new object[] { "ARM001", true, 1, "ARM002", true, 0 },
+                new[] { 0, 1 }.SelectMany(i => new[] { Cell(dgvClients, i, "ArmID"), Cell(dgvClients, i, "IsOnLine"), Cell(dgvClients, i, "MessageCount") }));
+            ((ToolStripComboBox)((ToolStrip)Ui.Find<ToolStrip>(frmClients, "tStripClients")).Items["tsCmbFilter"]).SelectedIndex = 2;   // with unread only
+            Assert.Equal(1, dgvClients.RowCount);
+
+            dgvClients.CurrentCell = dgvClients.Rows[0].Cells[0];
+            ((ToolStrip)Ui.Find<ToolStrip>(frmClients, "tStripClients")).Items["tsBtnOpenChat"].PerformClick();
+            var frmB = Application.OpenForms.OfType<FrmChat>().Single(f => f.ReceiverArmID == "ARM001");
+            WaitFor(() => Grid(frmB).RowCount == 1);
+            Assert.Equal("Добрий день", Cell(Grid(frmB), 0, "ChatMessage"));
+            Assert.NotEqual(Color.Gray, ForeColorOfRow(frmB, 0));
+            WaitFor(() => !lstHasNotReading.Last() && dgvClients.RowCount == 0);  // read: the unread filter empties
+        }
+
+        [Fact]
+        public void ArchiveLoadsDeletesOwnOnlyAndClears()
+        {
+            Workstation("ARM002");
+            CChatDataController.Instance.SendChatMessage(new RalbeTix.CChatMessage { MsgSender = "ARM002", MsgReceiver = "ARM001", ChatMessage = "від B" });
+            Workstation("ARM001");
+            CChatDataController.Instance.SendChatMessage(new RalbeTix.CChatMessage { MsgSender = "ARM001", MsgReceiver = "ARM002", ChatMessage = "від A" });
+
+            var frmArc = new FrmChatArc("ARM002");
+            frmArc.Show();
+            Ui.Find<DateTimePicker>(frmArc, "dtPickStartDate").Value = DateTime.Today;
+            Ui.Find<DateTimePicker>(frmArc, "dtPickEndDate").Value = DateTime.Today;
+            Ui.Click(frmArc, "btnLoadArc");
+            var dgv = Grid(frmArc);
+            Assert.Equal(2, dgv.RowCount);
+
+            var lstTexts = new List<string>();
+            Func<string, int> rowOf = strSender => Enumerable.Range(0, dgv.RowCount).First(i => (string)Cell(dgv, i, "MsgSender") == strSender);
+            dgv.CurrentCell = dgv.Rows[rowOf("ARM002")].Cells[0];
+            Answer(DialogResult.OK, lstTexts);
+            Ui.Click(frmArc, "btnDelMessage");
+            Assert.Equal(new[] { "Ви не відправник повідомлення !" }, lstTexts);
+            dgv.CurrentCell = dgv.Rows[rowOf("ARM001")].Cells[0];
+            Answer(DialogResult.Yes, lstTexts);
+            Ui.Click(frmArc, "btnDelMessage");
+            Assert.Equal(1, dgv.RowCount);
+            Assert.Equal("від B", Cell(dgv, 0, "ChatMessage"));
+
+            dgv.CurrentCell = dgv.Rows[0].Cells[0];
+            Answer(DialogResult.Yes, lstTexts);
+            Ui.Click(frmArc, "btnClearHistory");
+            Assert.Equal(0, dgv.RowCount);
+            Assert.Equal(0, CChatDataController.Instance.GetChatMessagesArc("ARM002", DateTime.Today, DateTime.Today).Rows.Count);
+        }
+    }
+}
