@@ -16,8 +16,10 @@ namespace GalmeVan.Tests
     /// <summary>Two workstations (ARM001, ARM002) through CChatDataController against the stand-in chat server.</summary>
     public class ChatTests : IDisposable
     {
-        private const int nPort = 19010;
-        private readonly System.ServiceModel.ServiceHost host = Server.Chat.ChatService.Start("http://127.0.0.1:" + nPort + "/RalbeTix.IChatService");
+        private static int nLastPort = 19010;
+        private readonly int nPort = Interlocked.Increment(ref nLastPort);   // a fresh server each test; Mono keeps connections to a closed one
+        private readonly System.ServiceModel.ServiceHost host;
+        public ChatTests() { host = Server.Chat.ChatService.Start("http://127.0.0.1:" + nPort + "/RalbeTix.IChatService"); }
         private readonly List<string> lstErrors = new List<string>();
         private readonly List<bool> lstHasNotReading = new List<bool>();
 
@@ -55,14 +57,17 @@ namespace GalmeVan.Tests
         private static void Answer(DialogResult dlgResult, List<string> lstTexts)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Form frmBox = null;
             timer.Tick += (s, e) =>
             {
-                var frm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                if (frm == null) return;
-                timer.Stop();
-                timer.Dispose();
-                lstTexts.Add((string)frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm));
-                frm.DialogResult = dlgResult;
+                if (frmBox == null)
+                {
+                    frmBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (frmBox == null) return;
+                    lstTexts.Add((string)frmBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frmBox));
+                }
+                if (frmBox.Visible) frmBox.DialogResult = dlgResult;   // again until its modal loop has taken it
+                else { timer.Stop(); timer.Dispose(); }
             };
             timer.Start();
         }
@@ -86,6 +91,7 @@ namespace GalmeVan.Tests
             WaitFor(() => Grid(frmA).RowCount == 1);
             Assert.Equal("Добрий день", Cell(Grid(frmA), 0, "ChatMessage"));
             Assert.Equal(Color.Gray, ForeColorOfRow(frmA, 0));
+            Assert.Equal(Color.Empty, ForeColorOfRow(frmA, 1));                  // a row past the source is ignored
             frmA.Close();
 
             Workstation("ARM002");
@@ -105,6 +111,7 @@ namespace GalmeVan.Tests
             WaitFor(() => Grid(frmB).RowCount == 1);
             Assert.Equal("Добрий день", Cell(Grid(frmB), 0, "ChatMessage"));
             Assert.NotEqual(Color.Gray, ForeColorOfRow(frmB, 0));
+            Assert.False((bool)((DataRowView)((RalbeTix.ChatClient.Support.DataGridViewVirtual)Grid(frmB)).VirtualBindingSource[0])["IsBroadCast"]);
             WaitFor(() => !lstHasNotReading.Last() && dgvClients.RowCount == 0);  // read: the unread filter empties
         }
 
@@ -141,6 +148,12 @@ namespace GalmeVan.Tests
             Ui.Click(frmArc, "btnClearHistory");
             Assert.Equal(0, dgv.RowCount);
             Assert.Equal(0, CChatDataController.Instance.GetChatMessagesArc("ARM002", DateTime.Today, DateTime.Today).Rows.Count);
+            dgv.ContextMenuStrip.Items["tsMiCopy"].PerformClick();                // copy on an empty grid does nothing
+
+            Ui.Find<DateTimePicker>(frmArc, "dtPickStartDate").Value = DateTime.Today.AddDays(1);
+            Answer(DialogResult.OK, lstTexts);
+            Ui.Click(frmArc, "btnLoadArc");
+            Assert.Equal("Початкова дата перевищує кінцеву.", lstTexts.Last());
         }
     }
 }

@@ -20,6 +20,10 @@ namespace RalbeTix.ChatClient.DataController
         private CBaseChatAsyncController cAsyncController;
         private ChatServiceClient cSvcClient;
         private CChatDataControllerSetting cSetting;
+        /// <summary>
+        /// One call at a time on the shared client: Mono's channel loses a reply when the polling thread and a form call together.
+        /// </summary>
+        private readonly object objSvcSync = new object();
 
         #endregion
 
@@ -199,7 +203,7 @@ namespace RalbeTix.ChatClient.DataController
 
         public ChatDataTransferResponce GetChatPeriodData(ChatDataTransferRequest cRequest)
         {
-            return SvcClient.GetChatPeriodData(cRequest);
+            lock (objSvcSync) { return SvcClient.GetChatPeriodData(cRequest); }
         }
 
         /// <summary>
@@ -211,7 +215,7 @@ namespace RalbeTix.ChatClient.DataController
                 throw new InvalidOperationException("Немає з'єднання з сервером ЧАТу !");
             // A message to one workstation is not a broadcast.
             cMessage.IsBroadCast = string.IsNullOrEmpty(cMessage.MsgReceiver);
-            SvcClient.SendChatMessage(cMessage);
+            lock (objSvcSync) { SvcClient.SendChatMessage(cMessage); }
             if (cSetting.IsUseChatCallBack)
             {
                 CChatDuplexController.Instance.SendClientData(ExchDataType.FreeData);
@@ -221,17 +225,17 @@ namespace RalbeTix.ChatClient.DataController
 
         public DataSetChatData.ChatMessagesArcDataTable GetChatMessagesArc(string strReceiverArmID, DateTime dtStart, DateTime dtEnd)
         {
-            return SvcClient.GetChatMessagesArc(ArmID, strReceiverArmID, dtStart, dtEnd);
+            lock (objSvcSync) { return SvcClient.GetChatMessagesArc(ArmID, strReceiverArmID, dtStart, dtEnd); }
         }
 
         public void DeleteChatMessageFromArc(int nChatMessageID)
         {
-            SvcClient.DeleteChatMessageFromArc(ArmID, nChatMessageID);
+            lock (objSvcSync) { SvcClient.DeleteChatMessageFromArc(ArmID, nChatMessageID); }
         }
 
         public void ClearGetChatMessagesHistory(string strReceiverArmID, DateTime dtStart, DateTime dtEnd)
         {
-            SvcClient.ClearChatMessagesHistory(ArmID, strReceiverArmID, dtStart, dtEnd);
+            lock (objSvcSync) { SvcClient.ClearChatMessagesHistory(ArmID, strReceiverArmID, dtStart, dtEnd); }
         }
 
         #endregion
