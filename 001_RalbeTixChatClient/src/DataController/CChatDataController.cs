@@ -20,10 +20,6 @@ namespace RalbeTix.ChatClient.DataController
         private CBaseChatAsyncController cAsyncController;
         private ChatServiceClient cSvcClient;
         private CChatDataControllerSetting cSetting;
-        /// <summary>
-        /// One call at a time on the shared client: Mono's channel loses a reply when the polling thread and a form call together.
-        /// </summary>
-        private readonly object objSvcSync = new object();
 
         #endregion
 
@@ -203,7 +199,7 @@ namespace RalbeTix.ChatClient.DataController
 
         public ChatDataTransferResponce GetChatPeriodData(ChatDataTransferRequest cRequest)
         {
-            lock (objSvcSync) { return SvcClient.GetChatPeriodData(cRequest); }
+            return SvcClient.GetChatPeriodData(cRequest);
         }
 
         /// <summary>
@@ -215,7 +211,7 @@ namespace RalbeTix.ChatClient.DataController
                 throw new InvalidOperationException("Немає з'єднання з сервером ЧАТу !");
             // A message to one workstation is not a broadcast.
             cMessage.IsBroadCast = string.IsNullOrEmpty(cMessage.MsgReceiver);
-            lock (objSvcSync) { SvcClient.SendChatMessage(cMessage); }
+            SvcClient.SendChatMessage(cMessage);
             if (cSetting.IsUseChatCallBack)
             {
                 CChatDuplexController.Instance.SendClientData(ExchDataType.FreeData);
@@ -225,17 +221,17 @@ namespace RalbeTix.ChatClient.DataController
 
         public DataSetChatData.ChatMessagesArcDataTable GetChatMessagesArc(string strReceiverArmID, DateTime dtStart, DateTime dtEnd)
         {
-            lock (objSvcSync) { return SvcClient.GetChatMessagesArc(ArmID, strReceiverArmID, dtStart, dtEnd); }
+            return SvcClient.GetChatMessagesArc(ArmID, strReceiverArmID, dtStart, dtEnd);
         }
 
         public void DeleteChatMessageFromArc(int nChatMessageID)
         {
-            lock (objSvcSync) { SvcClient.DeleteChatMessageFromArc(ArmID, nChatMessageID); }
+            SvcClient.DeleteChatMessageFromArc(ArmID, nChatMessageID);
         }
 
         public void ClearGetChatMessagesHistory(string strReceiverArmID, DateTime dtStart, DateTime dtEnd)
         {
-            lock (objSvcSync) { SvcClient.ClearChatMessagesHistory(ArmID, strReceiverArmID, dtStart, dtEnd); }
+            SvcClient.ClearChatMessagesHistory(ArmID, strReceiverArmID, dtStart, dtEnd);
         }
 
         #endregion

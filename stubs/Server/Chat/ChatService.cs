@@ -11,7 +11,7 @@ using RalbeTix.ICahatData;
 
 namespace Server.Chat
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false, IncludeExceptionDetailInFaults = true)]
     public class ChatService : IChatService
     {
         public const string Address = "http://127.0.0.1:9010/RalbeTix.IChatService";
