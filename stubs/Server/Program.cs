@@ -1,5 +1,5 @@
-// Stand-in for the exchange and chat servers (see README "Stand-ins"). This minimal Program
-// hosts the exchange half; the chat half joins it.
+// Stand-in for the exchange and chat servers (outside code, see README "Stand-ins"): hosts both services on
+// 127.0.0.1; a line typed here goes to every workstation as the exchange's message.
 using System;
 using System.Threading;
 using Server.Exchange;
@@ -10,9 +10,11 @@ namespace Server
     {
         private static void Main(string[] args)
         {
+            var hostChat = Chat.ChatService.Start();
             using (ExchangeHost cExchange = ExchangeHost.Start())
             {
                 Console.WriteLine("Exchange: {0}", ExchangeHost.Address);
+                Console.WriteLine("Chat: " + Chat.ChatService.Address);
                 Console.WriteLine("A line typed here goes to every workstation as the exchange's message (Ctrl+C stops).");
                 string strLine;
                 while ((strLine = Console.ReadLine()) != null)
