@@ -13,13 +13,25 @@ using Xunit;
 
 namespace GalmeVan.Tests
 {
+    [CollectionDefinition("Chat", DisableParallelization = true)]
+    public class ChatCollection { }
+
     /// <summary>Two workstations (ARM001, ARM002) through CChatDataController against the stand-in chat server.</summary>
+    [Collection("Chat")]   // alone: beside other windows' tests Mono's in-process WCF replies were lost now and then
     public class ChatTests : IDisposable
     {
-        private static int nLastPort = 19010;
-        private readonly int nPort = Interlocked.Increment(ref nLastPort);   // a fresh server each test; Mono keeps connections to a closed one
+        private readonly int nPort;
         private readonly System.ServiceModel.ServiceHost host;
-        public ChatTests() { host = Server.Chat.ChatService.Start("http://127.0.0.1:" + nPort + "/RalbeTix.IChatService"); }
+
+        public ChatTests()
+        {
+            // A fresh server on a free port each test (Mono keeps connections to a closed one; other checkouts test at once).
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            nPort = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            host = Server.Chat.ChatService.Start("http://127.0.0.1:" + nPort + "/RalbeTix.IChatService");
+        }
         private readonly List<string> lstErrors = new List<string>();
         private readonly List<bool> lstHasNotReading = new List<bool>();
 
