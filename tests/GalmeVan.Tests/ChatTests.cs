@@ -30,7 +30,9 @@ namespace GalmeVan.Tests
             listener.Start();
             nPort = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            host = Server.Chat.ChatService.Start("http://127.0.0.1:" + nPort + "/RalbeTix.IChatService");
+            // Opened on a pool thread and called with no SynchronizationContext (see Exchange.cs).
+            host = System.Threading.Tasks.Task.Run(() => Server.Chat.ChatService.Start("http://127.0.0.1:" + nPort + "/RalbeTix.IChatService")).Result;
+            SynchronizationContext.SetSynchronizationContext(null);
         }
         private readonly List<string> lstErrors = new List<string>();
         private readonly List<bool> lstHasNotReading = new List<bool>();
