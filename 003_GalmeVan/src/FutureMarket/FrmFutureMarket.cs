@@ -10,7 +10,6 @@ using System.ServiceModel;
 using GalmeVan.Support;
 using GalmeVan.DataController;
 using GalmeVan.FutureOrders;
-using GalmeVan.FutureReports;
 
 using GalmeVan.IFutureData;
 

@@ -7,6 +7,8 @@ namespace GalmeVan.FutureOrders
 {
     public class CFutureOrder : FutureOrder 
     {
+        public enum EnmOrderType { Market = 1, Normal = 2 }
+
         bool bIsAdminClosed = false;
         
         

@@ -297,7 +297,7 @@ namespace GalmeVan.FutureOrders
 
         private void txtDouble_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            (sender as TextBox).Text.Replace(" ", "");
+            (sender as TextBox).Text = (sender as TextBox).Text.Replace(" ", "");
             CTextBoxExtentions.TextBox_Validating(sender, e);
         }
 
