@@ -198,7 +198,7 @@ namespace GalmeVan.FutureMarket
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            if (bindSrcMarket.Count <= 0 || e.RowIndex > bindSrcMarket.Count)
+            if (bindSrcMarket.Count <= 0 || e.RowIndex >= bindSrcMarket.Count)
                 return;
             if (nSessionStateCurrent != 0)
             {
@@ -246,7 +246,7 @@ namespace GalmeVan.FutureMarket
                 // The table is cleared and refilled from each snapshot, so rows missing from the
                 // latest response drop out of the grid. An empty snapshot leaves the grid empty,
                 // and a null table sets the row count to 0.
-                lock (dsIFuture.OrdersFull.Rows.SyncRoot)
+                lock (dsIFuture.TradeMarketFull.Rows.SyncRoot)
                 {
                     if (dtFullOrders != null)
                     {
@@ -350,7 +350,7 @@ namespace GalmeVan.FutureMarket
         {
             if (e.RowIndex < 0 || bindSrcMarket == null)
                 return;
-            if (bindSrcMarket.Count <= 0 || e.RowIndex > bindSrcMarket.Count)
+            if (bindSrcMarket.Count <= 0 || e.RowIndex >= bindSrcMarket.Count)
                 return;
             try
             {

@@ -299,7 +299,7 @@ namespace GalmeVan.FutureMarket
             // Check for the row's validity 
             if (e.RowIndex < 0 ||
                 bindSrcAgreeTape.Count <= 0 ||
-                e.RowIndex > bindSrcAgreeTape.Count) return;
+                e.RowIndex >= bindSrcAgreeTape.Count) return;
 
             DataRowView dRow = bindSrcAgreeTape[e.RowIndex] as DataRowView;
             if (dRow == null) return;

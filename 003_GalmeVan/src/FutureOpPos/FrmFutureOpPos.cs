@@ -166,10 +166,10 @@ namespace GalmeVan.FutureOpPos {
 
 		private void dgOwnApplication_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
 			// Skips the header row and an empty source.
-			if (e.RowIndex < 0 || bindSrcOpPos.Count <= 0 || e.RowIndex > bindSrcOpPos.Count) return;
+			if (e.RowIndex < 0 || bindSrcOpPos.Count <= 0 || e.RowIndex >= bindSrcOpPos.Count) return;
 			var dRowView = bindSrcOpPos[e.RowIndex] as DataRowView;
-			var nVarMrg = Convert.IsDBNull(dRowView["VarMrg"]) ? 0 : System.Convert.ToDouble(dRowView["VarMrg"]);
 			if (dRowView == null) return;
+			var nVarMrg = Convert.IsDBNull(dRowView["VarMrg"]) ? 0 : System.Convert.ToDouble(dRowView["VarMrg"]);
 
 			// покраска фона для позиций по клиентам
 			if (e.ColumnIndex < (sender as DataGridView).Columns.Count) {
@@ -228,7 +228,7 @@ namespace GalmeVan.FutureOpPos {
 			IFutureDataSet.DepoOsvDataTable dtTbl = сSrvResponse.lstOpPosDataResponces[0].tblDepoOsv;
 			// The merge and the row count are taken together under this lock, so the grid row
 			// count matches the rows just merged.
-			lock (dsIFuture.OrdersFull.Rows.SyncRoot) {
+			lock (dsIFuture.DepoOsv.Rows.SyncRoot) {
 				if (null != dtTbl) {
 					if (dtTbl.Rows.Count > 0) {
 						dsIFuture.DepoOsv.Merge(dtTbl);
@@ -338,17 +338,14 @@ namespace GalmeVan.FutureOpPos {
 			int nContractKindID = Convert.IsDBNull(dRowView["ContractKindID"])
 			                      	? 1
 			                      	: Convert.ToInt32(dRowView["ContractKindID"]);
-			// Quantity prefers A_After, falls back to P_After, then to 0.
-			nAcc = Convert.IsDBNull(dRowView["A_After"])
-			       	? (Convert.IsDBNull(dRowView["P_After"]) ? 0 : Convert.ToInt64(dRowView["P_After"]))
-			       	: Convert.ToInt64(dRowView["A_After"]);
-			// Closing reverses the position. If A_After is present, the order sells A_After; if
-			// only P_After is present, it buys P_After; if both are null, Qty is 0 and IsBuy is
-			// false. For example, A_After=5 gives Qty 5 as a sale, and P_After=3 alone gives Qty 3
-			// as a purchase.
-			bIsBuy = Convert.IsDBNull(dRowView["A_After"])
-			         	? (Convert.IsDBNull(dRowView["P_After"]) ? 0 : 1) == 1
-			         	: false;
+			// Quantity is A_After when above zero, else P_After when above zero, else 0.
+			long nAAfter = Convert.IsDBNull(dRowView["A_After"]) ? 0 : Convert.ToInt64(dRowView["A_After"]);
+			long nPAfter = Convert.IsDBNull(dRowView["P_After"]) ? 0 : Convert.ToInt64(dRowView["P_After"]);
+			nAcc = nAAfter > 0 ? nAAfter : (nPAfter > 0 ? nPAfter : 0);
+			// Closing reverses the position: a long position (A_After>0) is sold, a short one
+			// (P_After>0) is bought. For example, A_After=5 gives Qty 5 as a sale, and A_After=0
+			// with P_After=3 gives Qty 3 as a purchase.
+			bIsBuy = nAAfter <= 0 && nPAfter > 0;
 			//
 			if (nContractKindID != 1) {
 				// цена позиции

@@ -334,6 +334,7 @@ namespace GalmeVan.FutureOrders
             order.cOrderRemove = new FutureOrderRemove();
             order.cOrderRemove.nOrderID = Convert.IsDBNull(dtr["OrderID"]) ? -1 : Convert.ToInt32(dtr["OrderID"]);
             
+            order.bIsReinstallOrder = true;
             order.bIsReinstallClient = true;
             order.bIsQtyFromNewOrder = GalmeVan.Properties.Settings.Default.IsUserAcceptAutoSign;
                 

@@ -1329,8 +1329,9 @@ namespace GalmeVan.FutureOrders
                 }
 
                 // Worked example: available 5000 and 170 required per contract give floor(5000 /
-                // 170) = 29 contracts and 29 * 170 = 4930 to block.
-                long nMaxQty = Convert.ToInt64(Math.Floor(nCurrentAmt / nRequiredAmount));
+                // 170) = 29 contracts and 29 * 170 = 4930 to block. Nothing required per contract
+                // gives no count (0).
+                long nMaxQty = nRequiredAmount > 0 ? Convert.ToInt64(Math.Floor(nCurrentAmt / nRequiredAmount)) : 0;
                 // A negative available sum would give a negative count, so it is clamped to zero.
                 if (nMaxQty < 0)
                 {

@@ -500,7 +500,7 @@ namespace GalmeVan.FutureOrders
     {
       try
       {
-        if (bindSrcOrders == null || bindSrcOrders.Count <= 0) return;
+        if (bindSrcOrders == null || bindSrcOrders.Count <= 0 || dtgViewOrders.DataRowViewCurrent == null) return;
 
         CFutureOrder cFutureOrder = CFutureOrder.FromDataRow(dtgViewOrders.DataRowViewCurrent.Row);
         // The state dates are cleared so the copy carries none of the original's states.
@@ -545,6 +545,7 @@ namespace GalmeVan.FutureOrders
 
         // The new order carries a removal of the original row.
         cFutureOrder.cOrderRemove = CFutureOrderRemove.FromDataRow(drv.Row);
+        cFutureOrder.bIsReinstallOrder = true;
         cFutureOrder.bIsReinstallClient = false;
         cFutureOrder.bIsQtyFromNewOrder = true;
 
