@@ -32,6 +32,7 @@ namespace GalmeVan.Tests
             listener.Stop();
             // Opened on a pool thread and called with no SynchronizationContext (see Exchange.cs).
             host = System.Threading.Tasks.Task.Run(() => Server.Chat.ChatService.Start("http://127.0.0.1:" + nPort + "/RalbeTix.IChatService")).Result;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(null);
         }
         private readonly List<string> lstErrors = new List<string>();
