@@ -213,11 +213,13 @@ namespace GalmeVan.FutureAgreements {
                 this.tsBtnRefresh.Enabled = false;
 
                 this.GetAgreeDataSync(nClientID);
-                this.tsBtnRefresh.Enabled = true;
                 return;
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
+            }
+            finally {
+                this.tsBtnRefresh.Enabled = true;
             }
         }  //  private void GetAgreeData(int nClientID)
 
@@ -316,11 +318,13 @@ namespace GalmeVan.FutureAgreements {
                 this.tsBtnRefresh.Enabled = false;
 
                 this.GetAgreeDataArcSync(dtStart, dtEnd, nClientID);
-                this.tsBtnRefresh.Enabled = true;
                 return;
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
+            }
+            finally {
+                this.tsBtnRefresh.Enabled = true;
             }
         }  //  private void GetAgreeDataArc(DateTime dtStart, DateTime dtEnd, int nClientID)
 
@@ -419,7 +423,7 @@ namespace GalmeVan.FutureAgreements {
         /// style, DBNull becomes -2 and is skipped.
         /// </summary>
         private void dtgViewTotal_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
-            if (e.RowIndex < 0 || this.bindSrcTotalAgree.Count <= 0 || e.RowIndex > this.bindSrcTotalAgree.Count)
+            if (e.RowIndex < 0 || this.bindSrcTotalAgree.Count <= 0 || e.RowIndex >= this.bindSrcTotalAgree.Count)
                 return;   
 
             // The row is looked up through the binding source, not the grid row, so the index must
@@ -441,7 +445,7 @@ namespace GalmeVan.FutureAgreements {
         /// totals source.
         /// </summary>
         private void dtgViewTotalArc_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
-            if (e.RowIndex < 0 || this.bindSrcTotalAgreeArc.Count <= 0 || e.RowIndex > this.bindSrcTotalAgreeArc.Count)
+            if (e.RowIndex < 0 || this.bindSrcTotalAgreeArc.Count <= 0 || e.RowIndex >= this.bindSrcTotalAgreeArc.Count)
                 return;
 
             DataRowView drV = (DataRowView)this.bindSrcTotalAgreeArc[e.RowIndex];

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 
 using UIConfig;
-using UIConfig.UserConfiguration;
 
-using CNTRLib;
 using GalmeVan.DataController;
 using GalmeVan.IFutureData;
 using GalmeVan.Support;
@@ -106,7 +104,7 @@ namespace GalmeVan.FutureOpPos
         private void dgOwnApplication_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Header cells have RowIndex -1 and are skipped. An empty source is skipped as well.
-            if( (e.RowIndex < 0) || (bindSrcOpPos.Count <= 0) || (e.RowIndex > bindSrcOpPos.Count) )
+            if( (e.RowIndex < 0) || (bindSrcOpPos.Count <= 0) || (e.RowIndex >= bindSrcOpPos.Count) )
             {
                 return;
             }

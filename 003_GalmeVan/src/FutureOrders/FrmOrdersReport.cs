@@ -8,9 +8,7 @@ using System.Data.SqlClient;
 using FutureReports;
 using FutureReports.ReportData;
 
-using GalmeVan.Globals;
 using GalmeVan.DataController;
-using GalmeVan.IFutureData.IFutureDataSetTableAdapters;
 using Microsoft.Reporting.WinForms;
 
 
@@ -236,7 +234,7 @@ namespace GalmeVan.FutureOrders
         private void dtgViewTotal_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Skips header cells (RowIndex -1) and an empty totals table.
-            if (e.RowIndex < 0 || bindSrcTotalOrdersCount.Count <= 0 || e.RowIndex > bindSrcTotalOrdersCount.Count)
+            if (e.RowIndex < 0 || bindSrcTotalOrdersCount.Count <= 0 || e.RowIndex >= bindSrcTotalOrdersCount.Count)
                 return;
 
             DataRowView rw = (DataRowView)bindSrcTotalOrdersCount[e.RowIndex];
