@@ -1,11 +1,18 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using FutureReports;
 using GalmeVan.DataController;
+using GalmeVan.Dict;
 using GalmeVan.Dict.CurrencyRate;
+using GalmeVan.FutureAgreements;
+using GalmeVan.FutureOpPos;
+using GalmeVan.FutureOrders;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace GalmeVan.Tests
@@ -95,6 +102,109 @@ namespace GalmeVan.Tests
                     .OrderBy(f => f.LastWriteTime).Select(f => f.FullName).Last();
                 XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
                 Assert.Contains(XElement.Load(strBook).Descendants(ss + "Data"), d => d.Value == "260000001");
+            }
+        }
+
+        /// <summary>The broker buys 1 UX-3.27 from its client 101: one agreement, two orders, positions.</summary>
+        private static void Cross()
+        {
+            foreach (bool bIsBuy in new[] { true, false })
+            {
+                CFutureOrder cOrder = new CFutureOrder
+                {
+                    BrokerID = CDataController.BrokerID, ArmID = CDataController.ArmID, Edrpou = "30000001",
+                    OrderTypeID = (int)SatCLib.FutureOrderType.Limit, IsBuy = bIsBuy, ContractID = 1, ContractCode = "UX-3.27",
+                    Qty = 1, Price = 1000m, IsFromClient = !bIsBuy, ClientID = bIsBuy ? 0 : 101, ClientCode = bIsBuy ? string.Empty : "1234567890"
+                };
+                string strError;
+                Assert.True(cOrder.CheckFutureOrder(out strError), strError);
+                CDataController.Instance.AddFutureOrder(cOrder.GetFutureOrder(), out strError);
+                Assert.Equal(string.Empty, strError);
+            }
+        }
+
+        /// <summary>Runs a print and returns what the report viewer got: report, shown text (with the parameters), data sources.</summary>
+        private static Tuple<string, string, string[]> Printed(Action print)
+        {
+            Tuple<string, string, string[]> res = null;
+            Ui.WhenShown<FormPrintPreview>(frm =>
+            {
+                ReportViewer v = Ui.Find<ReportViewer>(frm, "rptViewer");
+                res = Tuple.Create(v.LocalReport.ReportEmbeddedResource, Ui.Find<TextBox>(v, "txtReport").Text, v.LocalReport.DataSources.Select(d => d.Name).ToArray());
+                frm.Close();
+            });
+            print();
+            return res;
+        }
+
+        private static DataGridViewRow[] Grid(Form frm, string strGrid)
+        {
+            return Ui.Find<DataGridView>(frm, strGrid).Rows.Cast<DataGridViewRow>().ToArray();
+        }
+
+        [Fact]
+        public void AgreementsShowTodayWithTotalsAndPrintForBrokerAndClient()
+        {
+            Cross();
+            using (var frm = new FrmAgreements())
+            {
+                frm.Show();
+                Assert.Contains(Grid(frm, "dtgViewAgree"), r => (string)((DataRowView)r.DataBoundItem)["ContractCode"] == "UX-3.27");
+                Assert.Contains(Grid(frm, "dtgViewTotal"), r => (long)((DataRowView)r.DataBoundItem)["ContractID"] == -1);
+                var brok = Printed(() => frm.PrintBrokerReestr(true));
+                Assert.Equal("FutureReports.RDLC.AgreeBrok.rdlc", brok.Item1);
+                Assert.Contains("ТОВ \"Перший брокер\"", brok.Item2);
+                Assert.Equal(new[] { "ReportDataSet_AgreementsPrint", "ReportDataSet_fnGetTotalAgreementsCount" }, brok.Item3.Intersect(new[] { "ReportDataSet_AgreementsPrint", "ReportDataSet_fnGetTotalAgreementsCount" }));
+                Ui.Find<ComboBox>(frm, "cmbClient").SelectedIndex = 1;
+                var client = Printed(() => frm.PrintBrokerReestr(true));
+                Assert.Equal("FutureReports.RDLC.AgreeClient.rdlc", client.Item1);
+                Assert.Contains(CGlobals.ClientsOfTraders[0].NameShort, client.Item2);
+            }
+        }
+
+        [Fact]
+        public void OrdersRegisterShowsThePeriodAndPrintsForBroker()
+        {
+            Cross();
+            using (var frm = new FrmOrdersReport())
+            {
+                frm.Show();
+                Assert.True(Grid(frm, "dtgViewOrders").Length >= 2);
+                Assert.NotEmpty(Grid(frm, "dtgViewTotal"));
+                var brok = Printed(() => Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrintReestr"].PerformClick());
+                Assert.Equal("FutureReports.RDLC.OrdersBrok.rdlc", brok.Item1);
+                Assert.Contains("260000001", brok.Item2);
+            }
+        }
+
+        [Fact]
+        public void DepoPositionsShowThePeriodAndPrintForBrokerAndClient()
+        {
+            Cross();
+            using (var frm = new FrmFutureDepoOpPos())
+            {
+                frm.Show();
+                Assert.Contains(Grid(frm, "dtgViewOpPos"), r => (string)((DataRowView)r.DataBoundItem)["Acc"] == "260000001");
+                ToolStripDropDownButton print = Ui.Find<ToolStrip>(frm, "toolStrip").Items.OfType<ToolStripDropDownButton>().Single(b => b.Name == "tsmiPrint");
+                Assert.Equal("FutureReports.RDLC.OpenPosBrok.rdlc", Printed(() => print.DropDownItems["tsmiBtnPrintReestr"].PerformClick()).Item1);
+                Ui.WhenShown<FrmtClientsOfTrader>(f => f.Controls.OfType<Button>().Single().PerformClick());
+                var client = Printed(() => print.DropDownItems["tsmiBtnPrintClientReestr"].PerformClick());
+                Assert.Equal("FutureReports.RDLC.OpenPosClient.rdlc", client.Item1);
+                Assert.Contains(CGlobals.ClientsOfTraders[0].NameShort, client.Item2);
+            }
+        }
+
+        [Fact]
+        public void DictionariesListContractsAndClients()
+        {
+            using (var frmContracts = new FrmFutureContracts())
+            using (var frmClients = new FrmtClientsOfTrader())
+            {
+                frmContracts.Show();
+                frmClients.Show();
+                Assert.Equal(CGlobals.FutureContracts.Count, frmContracts.Controls.OfType<DataGridView>().Single().Rows.Count);
+                Assert.Equal(CGlobals.ClientsOfTraders.Count, frmClients.Controls.OfType<DataGridView>().Single().Rows.Count);
+                Assert.Empty(frmClients.Controls.OfType<Button>());
             }
         }
     }
