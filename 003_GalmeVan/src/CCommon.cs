@@ -17,6 +17,25 @@ namespace GalmeVan
         [DllImport("user32.dll")]
         public static extern int SetParent(int hWndChild, int hWndNewParent);
 
+        [DllImport("user32.dll")]
+        private static extern IntPtr GetForegroundWindow();
+
+        /// <summary>
+        /// The window in the foreground; off Windows (no user32) the active form of the program.
+        /// </summary>
+        public static IntPtr GetForegroundWnd()
+        {
+            try
+            {
+                return GetForegroundWindow();
+            }
+            catch (Exception)
+            {
+                Form frm = Form.ActiveForm;
+                return frm == null ? IntPtr.Zero : frm.Handle;
+            }
+        }
+
         /// <summary>
         /// Before the main window creates the list, messages collect in LogMessage's own list.
         /// </summary>

@@ -4,8 +4,6 @@ using System;
 
 using UIConfig;
 using UIConfig.Forms;
-using UIConfig.UserConfiguration;
-using GlobalRes;
 using System.Runtime.InteropServices;
 
 namespace GalmeVan {

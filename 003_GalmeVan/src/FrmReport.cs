@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using Ionic.Zip;
-using IBiTeX509Service;
 using UIConfig;
-using GalmeVan.EODSessionReportDocument;
-using GalmeVan.GCCContractsSettings;
 using GalmeVan.DataController;
-using TradeSessionReports;
 using GalmeVan.Support;
 
 namespace GalmeVan

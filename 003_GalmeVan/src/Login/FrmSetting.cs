@@ -5,6 +5,7 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using GalmeVan.DataController;
+using GalmeVan.Support;
 using System.IO;
 
 namespace GalmeVan.Login
@@ -290,7 +291,7 @@ namespace GalmeVan.Login
 
             string strIP = Properties.Settings.Default.IP;
             CServerIPs result = GetServerIP(strIP);
-            if (this.lstIPAdresess.Count < 0 || result == null)
+            if (this.lstIPAdresess.Count <= 0 || result == null)
             {
                 this.lstIPAdresess.Add(new CServerIPs(strIP));
                 this.bindSrcIPAdresess.ResetBindings(false);
@@ -395,7 +396,7 @@ namespace GalmeVan.Login
                             reader2.Close();
                         }
                     }
-                    using (FrmShowConnect frmC = new FrmShowConnect(answer))
+                    using (FrmShowConnect frmC = new FrmShowConnect(true, answer))
                     {
                         frmC.ShowDialog(this);
                     }
