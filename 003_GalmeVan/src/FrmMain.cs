@@ -341,8 +341,6 @@ namespace GalmeVan
                 // Включить обработку события при получении данных от сервера
                 CDataController.Instance.AsyncController.evtHasNewFutureData += new HasNewFutureDataDelegate(UpdatePeriodData);
 
-                // Включить лог сообщений Duplex
-                CDuplexController.Instance.evtShowMessage += new ShowMessageDelegate(AddMessageToLog);
                 // Включить обработку события при получении сообщения из Биржи
                 CDataController.Instance.AsyncController.evtHasNewBrokerMessageData += new HasNewBrokerMessageDelegate(ShowBrokerMessage);
                 //------------------------------------------------------------
