@@ -7,6 +7,8 @@ namespace GalmeVan.FutureOrders
 {
     public class CFutureOrder : FutureOrder 
     {
+        public enum EnmOrderType { Market = 1, Normal = 2 }
+
         bool bIsAdminClosed = false;
         
         
@@ -332,6 +334,7 @@ namespace GalmeVan.FutureOrders
             order.cOrderRemove = new FutureOrderRemove();
             order.cOrderRemove.nOrderID = Convert.IsDBNull(dtr["OrderID"]) ? -1 : Convert.ToInt32(dtr["OrderID"]);
             
+            order.bIsReinstallOrder = true;
             order.bIsReinstallClient = true;
             order.bIsQtyFromNewOrder = GalmeVan.Properties.Settings.Default.IsUserAcceptAutoSign;
                 
