@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Net;
 using System.Windows.Forms;
 
@@ -61,20 +60,25 @@ namespace GalmeVan
             return false;
         }
 
+        /// <summary>The exchange answers a GET of its address (a WCF service answers it with an error page).</summary>
         private static bool TestConnection(Form owner)
         {
             try
             {
                 using (WebClient wc = new WebClient())
-                using (Stream stream = wc.OpenRead(Settings.Default.UriString))
-                using (StreamReader reader = new StreamReader(stream))
                 {
-                    return reader.ReadToEnd().Length > 0;
+                    wc.DownloadString(Settings.Default.UriString);
                 }
+                return true;
+            }
+            catch (WebException ex) when (ex.Response != null)
+            {
+                return true;
             }
             catch (Exception ex)
             {
                 CLogger.WriteToLog(ex.Message);
+                MessageBox.Show(owner, ex.Message, owner.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }

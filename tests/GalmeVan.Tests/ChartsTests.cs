@@ -8,6 +8,8 @@ using ZedGraph;
 
 namespace GalmeVan.Tests
 {
+    using FrmMain = GalmeVan.Charts.FrmMain;
+
     /// <summary>Needs the database of 004_GalmeVanCharts/db/start-db.sh (its sample agreements are dated from today).</summary>
     public class ChartsTests
     {
