@@ -110,11 +110,9 @@ namespace GalmeVan
         {
             if (crtAuth != null)
                 SetCertificateIdent(new CertificateWithAttribute(crtAuth).OU);
+            // On success strMsg is the exchange's notice (FrmLogin shows a non-empty one).
             if (CDataController.Instance.Login(strLogin, strUserPassword, crtAuth == null ? null : crtAuth.getEncoded(), out strMsg))
-            {
-                strMsg = CGlobals.strLaverName ?? string.Empty;
                 return true;
-            }
             LoginResponse cResponse = CDataController.Instance.LoginResponse;
             if (cResponse != null && cResponse.bIsNeedUpdate)
             {
