@@ -21,6 +21,8 @@ namespace GalmeVan.Tests
 
         public FrmMainTests()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;   // as in the other form tests: Mono's WCF calls hang under it
+            SynchronizationContext.SetSynchronizationContext(null);
             Assert.NotNull(hostChat.Value);
         }
 
