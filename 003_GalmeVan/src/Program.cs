@@ -21,6 +21,9 @@ namespace GalmeVan
         [STAThread]
         static void Main()
         {
+            // Under Mono a synchronous WCF call made on a thread with WinForms' SynchronizationContext now and then
+            // waits for its timeout; the forms call the exchange synchronously, so the UI thread gets none.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             UIConfig.UserConfiguration.Configuration.LoadConfig();
