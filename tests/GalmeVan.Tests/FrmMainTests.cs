@@ -56,26 +56,9 @@ namespace GalmeVan.Tests
             return frm;
         }
 
-        /// <summary>Pumps the message loop until the condition holds (at most 15 s).</summary>
-        private static bool Until(Func<bool> fnDone)
-        {
-            for (DateTime dtEnd = DateTime.Now.AddSeconds(15); DateTime.Now < dtEnd; Thread.Sleep(20))
-            {
-                Application.DoEvents();
-                if (fnDone())
-                    return true;
-            }
-            return false;
-        }
-
-        private static T Field<T>(FrmMain frm, string strName)
-        {
-            return (T)typeof(FrmMain).GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
-
         private static string Status(FrmMain frm, string strName)
         {
-            return Field<ToolStripItem>(frm, strName).Text;
+            return Ui.Field<ToolStripItem>(frm, strName).Text;
         }
 
         #endregion
@@ -84,7 +67,7 @@ namespace GalmeVan.Tests
         public void Start_LoginAndMainWindowShowsTheSession()
         {
             FrmMain frm = Start();
-            Assert.True(Until(() => Status(frm, "tssLblSessionState") == "Активна"));
+            Ui.WaitFor(() => Status(frm, "tssLblSessionState") == "Активна");
             Assert.Equal("1", Status(frm, "tssLblSessionNum"));
             Assert.NotEqual("-1", Status(frm, "tssLblStepSession"));
             Assert.Equal("ТОВ \"Перший брокер\"", frm.Text);
@@ -95,7 +78,7 @@ namespace GalmeVan.Tests
         {
             FrmMain frm = Start();
             cHost.Service.Broadcast("Торги продовжено до 18:00");
-            Assert.True(Until(() => frm.MdiChildren.OfType<FrmMessenger>().Any()));
+            Ui.WaitFor(() => frm.MdiChildren.OfType<FrmMessenger>().Any());
             Assert.Contains("Торги продовжено до 18:00", frm.MdiChildren.OfType<FrmMessenger>().Single().Controls.OfType<TextBox>().Single().Text);
         }
     }

@@ -39,17 +39,6 @@ namespace GalmeVan.Tests
             CDataController.Instance.Logout(out strMsg);
         }
 
-        private static void WaitFor(Func<bool> cond)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!cond() && sw.ElapsedMilliseconds < 15000) { Application.DoEvents(); Thread.Sleep(20); }
-            Assert.True(cond(), string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.Text + ": " +
-                f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f))));
-        }
-
-        private static T Field<T>(object obj, string strName) =>
-            (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
-
         private static void Call(object obj, string strName, params object[] args) =>
             obj.GetType().GetMethod(strName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
 
@@ -89,15 +78,15 @@ namespace GalmeVan.Tests
             Send(2, "USD-6.27", false, 1, 42000m);
             var frm = new FrmFutureMarket();
             frm.Show();
-            var dgv = Field<DataGridView>(frm, "dtgViewMarket");
-            WaitFor(() => Row(dgv, "ContractCode", "USD-6.27") >= 0 && Convert.ToDecimal(Column(dgv, "PriceAsk")[Row(dgv, "ContractCode", "USD-6.27")]) == 42000m);
+            var dgv = Ui.Field<DataGridView>(frm, "dtgViewMarket");
+            Ui.WaitFor(() => Row(dgv, "ContractCode", "USD-6.27") >= 0 && Convert.ToDecimal(Column(dgv, "PriceAsk")[Row(dgv, "ContractCode", "USD-6.27")]) == 42000m);
             int nRow = Row(dgv, "ContractCode", "USD-6.27");
             Assert.Equal(41000m, Convert.ToDecimal(Column(dgv, "PriceBid")[nRow]));
             Assert.Equal(-1, Row(dgv, "ContractCode", "UX-3.27C1050"));
 
-            var tab = Field<TabControl>(frm, "tabCtrlContractKind");
-            tab.SelectedTab = Field<TabPage>(frm, "tabPgOption");
-            WaitFor(() => dgv.RowCount == 1 && Row(dgv, "ContractCode", "UX-3.27C1050") == 0);
+            var tab = Ui.Field<TabControl>(frm, "tabCtrlContractKind");
+            tab.SelectedTab = Ui.Field<TabPage>(frm, "tabPgOption");
+            Ui.WaitFor(() => dgv.RowCount == 1 && Row(dgv, "ContractCode", "UX-3.27C1050") == 0);
         }
 
         [Fact(Skip = "Passes alone, fails after RegistersTests in the same run: depth rows never arrive (open, issue 8)")]
@@ -106,8 +95,8 @@ namespace GalmeVan.Tests
             Send(1, "UX-3.27", false, 1, 1100m);
             var frm = new FrmMarketDept(1, false);
             frm.Show();
-            var dgv = Field<DataGridView>(frm, "dtgViewDept");
-            WaitFor(() => Find(dgv, v => Is(v("PriceAsk"), 1100m) && Is(v("QtyAsk"), 1)) >= 0);
+            var dgv = Ui.Field<DataGridView>(frm, "dtgViewDept");
+            Ui.WaitFor(() => Find(dgv, v => Is(v("PriceAsk"), 1100m) && Is(v("QtyAsk"), 1)) >= 0);
         }
 
         [Fact]
@@ -118,8 +107,8 @@ namespace GalmeVan.Tests
             {
                 var frm = new FrmFutureMarket();
                 frm.Show();
-                var dgv = Field<DataGridView>(frm, "dtgViewMarket");
-                WaitFor(() => dgv.RowCount == 2);
+                var dgv = Ui.Field<DataGridView>(frm, "dtgViewMarket");
+                Ui.WaitFor(() => dgv.RowCount == 2);
                 Ui.WhenShown<FrmMyInstruments>(f =>
                 {
                     var lst = f.Controls.OfType<CheckedListBox>().First();
@@ -128,8 +117,8 @@ namespace GalmeVan.Tests
                     f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().First(b => b.Text == "Зберегти").PerformClick();
                 });
                 Call(frm, "btnMyInstruments_Click", null, EventArgs.Empty);
-                Field<ComboBox>(frm, "cmbBxMyInstruments").SelectedIndex = 1;
-                WaitFor(() => dgv.RowCount == 1 && Row(dgv, "ContractCode", "USD-6.27") == 0);
+                Ui.Field<ComboBox>(frm, "cmbBxMyInstruments").SelectedIndex = 1;
+                Ui.WaitFor(() => dgv.RowCount == 1 && Row(dgv, "ContractCode", "USD-6.27") == 0);
             }
             finally
             {

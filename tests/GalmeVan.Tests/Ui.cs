@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 // WinForms tests share one message loop and Application.OpenForms: run them one at a time.
@@ -28,6 +29,19 @@ namespace GalmeVan.Tests
         {
             return (T)parent.Controls.Find(name, true).First();
         }
+
+        /// <summary>Pumps the message loop until the condition holds (at most 15 s); the open forms' texts explain a failure.</summary>
+        public static void WaitFor(Func<bool> cond)
+        {
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!cond() && sw.ElapsedMilliseconds < 15000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Xunit.Assert.True(cond(), string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.Text + ": " +
+                f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f))));
+        }
+
+        /// <summary>A private field of a form, as the form itself uses it.</summary>
+        public static T Field<T>(object obj, string strName) =>
+            (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
 
         public static void Click(Control parent, string name)
         {
