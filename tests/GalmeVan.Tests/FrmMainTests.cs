@@ -1,12 +1,21 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
 using GalmeVan.DataController;
+using GalmeVan.Support;
 using GalveVio;
+using RalbeTix;
+using RalbeTix.ChatClient.DataController;
 using Server.Exchange;
+using UIConfig;
+using UIConfig.Controls;
 using Xunit;
 
 namespace GalmeVan.Tests
@@ -32,13 +41,15 @@ namespace GalmeVan.Tests
                 f.Dispose();
             string strMsg;
             CDataController.Instance.Logout(out strMsg);
+            CChatDataController.Instance.ExitController();
         }
 
         #region Helpers
-        private static void WhenLogin()
+        private static void WhenLogin(Action actShown = null)
         {
             Ui.WhenShown<FrmLogin>(f =>
             {
+                actShown?.Invoke();
                 Ui.Find<TextBox>(f, "txtPin").Text = SecureTests.Pin;
                 Ui.Find<TextBox>(f, "txtLogin").Text = "trader1";
                 Ui.Find<TextBox>(f, "txtPwd").Text = "1111";
@@ -61,6 +72,38 @@ namespace GalmeVan.Tests
             return Ui.Field<ToolStripItem>(frm, strName).Text;
         }
 
+        /// <summary>Until disposed, answers every modal window (message boxes with dlgAnswer) and keeps its type and text.</summary>
+        private static System.Windows.Forms.Timer AnswerModals(List<string> lstSeen, DialogResult dlgAnswer = DialogResult.Cancel)
+        {
+            var hsSeen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    if (hsSeen.Add(f))
+                        lstSeen.Add(f.GetType().Name + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+                    f.DialogResult = dlgAnswer;   // again until its modal loop has taken it
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem dd)
+                    foreach (ToolStripItem sub in Items(dd.DropDownItems))
+                        yield return sub;
+            }
+        }
+
+        /// <summary>The workstations signed in at the exchange stand-in.</summary>
+        private IDictionary Workstations => Ui.Field<IDictionary>(cHost.Service, "dictWorkstations");
+
         #endregion
 
         [Fact]
@@ -80,6 +123,135 @@ namespace GalmeVan.Tests
             cHost.Service.Broadcast("Торги продовжено до 18:00");
             Ui.WaitFor(() => frm.MdiChildren.OfType<FrmMessenger>().Any());
             Assert.Contains("Торги продовжено до 18:00", frm.MdiChildren.OfType<FrmMessenger>().Single().Controls.OfType<TextBox>().Single().Text);
+        }
+
+        [Fact]
+        public void MenuAndToolbar_EachEntryOpensItsWindowOncePerType()
+        {
+            // Entries that open no window are tested below (strip, screen send, exit) or do nothing here (layout, CHM help, Test).
+            string[] arrNoWindow = { "tsmiFileExit", "tsmiTradeSessMoneyLimitDock", "tsBtnMoneyLimit", "tsmiConfigScreenSend", "tsmiWindowsCascade",
+                "tsmiTileWindowsVertical", "tsmiWindowsTileHorizontal", "tsmiWindowsArrangeIcons", "tsmiWindowsCloseAll", "tsmiHelpUserManual", "tsBtnHelp", "tsBtnTest" };
+            var dctWindow = new Dictionary<string, string>
+            {
+                ["tsmiFileBITeTdareChat"] = "FrmChatClients", ["tsBtnChat"] = "FrmChatClients",
+                ["tsmiDictContracts"] = "FrmFutureContracts", ["tsBtnFutureContracts"] = "FrmFutureContracts",
+                ["tsmiDictContractQuotes"] = "FrmContractQuotes", ["tsmiDictClients"] = "FrmtClientsOfTrader", ["tsmiDictCurrencyRate"] = "FrmNbuCurrencyRate",
+                ["tsmiTradeSessMarket"] = "FrmFutureMarket", ["tsBtnMarket"] = "FrmFutureMarket", ["tsmiTradeSessMoneyLimit"] = "FrmMoneyLimit",
+                ["tsmiTradeSessOrders"] = "FrmFutureOrders", ["tsBtnFutureOrders"] = "FrmFutureOrders",
+                ["tsmiTradeSessOpenPos"] = "FrmFutureOpPos", ["tsBtnDepoPositions"] = "FrmFutureOpPos",
+                ["tsmiTradeSessOsv"] = "FrmOsvByPeriod", ["tsBtnOsv"] = "FrmOsvByPeriod", ["tsmiReportsMoneyMoveByPeriod"] = "FrmOsvByPeriod",
+                ["tsmiTradeSessAgreements"] = "FrmAgreements", ["tsBtnAgreements"] = "FrmAgreements", ["tsmiReportsAgreements"] = "FrmAgreements",
+                ["tsmiTradeSessMarginReq"] = "FrmMarginReq", ["tsmiTradeSessMarginReqAddAssets"] = "FrmMarginReqForAddAssets",
+                ["tsmiTradeSessChartsVolume"] = "FrmVolumeChart", ["tsBtnChartsVolume"] = "FrmVolumeChart",
+                ["tsmiTradeSessChartsCandlestick"] = "FrmCandlesTickChart", ["tsBtnChartsCandlestick"] = "FrmCandlesTickChart",
+                ["tsmiTradeSessTapeAgree"] = "FrmTapeOfAgreements", ["tsBtnTapeAgree"] = "FrmTapeOfAgreements",
+                ["tsmiReportsOpPos"] = "FrmFutureDepoOpPos", ["tsmiReportsOrders"] = "FrmOrdersReport", ["tsmiConfigLogView"] = "FrmLogViewer",
+                ["tsmiSettongConfig"] = "OptionsForm", ["tsmiAbout"] = "AboutBox", ["tsmiHelpAbout"] = "AboutBox",
+            };
+            FrmMain frm = Start();
+            var lstModal = new List<string>();
+            var lstItems = Items(Ui.Field<MenuStrip>(frm, "menuStrip").Items).Concat(Items(Ui.Field<ToolStrip>(frm, "toolStrip").Items))
+                .Where(i => i.Available && !string.IsNullOrEmpty(i.Name) && !(i is ToolStripSeparator) && !(i is ToolStripDropDownItem dd && dd.HasDropDownItems)
+                    && !arrNoWindow.Contains(i.Name)).ToList();
+            using (AnswerModals(lstModal))
+                foreach (ToolStripItem item in lstItems)
+                {
+                    Assert.True(dctWindow.ContainsKey(item.Name), item.Name);
+                    string strWindow = dctWindow[item.Name];
+                    lstModal.Clear();
+                    item.PerformClick();
+                    Ui.WaitFor(() => lstModal.Count > 0 || frm.ActiveMdiChild?.GetType().Name == strWindow);
+                    Assert.Equal(lstModal.Count > 0 ? new[] { strWindow + ": " } : new string[0], lstModal);
+                    Assert.True(lstModal.Count > 0 || frm.MdiChildren.Count(f => f.GetType().Name == strWindow) == 1,
+                        item.Name + ": " + string.Join(", ", frm.MdiChildren.Select(f => f.GetType().Name)));
+                }
+            Assert.Equal(dctWindow.Count, lstItems.Count);
+            Ui.Field<ToolStripMenuItem>(frm, "tsmiWindowsCloseAll").PerformClick();
+            Ui.WaitFor(() => frm.MdiChildren.Length == 0);
+        }
+
+        [Fact]
+        public void Restart_KeepsLayoutChildrenAndMoneyStripPlace_ExitLogsOut()
+        {
+            string strConfig = Path.Combine(UserConfiguration.UserDirName, "config.dat");
+            byte[] rawConfig = File.Exists(strConfig) ? File.ReadAllBytes(strConfig) : null;
+            Type tSettings = typeof(FrmMain).Assembly.GetType("GalmeVan.Properties.Settings");
+            object cSettings = tSettings.GetProperty("Default").GetValue(null);
+            PropertyInfo propStrip = tSettings.GetProperty("MainFormConfig");
+            object strStrip = propStrip.GetValue(cSettings);
+            try
+            {
+                propStrip.SetValue(cSettings, string.Empty);
+                FrmMain frm = Start();
+                var strip = Ui.Field<TollStripMoneyLimit>(frm, "tStripMoneyLimit");
+                Ui.WaitFor(() => strip.CurrencyCode != null);   // the visible strip shows the short money limit
+                Ui.Field<ToolStripItem>(frm, "tsBtnMoneyLimit").PerformClick();
+                Assert.False(strip.Visible);
+                Ui.Field<ToolStripItem>(frm, "tsmiTradeSessMoneyLimitDock").PerformClick();
+                Assert.True(strip.Visible);
+                Ui.Field<ToolStripPanel>(frm, "tspBottom").Join(strip);
+                Ui.Field<ToolStripItem>(frm, "tsBtnMarket").PerformClick();
+                Ui.Field<ToolStripItem>(frm, "tsBtnTapeAgree").PerformClick();
+                frm.Bounds = new Rectangle(30, 40, 900, 700);
+                string strArm = CDataController.ArmID;
+                frm.Close();   // then, as Program.Main: the configuration is saved, and read by the next start
+                Assert.False(Workstations.Contains(strArm));
+                UserConfiguration.Configuration.SaveConfig();
+                UserConfiguration.Configuration.LoadConfig();
+
+                frm = Start();
+                Assert.Equal(new Rectangle(30, 40, 900, 700), frm.Bounds);
+                Assert.Equal(new[] { "FrmFutureMarket", "FrmTapeOfAgreements" }, frm.MdiChildren.Select(f => f.GetType().Name).OrderBy(n => n));
+                Assert.Same(Ui.Field<ToolStripPanel>(frm, "tspBottom"), Ui.Field<ToolStrip>(frm, "tStripMoneyLimit").Parent);
+                Assert.True(Ui.Field<ToolStrip>(frm, "tStripMoneyLimit").Visible);
+            }
+            finally
+            {
+                propStrip.SetValue(cSettings, strStrip);
+                if (rawConfig == null) File.Delete(strConfig); else File.WriteAllBytes(strConfig, rawConfig);
+                UserConfiguration.Configuration.LoadConfig();
+            }
+        }
+
+        [Fact]
+        public void Relogin_LogsOutThenIn_UnreadChatBlinksChatButton()
+        {
+            FrmMain frm = Start();
+            string strArm = CDataController.ArmID;
+            bool bWasOut = false;
+            WhenLogin(() => bWasOut = !Workstations.Contains(strArm));
+            Ui.Field<ToolStripItem>(frm, "tsmiFileReLogin").PerformClick();
+            Assert.True(bWasOut);
+            Assert.True(Workstations.Contains(strArm));
+            cHost.Service.Broadcast("Після повторного входу");   // the window listens to the new controller
+            Ui.WaitFor(() => frm.MdiChildren.OfType<FrmMessenger>().Any());
+
+            // Under Xvfb no window manager puts the terminal in the foreground, where polling mode blinks the button:
+            // the chat's callback-mode branch (set after the chat started polling) blinks it in the background too.
+            PropertyInfo propCallBack = typeof(FrmMain).Assembly.GetType("GalmeVan.Properties.Settings").GetProperty("IsUseChatCallBack");
+            object cSettings = propCallBack.DeclaringType.GetProperty("Default").GetValue(null);
+            propCallBack.SetValue(cSettings, true);
+            var cChat = (Server.Chat.ChatService)hostChat.Value.SingletonInstance;
+            cChat.SendChatMessage(new CChatMessage { MsgSender = strArm == "ARM001" ? "ARM002" : "ARM001", MsgReceiver = strArm, ChatMessage = "Привіт" });
+            try { Ui.WaitFor(() => Ui.Field<ToolStripButton>(frm, "tsBtnChat").IsBlining()); }
+            finally { propCallBack.SetValue(cSettings, false); }
+        }
+
+        [Fact]
+        public void ScreenSend_DeliversJpegAndStopClearsIt()
+        {
+            FrmMain frm = Start();
+            frm.Bounds = new Rectangle(0, 0, 600, 400);   // inside Xvfb's screen: X11 copies no region beyond it
+            string strFile = Path.Combine(cHost.Service.ScreenFolder, CDataController.ArmID + ".jpg");
+            var item = Ui.Field<ToolStripItem>(frm, "tsmiConfigScreenSend");
+            var lstBoxes = new List<string>();
+            using (AnswerModals(lstBoxes, DialogResult.Yes))
+                item.PerformClick();   // the question (Yes), then the notice
+            Assert.Equal(2, lstBoxes.Count);
+            Ui.WaitFor(() => File.Exists(strFile) && new FileInfo(strFile).Length > 2);
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(strFile).Take(2));
+            item.PerformClick();
+            Ui.WaitFor(() => !File.Exists(strFile));
         }
     }
 }
