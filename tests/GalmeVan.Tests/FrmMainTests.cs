@@ -72,14 +72,15 @@ namespace GalmeVan.Tests
             return Ui.Field<ToolStripItem>(frm, strName).Text;
         }
 
-        /// <summary>Until disposed, answers every modal window (message boxes with dlgAnswer) and keeps its type and text.</summary>
+        /// <summary>Until disposed, answers every modal window opened from now on (message boxes with dlgAnswer) and keeps its type and text.</summary>
         private static System.Windows.Forms.Timer AnswerModals(List<string> lstSeen, DialogResult dlgAnswer = DialogResult.Cancel)
         {
+            var hsBefore = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var hsSeen = new HashSet<Form>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !hsBefore.Contains(f)).ToList())
                 {
                     if (hsSeen.Add(f))
                         lstSeen.Add(f.GetType().Name + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
@@ -219,9 +220,20 @@ namespace GalmeVan.Tests
             FrmMain frm = Start();
             string strArm = CDataController.ArmID;
             bool bWasOut = false;
-            WhenLogin(() => bWasOut = !Workstations.Contains(strArm));
+            var lstBoxes = new List<string>();
+            Ui.WhenShown<FrmLogin>(f =>
+            {
+                bWasOut = !Workstations.Contains(strArm);
+                Ui.Find<TextBox>(f, "txtPin").Text = SecureTests.Pin;
+                Ui.Find<TextBox>(f, "txtLogin").Text = "trader1";
+                Ui.Find<TextBox>(f, "txtPwd").Text = "0000";
+                using (AnswerModals(lstBoxes))
+                    Ui.Click(f, "btnOK");
+                WhenLogin();   // a wrong password keeps the dialog open for another try
+            });
             Ui.Field<ToolStripItem>(frm, "tsmiFileReLogin").PerformClick();
             Assert.True(bWasOut);
+            Assert.Equal(new[] { "MessageBoxForm: Невірне ім'я користувача або пароль" }, lstBoxes);
             Assert.True(Workstations.Contains(strArm));
             cHost.Service.Broadcast("Після повторного входу");   // the window listens to the new controller
             Ui.WaitFor(() => frm.MdiChildren.OfType<FrmMessenger>().Any());
