@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -10,8 +11,10 @@ using GalmeVan.DataController;
 using GalmeVan.Dict;
 using GalmeVan.Dict.CurrencyRate;
 using GalmeVan.FutureAgreements;
+using GalmeVan.FutureMoney;
 using GalmeVan.FutureOpPos;
 using GalmeVan.FutureOrders;
+using GalmeVan.Support;
 using Microsoft.Reporting.WinForms;
 using Xunit;
 
@@ -102,6 +105,44 @@ namespace GalmeVan.Tests
                     .OrderBy(f => f.LastWriteTime).Select(f => f.FullName).Last();
                 XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
                 Assert.Contains(XElement.Load(strBook).Descendants(ss + "Data"), d => d.Value == "260000001");
+            }
+        }
+
+        [Fact]
+        public void MarginRequirementPrintsHtmlFromTheXslt()
+        {
+            // The program reads the XSLT beside its exe (Application.StartupPath): here that is the test host's folder.
+            string strPrint = Path.Combine(Application.StartupPath, "Print");
+            bool bPlaced = !Directory.Exists(strPrint);
+            Directory.CreateDirectory(Path.Combine(strPrint, "XSLT"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Print", "XSLT", "MarginRequirement.xslt"), Path.Combine(strPrint, "XSLT", "MarginRequirement.xslt"), true);
+            try
+            {
+                using (var frm = new FrmMarginReqForAddAssets())
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    frm.Show();
+                    string strShown = null;
+                    // The print preview (or the message box of a failure) is closed once shown.
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToArray())
+                        {
+                            f.Close();
+                            // Mono's WebBrowser shows nothing and keeps the document stream handed to it in "data".
+                            strShown = f is FrmPrint ? Encoding.UTF8.GetString(Ui.Field<MemoryStream>(Ui.Field<WebBrowser>(f, "webBrowser"), "data").ToArray()) : Ui.Field<string>(f, "msgbox_text");
+                        }
+                    };
+                    timer.Start();
+                    Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrint"].PerformClick();
+                    Assert.Contains("<h3 align=\"center\">МАРЖИНАЛЬНА ВИМОГА</h3>", strShown);
+                    Assert.Contains("МВ-1/12", strShown);
+                }
+            }
+            finally
+            {
+                if (bPlaced)
+                    Directory.Delete(strPrint, true);
             }
         }
 

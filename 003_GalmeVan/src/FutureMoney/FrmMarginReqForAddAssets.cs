@@ -58,12 +58,9 @@ namespace GalmeVan.FutureMoney {
                 using ( System.IO.MemoryStream ms = new System.IO.MemoryStream( ) ) {
                     using ( System.IO.StreamWriter msWriter = new System.IO.StreamWriter( ms ) ) {
                         tblNew.Tables[strTable].WriteXml( msWriter, XmlWriteMode.IgnoreSchema );
-                        msWriter.Flush( );
                         ms.Seek( 0, System.IO.SeekOrigin.Begin );
                         using ( System.IO.MemoryStream msOu = new System.IO.MemoryStream( ) ) {
-                            XmlWriter xmlOut = XmlWriter.Create( msOu );
-                            myXslTransform.Transform( XmlReader.Create( ms ), args, xmlOut );
-                            xmlOut.Flush( );
+                            myXslTransform.Transform( XmlReader.Create( ms ), args, XmlWriter.Create( msOu ) );
                             msOu.Seek( 0, System.IO.SeekOrigin.Begin );
                             ms.Close( );
                             msWriter.Close( );
