@@ -108,6 +108,27 @@ namespace GalmeVan.Tests
             }
         }
 
+        /// <summary>Runs an action of the form and closes what it shows: returns the print preview's HTML or the message box's text.</summary>
+        private static string Shown(Form frm, Action act)
+        {
+            string strShown = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToArray())
+                    {
+                        f.Close();
+                        // Mono's WebBrowser shows nothing and keeps the document stream handed to it in "data".
+                        strShown = f is FrmPrint ? Encoding.UTF8.GetString(Ui.Field<MemoryStream>(Ui.Field<WebBrowser>(f, "webBrowser"), "data").ToArray()) : Ui.Field<string>(f, "msgbox_text");
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return strShown;
+        }
+
         [Fact]
         public void MarginRequirementPrintsHtmlFromTheXslt()
         {
@@ -119,22 +140,9 @@ namespace GalmeVan.Tests
             try
             {
                 using (var frm = new FrmMarginReqForAddAssets())
-                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
                 {
                     frm.Show();
-                    string strShown = null;
-                    // The print preview (or the message box of a failure) is closed once shown.
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToArray())
-                        {
-                            f.Close();
-                            // Mono's WebBrowser shows nothing and keeps the document stream handed to it in "data".
-                            strShown = f is FrmPrint ? Encoding.UTF8.GetString(Ui.Field<MemoryStream>(Ui.Field<WebBrowser>(f, "webBrowser"), "data").ToArray()) : Ui.Field<string>(f, "msgbox_text");
-                        }
-                    };
-                    timer.Start();
-                    Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrint"].PerformClick();
+                    string strShown = Shown(frm, () => Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrint"].PerformClick());
                     Assert.Contains("<h3 align=\"center\">МАРЖИНАЛЬНА ВИМОГА</h3>", strShown);
                     Assert.Contains("МВ-1/12", strShown);
                 }
@@ -204,7 +212,21 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
-        public void OrdersRegisterShowsThePeriodAndPrintsForBroker()
+        public void AgreementsRefreshComesBackAfterAnError()
+        {
+            using (var frm = new FrmAgreements())
+            {
+                frm.Show();
+                string strMsg;
+                CDataController.Instance.Logout(out strMsg);
+                ToolStripItem refresh = Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnRefresh"];
+                Assert.NotNull(Shown(frm, refresh.PerformClick));
+                Assert.True(refresh.Enabled);
+            }
+        }
+
+        [Fact]
+        public void OrdersRegisterShowsThePeriodAndPrintsForBrokerAndClient()
         {
             Cross();
             using (var frm = new FrmOrdersReport())
@@ -215,6 +237,10 @@ namespace GalmeVan.Tests
                 var brok = Printed(() => Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrintReestr"].PerformClick());
                 Assert.Equal("FutureReports.RDLC.OrdersBrok.rdlc", brok.Item1);
                 Assert.Contains("260000001", brok.Item2);
+                Ui.Find<ComboBox>(frm, "cmbClient").SelectedIndex = 1;
+                var client = Printed(() => Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrintReestr"].PerformClick());
+                Assert.Equal("FutureReports.RDLC.OrdersClient.rdlc", client.Item1);
+                Assert.Contains(CGlobals.ClientsOfTraders[0].NameShort, client.Item2);
             }
         }
 
