@@ -49,7 +49,7 @@ namespace GalmeVan.Tests
         private static DataGridViewRow[] Rows(Form frm, string strGrid, params DateTime[] dates)
         {
             frm.Show();
-            string[] names = { "dtpStart", "dtpOnDate", "dtpEnd" };
+            string[] names = { "dtpStart", "dtpOnDate", "dtpEnd", "dtPickStart", "dtPickEnd" };
             var pickers = names.SelectMany(n => frm.Controls.Find(n, true)).Cast<DateTimePicker>().ToArray();
             for (int i = 0; i < dates.Length; i++)
                 pickers[i].Value = dates[i];
@@ -192,7 +192,7 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
-        public void AgreementsShowTodayWithTotalsAndPrintForBrokerAndClient()
+        public void AgreementsShowTodayAndThePeriodWithTotalsAndPrintForBrokerAndClient()
         {
             Cross();
             using (var frm = new FrmAgreements())
@@ -208,6 +208,11 @@ namespace GalmeVan.Tests
                 var client = Printed(() => frm.PrintBrokerReestr(true));
                 Assert.Equal("FutureReports.RDLC.AgreeClient.rdlc", client.Item1);
                 Assert.Contains(CGlobals.ClientsOfTraders[0].NameShort, client.Item2);
+                // The period tab: the same agreement from the archive call, with its totals.
+                Ui.Find<ComboBox>(frm, "cmbClient").SelectedIndex = 0;
+                Ui.Find<TabControl>(frm, "tabCtrlAgree").SelectedIndex = 1;
+                Assert.Contains(Rows(frm, "dtgViewArc", DateTime.Today, DateTime.Today), r => (string)((DataRowView)r.DataBoundItem)["ContractCode"] == "UX-3.27");
+                Assert.Contains(Grid(frm, "dtgViewTotalArc"), r => (long)((DataRowView)r.DataBoundItem)["ContractID"] == -1);
             }
         }
 
