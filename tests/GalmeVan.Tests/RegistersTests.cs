@@ -118,9 +118,12 @@ namespace GalmeVan.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToArray())
                     {
-                        f.Close();
                         // Mono's WebBrowser shows nothing and keeps the document stream handed to it in "data".
                         strShown = f is FrmPrint ? Encoding.UTF8.GetString(Ui.Field<MemoryStream>(Ui.Field<WebBrowser>(f, "webBrowser"), "data").ToArray()) : Ui.Field<string>(f, "msgbox_text");
+                        if (f is FrmPrint)
+                            f.Close();
+                        else
+                            f.Controls.OfType<Button>().First().PerformClick();
                     }
                 };
                 timer.Start();
@@ -219,11 +222,14 @@ namespace GalmeVan.Tests
         [Fact]
         public void AgreementsRefreshComesBackAfterAnError()
         {
+            Cross();
             using (var frm = new FrmAgreements())
             {
                 frm.Show();
-                string strMsg;
-                CDataController.Instance.Logout(out strMsg);
+                // The server's agreements no longer merge into the form's table: the next load fails.
+                DataTable tbl = Ui.Field<DataSet>(frm, "dsIFuture").Tables["AgreementsPrint"];
+                tbl.Clear();
+                tbl.Columns.Add(new DataColumn("strNotFromServer") { AllowDBNull = false });
                 ToolStripItem refresh = Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnRefresh"];
                 Assert.NotNull(Shown(frm, refresh.PerformClick));
                 Assert.True(refresh.Enabled);
