@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -10,8 +11,10 @@ using GalmeVan.DataController;
 using GalmeVan.Dict;
 using GalmeVan.Dict.CurrencyRate;
 using GalmeVan.FutureAgreements;
+using GalmeVan.FutureMoney;
 using GalmeVan.FutureOpPos;
 using GalmeVan.FutureOrders;
+using GalmeVan.Support;
 using Microsoft.Reporting.WinForms;
 using Xunit;
 
@@ -46,7 +49,7 @@ namespace GalmeVan.Tests
         private static DataGridViewRow[] Rows(Form frm, string strGrid, params DateTime[] dates)
         {
             frm.Show();
-            string[] names = { "dtpStart", "dtpOnDate", "dtpEnd" };
+            string[] names = { "dtpStart", "dtpOnDate", "dtpEnd", "dtPickStart", "dtPickEnd" };
             var pickers = names.SelectMany(n => frm.Controls.Find(n, true)).Cast<DateTimePicker>().ToArray();
             for (int i = 0; i < dates.Length; i++)
                 pickers[i].Value = dates[i];
@@ -105,6 +108,55 @@ namespace GalmeVan.Tests
             }
         }
 
+        /// <summary>Runs an action of the form and closes what it shows: returns the print preview's HTML or the message box's text.</summary>
+        private static string Shown(Form frm, Action act)
+        {
+            string strShown = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToArray())
+                    {
+                        // Mono's WebBrowser shows nothing and keeps the document stream handed to it in "data".
+                        strShown = f is FrmPrint ? Encoding.UTF8.GetString(Ui.Field<MemoryStream>(Ui.Field<WebBrowser>(f, "webBrowser"), "data").ToArray()) : Ui.Field<string>(f, "msgbox_text");
+                        if (f is FrmPrint)
+                            f.Close();
+                        else
+                            f.Controls.OfType<Button>().First().PerformClick();
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return strShown;
+        }
+
+        [Fact]
+        public void MarginRequirementPrintsHtmlFromTheXslt()
+        {
+            // The program reads the XSLT beside its exe (Application.StartupPath): here that is the test host's folder.
+            string strPrint = Path.Combine(Application.StartupPath, "Print");
+            bool bPlaced = !Directory.Exists(strPrint);
+            Directory.CreateDirectory(Path.Combine(strPrint, "XSLT"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Print", "XSLT", "MarginRequirement.xslt"), Path.Combine(strPrint, "XSLT", "MarginRequirement.xslt"), true);
+            try
+            {
+                using (var frm = new FrmMarginReqForAddAssets())
+                {
+                    frm.Show();
+                    string strShown = Shown(frm, () => Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrint"].PerformClick());
+                    Assert.Contains("<h3 align=\"center\">МАРЖИНАЛЬНА ВИМОГА</h3>", strShown);
+                    Assert.Contains("МВ-1/12", strShown);
+                }
+            }
+            finally
+            {
+                if (bPlaced)
+                    Directory.Delete(strPrint, true);
+            }
+        }
+
         /// <summary>The broker buys 1 UX-3.27 from its client 101: one agreement, two orders, positions.</summary>
         private static void Cross()
         {
@@ -143,7 +195,7 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
-        public void AgreementsShowTodayWithTotalsAndPrintForBrokerAndClient()
+        public void AgreementsShowTodayAndThePeriodWithTotalsAndPrintForBrokerAndClient()
         {
             Cross();
             using (var frm = new FrmAgreements())
@@ -159,11 +211,33 @@ namespace GalmeVan.Tests
                 var client = Printed(() => frm.PrintBrokerReestr(true));
                 Assert.Equal("FutureReports.RDLC.AgreeClient.rdlc", client.Item1);
                 Assert.Contains(CGlobals.ClientsOfTraders[0].NameShort, client.Item2);
+                // The period tab: the same agreement from the archive call, with its totals.
+                Ui.Find<ComboBox>(frm, "cmbClient").SelectedIndex = 0;
+                Ui.Find<TabControl>(frm, "tabCtrlAgree").SelectedIndex = 1;
+                Assert.Contains(Rows(frm, "dtgViewArc", DateTime.Today, DateTime.Today), r => (string)((DataRowView)r.DataBoundItem)["ContractCode"] == "UX-3.27");
+                Assert.Contains(Grid(frm, "dtgViewTotalArc"), r => (long)((DataRowView)r.DataBoundItem)["ContractID"] == -1);
             }
         }
 
         [Fact]
-        public void OrdersRegisterShowsThePeriodAndPrintsForBroker()
+        public void AgreementsRefreshComesBackAfterAnError()
+        {
+            Cross();
+            using (var frm = new FrmAgreements())
+            {
+                frm.Show();
+                // The server's agreements no longer merge into the form's table: the next load fails.
+                DataTable tbl = Ui.Field<DataSet>(frm, "dsIFuture").Tables["AgreementsPrint"];
+                tbl.Clear();
+                tbl.Columns.Add(new DataColumn("strNotFromServer") { AllowDBNull = false });
+                ToolStripItem refresh = Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnRefresh"];
+                Assert.NotNull(Shown(frm, refresh.PerformClick));
+                Assert.True(refresh.Enabled);
+            }
+        }
+
+        [Fact]
+        public void OrdersRegisterShowsThePeriodAndPrintsForBrokerAndClient()
         {
             Cross();
             using (var frm = new FrmOrdersReport())
@@ -174,6 +248,10 @@ namespace GalmeVan.Tests
                 var brok = Printed(() => Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrintReestr"].PerformClick());
                 Assert.Equal("FutureReports.RDLC.OrdersBrok.rdlc", brok.Item1);
                 Assert.Contains("260000001", brok.Item2);
+                Ui.Find<ComboBox>(frm, "cmbClient").SelectedIndex = 1;
+                var client = Printed(() => Ui.Find<ToolStrip>(frm, "tStrip").Items["tsBtnPrintReestr"].PerformClick());
+                Assert.Equal("FutureReports.RDLC.OrdersClient.rdlc", client.Item1);
+                Assert.Contains(CGlobals.ClientsOfTraders[0].NameShort, client.Item2);
             }
         }
 
