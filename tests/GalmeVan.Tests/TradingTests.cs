@@ -89,7 +89,7 @@ namespace GalmeVan.Tests
             Ui.WaitFor(() => dgv.RowCount == 1 && Row(dgv, "ContractCode", "UX-3.27C1050") == 0);
         }
 
-        [Fact(Skip = "Passes alone, fails after RegistersTests in the same run: depth rows never arrive (open, issue 8)")]
+        [Fact]
         public void MarketDepth_ListsTheContractsOrders()
         {
             Send(1, "UX-3.27", false, 1, 1100m);

@@ -160,6 +160,7 @@ namespace GalmeVan.DataController
         #endregion Login / Logout
 
         #region Data controller and subscriptions
+        // A subscription refreshes with -2: a poll already in flight (asked without it) does not take the refresh for itself.
         public void RefreshAsyncController(int nTradeStep)
         {
             cAsyncController.RefreshController(nTradeStep);
@@ -174,7 +175,7 @@ namespace GalmeVan.DataController
         {
             CBaseController.SubscribeForLastID(nExchMsgType, nLastID);
             cAsyncController.BufferForRequestsHolder.SubscribeForDataChanges(nRecipient, nExchMsgType);
-            cAsyncController.RefreshController(-1);
+            cAsyncController.RefreshController(-2);
         }
         public void UnsubscribeForDataChanges(long nRecipient, int nExchMsgType)
         {
@@ -183,7 +184,7 @@ namespace GalmeVan.DataController
         public void SubscribeForMoneyLimit()
         {
             cAsyncController.BufferForRequestsHolder.SubscribeForMoneyLimit();
-            cAsyncController.RefreshController(-1);
+            cAsyncController.RefreshController(-2);
         }
         public void UnsubscribeForMoneyLimit()
         {
@@ -192,7 +193,7 @@ namespace GalmeVan.DataController
         public void SubscribeForMoneyLimitShort()
         {
             cAsyncController.BufferForRequestsHolder.SubscribeForMoneyLimitShort();
-            cAsyncController.RefreshController(-1);
+            cAsyncController.RefreshController(-2);
         }
         public void UnsubscribeForMoneyLimitShort()
         {
@@ -201,7 +202,7 @@ namespace GalmeVan.DataController
         public void SubscribeForFutureOpPos(Form frm, int nContractKindID)
         {
             cAsyncController.BufferForRequestsHolder.SubscribeForFutureOpPos((int)frm.Handle, nContractKindID);
-            cAsyncController.RefreshController(-1);
+            cAsyncController.RefreshController(-2);
         }
         public void UnsubscribeForFutureOpPos(Form frm)
         {
@@ -210,7 +211,7 @@ namespace GalmeVan.DataController
         public void SubscribeForMarketData(Form frm, int nContractKindID, bool bIsExcludeMyOrders)
         {
             cAsyncController.BufferForRequestsHolder.SubscribeForMarketData((int)frm.Handle, nContractKindID, bIsExcludeMyOrders);
-            cAsyncController.RefreshController(-1);
+            cAsyncController.RefreshController(-2);
         }
         public void UnsubscribeForMarketData(Form frm)
         {
@@ -219,7 +220,7 @@ namespace GalmeVan.DataController
         public void SubscribeForMarketDept(Form frm, long nContractID, bool bIsExcludeMyOrders)
         {
             cAsyncController.BufferForRequestsHolder.SubscribeForMarketDept((int)frm.Handle, nContractID, bIsExcludeMyOrders);
-            cAsyncController.RefreshController(-1);
+            cAsyncController.RefreshController(-2);
         }
         public void UnsubscribeForMarketDept(Form frm)
         {
@@ -228,7 +229,7 @@ namespace GalmeVan.DataController
         public void SubscribeForFutureAgreementsTape(Form frm, long nContractID, long nLastAgreementID)
         {
             cAsyncController.BufferForRequestsHolder.SubscribeForFutureAgreementsTape((int)frm.Handle, nContractID, nLastAgreementID);
-            cAsyncController.RefreshController(-1);
+            cAsyncController.RefreshController(-2);
         }
         public void UnsubscribeFutureAgreementsTape(Form frm)
         {
