@@ -1388,6 +1388,10 @@ namespace GalmeVan
                     CDataController.Instance.AsyncController.evtShowMessage += new ShowMessageDelegate(AddMessageToLog);
                     CDataController.Instance.AsyncController.evtHasNewFutureData += new HasNewFutureDataDelegate(UpdatePeriodData);
                     CDataController.Instance.AsyncController.evtHasNewBrokerMessageData += new HasNewBrokerMessageDelegate(ShowBrokerMessage);
+                    // The money-limit strip too: it listens from its constructor, and its subscription is the old controller's.
+                    CDataController.Instance.AsyncController.evtHasNewFutureData += new HasNewFutureDataDelegate(tStripMoneyLimit.UpdatePeriodData);
+                    if (tStripMoneyLimit.Visible)
+                        CDataController.Instance.SubscribeForMoneyLimitShort();
                 }
                 CDataController.Instance.RefreshAsyncController(-1);
             }

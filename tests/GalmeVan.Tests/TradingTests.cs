@@ -296,5 +296,26 @@ namespace GalmeVan.Tests
             Assert.Equal("Перегляд даних Контракту", strTitle);
             Assert.Empty(lstBoxes);
         }
+
+        [Fact]
+        public void MoneyLimitStrip_KeepsUpdatingAfterRelogin()
+        {
+            var frm = new FrmMain();
+            frm.Show();
+            var strip = Ui.Field<TollStripMoneyLimit>(frm, "tStripMoneyLimit");
+            if (!strip.Visible)
+                Call(frm, "tsmiTradeSessMoneyLimitDock_Click", null, EventArgs.Empty);
+            Ui.WhenShown<GalveVio.FrmLogin>(f =>
+            {
+                Ui.Find<TextBox>(f, "txtPin").Text = SecureTests.Pin;
+                Ui.Find<TextBox>(f, "txtLogin").Text = "trader1";
+                Ui.Find<TextBox>(f, "txtPwd").Text = "1111";
+                Ui.Click(f, "btnOK");
+            });
+            Call(frm, "tsmiFileReLogin_Click", null, EventArgs.Empty);
+            Pair(1070m, 1);
+            decimal fAvailable = Figures("260000001").Item1;
+            Ui.WaitFor(() => Ui.Field<ToolStripTextBox>(strip, "tsTxtBxAvailableSum").Text == fAvailable.ToString("N2"));
+        }
     }
 }
