@@ -280,6 +280,7 @@ namespace GalmeVan.Tests
                 Assert.Equal(acc.Item3, bIsBuy);
                 Assert.Equal(Convert.ToInt64(Column(dgv, acc.Item2)[nRow]), long.Parse(strQty, NumberStyles.Any));
             }
+            Assert.Empty(lstBoxes);
         }
 
         [Fact]
