@@ -1372,7 +1372,6 @@ namespace GalmeVan
         private void tsmiFileReLogin_Click(object sender, EventArgs e)
         {
             String strMsgOut = string.Empty;
-            CBaseController cOldController = CDataController.Instance.AsyncController;
             // A failed logout is reported, but login is still attempted. The async controller is
             // refreshed only when login succeeds.
             if (!CDataController.Instance.Logout(out strMsgOut))
@@ -1382,17 +1381,6 @@ namespace GalmeVan
 
             if (Program.Login())
             {
-                // A login after a logout runs a new data controller: the main window listens to it.
-                if (cOldController != CDataController.Instance.AsyncController)
-                {
-                    CDataController.Instance.AsyncController.evtShowMessage += new ShowMessageDelegate(AddMessageToLog);
-                    CDataController.Instance.AsyncController.evtHasNewFutureData += new HasNewFutureDataDelegate(UpdatePeriodData);
-                    CDataController.Instance.AsyncController.evtHasNewBrokerMessageData += new HasNewBrokerMessageDelegate(ShowBrokerMessage);
-                    // The money-limit strip too: it listens from its constructor, and its subscription is the old controller's.
-                    CDataController.Instance.AsyncController.evtHasNewFutureData += new HasNewFutureDataDelegate(tStripMoneyLimit.UpdatePeriodData);
-                    if (tStripMoneyLimit.Visible)
-                        CDataController.Instance.SubscribeForMoneyLimitShort();
-                }
                 CDataController.Instance.RefreshAsyncController(-1);
             }
         }

@@ -34,8 +34,7 @@ namespace GalmeVan.Tests
 
         public void Dispose()
         {
-            string strMsg;
-            CDataController.Instance.Logout(out strMsg);
+            ExchangeCollection.Logout();
             frmRecipient.Dispose();
         }
 

@@ -1,4 +1,10 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using GalmeVan.DataController;
 using Server.Exchange;
 using Xunit;
 
@@ -15,5 +21,23 @@ namespace GalmeVan.Tests
     {
         /// <summary>Opened on a pool thread: no test's SynchronizationContext is captured by the host.</summary>
         public static readonly ExchangeHost Host = Task.Run(() => ExchangeHost.Start()).Result;
+
+        /// <summary>
+        /// Logs out before the test's windows go; the data controller lives on to the next login (as in the
+        /// terminal), so the listeners and subscriptions the windows left on it (disposed unclosed, they never
+        /// unsubscribe) are dropped, and a data pass already in a window's Invoke is let finish on this thread.
+        /// </summary>
+        public static void Logout()
+        {
+            CBaseController cController = CDataController.Instance.AsyncController;
+            foreach (FieldInfo f in typeof(CBaseController).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                f.SetValue(cController, null);
+            string strMsg;
+            CDataController.Instance.Logout(out strMsg);
+            for (DateTime dtEnd = DateTime.Now.AddSeconds(1); DateTime.Now < dtEnd; Thread.Sleep(10))
+                Application.DoEvents();
+            cController.BufferForRequestsHolder.ClearALL();
+            cController.RequestsHolder.ClearALL();
+        }
     }
 }

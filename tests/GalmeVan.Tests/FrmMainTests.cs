@@ -37,10 +37,9 @@ namespace GalmeVan.Tests
 
         public void Dispose()
         {
+            ExchangeCollection.Logout();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
-            string strMsg;
-            CDataController.Instance.Logout(out strMsg);
             CChatDataController.Instance.ExitController();
         }
 
@@ -235,7 +234,7 @@ namespace GalmeVan.Tests
             Assert.True(bWasOut);
             Assert.Equal(new[] { "MessageBoxForm: Невірне ім'я користувача або пароль" }, lstBoxes);
             Assert.True(Workstations.Contains(strArm));
-            cHost.Service.Broadcast("Після повторного входу");   // the window listens to the new controller
+            cHost.Service.Broadcast("Після повторного входу");   // the window still listens to the controller
             Ui.WaitFor(() => frm.MdiChildren.OfType<FrmMessenger>().Any());
 
             // Under Xvfb no window manager puts the terminal in the foreground, where polling mode blinks the button:

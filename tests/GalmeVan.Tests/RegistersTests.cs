@@ -41,8 +41,7 @@ namespace GalmeVan.Tests
 
         public void Dispose()
         {
-            string strMsg;
-            CDataController.Instance.Logout(out strMsg);
+            ExchangeCollection.Logout();
         }
 
         /// <summary>Shows the form, sets its date pickers (in order) and presses Оновити; returns the named grid's rows.</summary>

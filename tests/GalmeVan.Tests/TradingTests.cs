@@ -52,10 +52,9 @@ namespace GalmeVan.Tests
         public void Dispose()
         {
             tmrBoxes.Dispose();
+            ExchangeCollection.Logout();
             foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
                 frm.Dispose();
-            string strMsg;
-            CDataController.Instance.Logout(out strMsg);
         }
 
         private static void Call(object obj, string strName, params object[] args) =>
@@ -299,10 +298,12 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
-        public void MoneyLimitStrip_KeepsUpdatingAfterRelogin()
+        public void MoneyLimitStripAndOwnOrders_KeepUpdatingAfterRelogin()
         {
             var frm = new FrmMain();
             frm.Show();
+            var frmOrders = new FrmFutureOrders { MdiParent = frm };
+            frmOrders.Show();
             var strip = Ui.Field<TollStripMoneyLimit>(frm, "tStripMoneyLimit");
             if (!strip.Visible)
                 Call(frm, "tsmiTradeSessMoneyLimitDock_Click", null, EventArgs.Empty);
@@ -316,7 +317,8 @@ namespace GalmeVan.Tests
             Call(frm, "tsmiFileReLogin_Click", null, EventArgs.Empty);
             Pair(1070m, 1);
             decimal fAvailable = Figures("260000001").Item1;
-            Ui.WaitFor(() => Ui.Field<ToolStripTextBox>(strip, "tsTxtBxAvailableSum").Text == fAvailable.ToString("N2"));
+            Ui.WaitFor(() => Ui.Field<ToolStripTextBox>(strip, "tsTxtBxAvailableSum").Text == fAvailable.ToString("N2")
+                && Find(Ui.Field<DataGridView>(frmOrders, "dtgViewOrders"), v => Is(v("Price"), 1070m)) >= 0);
         }
     }
 }

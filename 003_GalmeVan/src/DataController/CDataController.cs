@@ -118,8 +118,6 @@ namespace GalmeVan.DataController
                 ExtractMsg(cSvcClient.GetBrokerData(strArmID), ref objData);
                 CGlobals.MyBrokerData = objData as BrokerData;
 
-                if (cAsyncController.IsStarted)
-                    cAsyncController = CreateAsyncController();
                 cAsyncController.InitAsyncController(strArmID, strBrokerID);
                 cAsyncController.StartController(nPollInterval);
                 strMsg = cLoginResponse.strMessage ?? string.Empty;
@@ -139,9 +137,6 @@ namespace GalmeVan.DataController
             strMsg = string.Empty;
             try
             {
-                // A controller that never started stays usable for the next login.
-                if (cAsyncController.IsStarted)
-                    cAsyncController.ExitController();
                 if (cSvcClient != null)
                     cSvcClient.Logout(strArmID);
                 return true;
