@@ -234,8 +234,8 @@ namespace GalmeVan.DataController
 
                                 lock (objSyncRoot)
                                 {
-                                    // nTradeStepNum is -1 or higher here, so this branch always
-                                    // adopts the server's step.
+                                    // A forced refresh (-2, asked while this poll was in flight)
+                                    // keeps the step at -1: the next poll fetches full data.
                                     if (nTradeStepNum >= -1)
                                         nTradeStepNumCurrent = nTradeStepNum = cResponceFromSvr.nTradeStepNum;
                                     else
