@@ -6,30 +6,30 @@ using System.Windows.Forms;
 namespace UIConfig.Controls
 {
     /// <summary>
-    /// Мигання напису рядка стану (як BlinkLabelExtension, стан окремо для кожного напису)
+    /// Мигання напису рядка стану або кнопки панелі інструментів (як BlinkLabelExtension, стан окремо для кожного елемента)
     /// </summary>
     public static class BlinkToolStripStatusLabelExtension
     {
-        private static readonly HashSet<ToolStripStatusLabel> setBlinking = new HashSet<ToolStripStatusLabel>();
+        private static readonly HashSet<ToolStripItem> setBlinking = new HashSet<ToolStripItem>();
 
-        public static bool IsBlining(this ToolStripStatusLabel label)
+        public static bool IsBlining(this ToolStripItem label)
         {
             lock (setBlinking)
                 return setBlinking.Contains(label);
         }
 
-        public static void Blink(this ToolStripStatusLabel label, Int32 blinks, Int32 interval) //where blinks is the number of times to blink and interval is the number of milliseconds to sleep between each blink
+        public static void Blink(this ToolStripItem label, Int32 blinks, Int32 interval) //where blinks is the number of times to blink and interval is the number of milliseconds to sleep between each blink
         {
             lock (setBlinking)
             {
                 if (!setBlinking.Add(label))
                     return;
             }
-            Action<ToolStripStatusLabel, Int32, Int32> action = InnerBlink;
+            Action<ToolStripItem, Int32, Int32> action = InnerBlink;
             action.BeginInvoke(label, blinks, interval, InnerBlinkCB, action);
         }
 
-        private static void InnerBlink(ToolStripStatusLabel label, Int32 blinks, Int32 interval)
+        private static void InnerBlink(ToolStripItem label, Int32 blinks, Int32 interval)
         {
             try
             {
@@ -49,10 +49,10 @@ namespace UIConfig.Controls
 
         private static void InnerBlinkCB(IAsyncResult ar)
         {
-            ((Action<ToolStripStatusLabel, Int32, Int32>)ar.AsyncState).EndInvoke(ar);
+            ((Action<ToolStripItem, Int32, Int32>)ar.AsyncState).EndInvoke(ar);
         }
 
-        private static void SwitchVisibility(ToolStripStatusLabel label)
+        private static void SwitchVisibility(ToolStripItem label)
         {
             ToolStrip owner = label.Owner;
             if (owner == null || owner.IsDisposed)
@@ -60,7 +60,7 @@ namespace UIConfig.Controls
             if (owner.InvokeRequired)
             {
                 if (owner.IsHandleCreated)
-                    owner.BeginInvoke(new Action<ToolStripStatusLabel>(SwitchVisibility), new Object[] { label });
+                    owner.BeginInvoke(new Action<ToolStripItem>(SwitchVisibility), new Object[] { label });
                 return; // must return after invoke to prevent further processing on original thread
             }
             label.Visible = !label.Visible;
