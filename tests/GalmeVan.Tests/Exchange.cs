@@ -23,6 +23,20 @@ namespace GalmeVan.Tests
         public static readonly ExchangeHost Host = Task.Run(() => ExchangeHost.Start()).Result;
 
         /// <summary>
+        /// Signs in trader1 at workstation ARM001 with the token's PIN, from a test thread without a
+        /// SynchronizationContext (a form created on it would install WinForms' one; the forms call WCF synchronously).
+        /// </summary>
+        public static void Login()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
+            CDataController.ArmID = "ARM001";
+            string strMsg;
+            Assert.True(BITx509Service.CryptoService.CheckPin(BITx509Service.TokenCommon.TokenMediaType.MEDIA_REMOVABLE, SecureTests.Pin, 0, out strMsg), strMsg);
+            Assert.True(CDataController.Instance.Login("trader1", "1111", null, out strMsg), strMsg);
+        }
+
+        /// <summary>
         /// Logs out before the test's windows go; the data controller lives on to the next login (as in the
         /// terminal), so the listeners and subscriptions the windows left on it (disposed unclosed, they never
         /// unsubscribe) are dropped, and a data pass already in a window's Invoke is let finish on this thread.

@@ -30,13 +30,7 @@ namespace GalmeVan.Tests
 
         public RegistersTests()
         {
-            // A form created on this thread would install WinForms' context, and the forms call WCF synchronously.
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(null);
-            CDataController.ArmID = "ARM001";
-            string strMsg;
-            Assert.True(BITx509Service.CryptoService.CheckPin(BITx509Service.TokenCommon.TokenMediaType.MEDIA_REMOVABLE, "12345678", 0, out strMsg), strMsg);
-            Assert.True(CDataController.Instance.Login("trader1", "1111", null, out strMsg), strMsg);
+            ExchangeCollection.Login();
         }
 
         public void Dispose()

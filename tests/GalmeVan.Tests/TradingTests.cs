@@ -30,12 +30,7 @@ namespace GalmeVan.Tests
 
         public TradingTests()
         {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(null);
-            CDataController.ArmID = "ARM001";
-            string strMsg;
-            Assert.True(BITx509Service.CryptoService.CheckPin(BITx509Service.TokenCommon.TokenMediaType.MEDIA_REMOVABLE, "12345678", 0, out strMsg), strMsg);
-            Assert.True(CDataController.Instance.Login("trader1", "1111", null, out strMsg), strMsg);
+            ExchangeCollection.Login();
             tmrBoxes.Tick += (s, e) =>
             {
                 foreach (Form frm in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is ThreadExceptionDialog || f.GetType().Name == "MessageBoxForm")).ToList())
