@@ -42,8 +42,8 @@ RETURNS TABLE ("ContractID" bigint, "ContractCode" varchar, "Dt" timestamp, "Qty
 $$;
 
 -- Candles of one contract in [dtStart, dtEnd), each nInterval minutes (nIntervalType 0), hours (1)
--- or days (2) long; Dt is the candle's start. Only candles from dtLastReceivedDate on: the last one
--- received comes again, as it may have grown since.
+-- or days (2) long; Dt is the candle's start. Only agreements from dtLastReceivedDate on: the last candle
+-- received comes again whole, as it may have grown since.
 CREATE FUNCTION fnGetContractQuotesForCandleSTicksChart(nContractID bigint, dtStart timestamp, dtEnd timestamp,
     nIntervalType integer, nInterval integer, dtLastReceivedDate timestamp)
 RETURNS TABLE ("ContractID" bigint, "Dt" timestamp, "PriceOpen" numeric, "PriceHigh" numeric, "PriceLow" numeric,
@@ -54,8 +54,8 @@ RETURNS TABLE ("ContractID" bigint, "Dt" timestamp, "PriceOpen" numeric, "PriceH
     FROM (SELECT a.*, date_bin(greatest(nInterval, 1) * CASE nIntervalType WHEN 0 THEN interval '1 minute'
                  WHEN 1 THEN interval '1 hour' ELSE interval '1 day' END, a."AgreeDate", timestamp '2000-01-01') AS "Dt"
           FROM "Agreements" a
-          WHERE a."ContractID" = nContractID AND a."AgreeDate" >= dtStart AND a."AgreeDate" < dtEnd) t
-    WHERE t."Dt" >= dtLastReceivedDate
+          WHERE a."ContractID" = nContractID AND a."AgreeDate" >= dtStart AND a."AgreeDate" < dtEnd
+            AND a."AgreeDate" >= dtLastReceivedDate) t
     GROUP BY t."Dt"
     ORDER BY t."Dt";
 $$;

@@ -140,6 +140,7 @@ namespace GalmeVan.Charts
             try
             {
                 RefreshChart();
+                tmrRefresh.Start();
             }
             catch (Exception ex)
             {

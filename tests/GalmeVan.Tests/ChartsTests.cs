@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using GalmeVan.Charts;
 using Xunit;
 using ZedGraph;
@@ -38,6 +39,9 @@ namespace GalmeVan.Tests
                 tbl.Cast<ChartDataSet.fnGetContractQuotesForCandleSTicksChartRow>().Select(r => $"{r.Dt:HH:mm} {r.PriceOpen:0} {r.PriceHigh:0} {r.PriceLow:0} {r.PriceClose:0} {r.Qty}"));
             var c = new FrmMain().GetCandleSTickChartData(1, dtToday, dtToday.AddDays(1), 0, 15, dtToday)[0];
             Assert.Equal("10:00 100 105 99 103 10", $"{c.Dt:HH:mm} {c.PriceOpen:0} {c.PriceHigh:0} {c.PriceLow:0} {c.PriceClose:0} {c.Qty}");
+            // A period starting within a candle (10:05, as the form passes it) keeps that candle's agreements from 10:05 on.
+            c = new FrmMain().GetCandleSTickChartData(1, dtToday.AddMinutes(605), dtToday.AddDays(1), 0, 15, dtToday.AddMinutes(605))[0];
+            Assert.Equal("10:00 105 105 99 103 8", $"{c.Dt:HH:mm} {c.PriceOpen:0} {c.PriceHigh:0} {c.PriceLow:0} {c.PriceClose:0} {c.Qty}");
         }
 
         private static DataTable Contracts()
@@ -71,11 +75,13 @@ namespace GalmeVan.Tests
         public void CandleChartDrawsCandlesAndRefreshesFromTheLastOne()
         {
             var lstAsked = new List<DateTime>();
+            bool bFail = false;
             using (var frm = new FrmCandlesTickChart())
             {
                 frm.evtContractsDataLoad += (s, e) => Contracts();
                 frm.evtChartDataLoad += (id, s, e, t, n, dtLast) =>
                 {
+                    if (bFail) throw new InvalidOperationException("no database");
                     lstAsked.Add(dtLast);
                     var tbl = new ChartDataSet().fnGetContractQuotesForCandleSTicksChart;
                     if (lstAsked.Count == 1)
@@ -89,6 +95,19 @@ namespace GalmeVan.Tests
                 Assert.Equal(new[] { dtToday.AddDays(-7), dtToday.AddHours(11) }, lstAsked);
                 var pts = (StockPointList)Ui.Find<ZedGraphControl>(frm, "zgcChart").GraphPane.CurveList.Single().Points;
                 Assert.Equal(new[] { "100 105 99 103", "104 107 101 104" }, pts.Select(p => $"{p.Open} {p.High} {p.Low} {p.Close}"));
+
+                // A failed refresh stops the 10-second refresh (after its message), the next good one starts it again.
+                var tmrRefresh = Ui.Field<Timer>(frm, "tmrRefresh");
+                var tmrBox = new Timer { Interval = 50 };
+                tmrBox.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                tmrBox.Start();
+                bFail = true;
+                Ui.Click(frm, "btnRefresh");
+                Assert.False(tmrRefresh.Enabled);
+                bFail = false;
+                Ui.Click(frm, "btnRefresh");
+                tmrBox.Dispose();
+                Assert.True(tmrRefresh.Enabled);
             }
         }
 
