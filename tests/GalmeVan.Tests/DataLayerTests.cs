@@ -178,9 +178,10 @@ namespace GalmeVan.Tests
             Assert.Equal(600m, rLimit.BlockSaldo - rLimit0.BlockSaldo);
             Assert.Equal(-750m, rLimit.AvailableSum - rLimit0.AvailableSum);
 
-            // The charts are drawn from the agreements.
-            DataRowCollection rowsCandles = CDataController.Instance.GetCandlestickChart(1, DateTime.Today, DateTime.Today, 3, 1, DateTime.MinValue).Rows;
+            // The charts are drawn from the agreements; interval type 2 is the candle form's "днів".
+            DataRowCollection rowsCandles = CDataController.Instance.GetCandlestickChart(1, DateTime.Today, DateTime.Today, 2, 1, DateTime.MinValue).Rows;
             Assert.Equal(1000m, rowsCandles[rowsCandles.Count - 1]["PriceClose"]);
+            Assert.Equal(DateTime.Today, rowsCandles[rowsCandles.Count - 1]["Dt"]);
         }
 
         [Fact]

@@ -1028,14 +1028,14 @@ namespace Server.Exchange
         }
 
         /// <summary>
-        /// Candles of the contract's agreements after dtLastReceivedDate; nIntervalType 2 counts
-        /// nInterval in hours, 3 in days, otherwise in minutes.
+        /// Candles of the contract's agreements after dtLastReceivedDate; nIntervalType (the candle
+        /// form's index) 0 counts nInterval in minutes, 1 in hours, otherwise in days.
         /// </summary>
         public IFutureChartDataSet.fnGetContractQuotesForCandleSTicksChartDataTable GetCandlestickChart(long nContractID, DateTime dtStart, DateTime dtEnd, int nIntervalType, int nInterval, DateTime dtLastReceivedDate)
         {
             IFutureChartDataSet.fnGetContractQuotesForCandleSTicksChartDataTable tbl = NewTable(dsChartTemplate.fnGetContractQuotesForCandleSTicksChart);
-            TimeSpan tsInterval = nIntervalType == 3 ? TimeSpan.FromDays(Math.Max(1, nInterval))
-                : nIntervalType == 2 ? TimeSpan.FromHours(Math.Max(1, nInterval)) : TimeSpan.FromMinutes(Math.Max(1, nInterval));
+            TimeSpan tsInterval = nIntervalType == 0 ? TimeSpan.FromMinutes(Math.Max(1, nInterval))
+                : nIntervalType == 1 ? TimeSpan.FromHours(Math.Max(1, nInterval)) : TimeSpan.FromDays(Math.Max(1, nInterval));
             lock (objSync)
             {
                 foreach (var g in lstAgreements.Where(a => a.nContractID == nContractID && InPeriod(a, dtStart, dtEnd) && a.dtAgreeDate > dtLastReceivedDate)
