@@ -117,6 +117,19 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void SignInSettings_ConnectionTestShowsTheServersAnswer()
+        {
+            var lstSeen = new List<string>();
+            using (var frm = new GalmeVan.Login.FrmSetting())
+            using (AnswerModals(lstSeen))
+            {
+                frm.Show();
+                Ui.Click(frm, "btnTestConnect");
+            }
+            Assert.Equal(new[] { "FrmShowConnect: " }, lstSeen);
+        }
+
+        [Fact]
         public void BrokerMessage_OpensFrmMessenger()
         {
             FrmMain frm = Start();

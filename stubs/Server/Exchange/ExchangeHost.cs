@@ -25,6 +25,9 @@ namespace Server.Exchange
             cHost.AddServiceEndpoint(typeof(IFuture), CreateBinding(), strAddress);
             ServiceDebugBehavior cDebug = cHost.Description.Behaviors.Find<ServiceDebugBehavior>();
             cDebug.IncludeExceptionDetailInFaults = true;
+            // A plain GET of the address answers a page naming the service (the settings' connection test reads it).
+            cDebug.HttpHelpPageUrl = new Uri(strAddress + "/");
+            cHost.Description.Name = nameof(ExchangeService);
             cHost.Open();
             cUpdateListener.Prefixes.Add(UpdateAddress);
             cUpdateListener.Start();
