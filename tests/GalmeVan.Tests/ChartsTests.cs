@@ -98,16 +98,17 @@ namespace GalmeVan.Tests
 
                 // A failed refresh stops the 10-second refresh (after its message), the next good one starts it again.
                 var tmrRefresh = Ui.Field<Timer>(frm, "tmrRefresh");
-                var tmrBox = new Timer { Interval = 50 };
-                tmrBox.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
-                tmrBox.Start();
-                bFail = true;
-                Ui.Click(frm, "btnRefresh");
-                Assert.False(tmrRefresh.Enabled);
-                bFail = false;
-                Ui.Click(frm, "btnRefresh");
-                tmrBox.Dispose();
+                var lstBoxes = new List<string>();
+                using (Ui.AnswerModals(lstBoxes))
+                {
+                    bFail = true;
+                    Ui.Click(frm, "btnRefresh");
+                    Assert.False(tmrRefresh.Enabled);
+                    bFail = false;
+                    Ui.Click(frm, "btnRefresh");
+                }
                 Assert.True(tmrRefresh.Enabled);
+                Assert.Equal(new[] { "MessageBoxForm: no database" }, lstBoxes);
             }
         }
 

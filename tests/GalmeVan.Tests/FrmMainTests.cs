@@ -71,25 +71,6 @@ namespace GalmeVan.Tests
             return Ui.Field<ToolStripItem>(frm, strName).Text;
         }
 
-        /// <summary>Until disposed, answers every modal window opened from now on (message boxes with dlgAnswer) and keeps its type and text.</summary>
-        private static System.Windows.Forms.Timer AnswerModals(List<string> lstSeen, DialogResult dlgAnswer = DialogResult.Cancel)
-        {
-            var hsBefore = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var hsSeen = new HashSet<Form>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !hsBefore.Contains(f)).ToList())
-                {
-                    if (hsSeen.Add(f))
-                        lstSeen.Add(f.GetType().Name + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
-                    f.DialogResult = dlgAnswer;   // again until its modal loop has taken it
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
         {
             foreach (ToolStripItem item in items)
@@ -121,7 +102,7 @@ namespace GalmeVan.Tests
         {
             var lstSeen = new List<string>();
             using (var frm = new GalmeVan.Login.FrmSetting())
-            using (AnswerModals(lstSeen))
+            using (Ui.AnswerModals(lstSeen))
             {
                 frm.Show();
                 Ui.Click(frm, "btnTestConnect");
@@ -166,7 +147,7 @@ namespace GalmeVan.Tests
             var lstItems = Items(Ui.Field<MenuStrip>(frm, "menuStrip").Items).Concat(Items(Ui.Field<ToolStrip>(frm, "toolStrip").Items))
                 .Where(i => i.Available && !string.IsNullOrEmpty(i.Name) && !(i is ToolStripSeparator) && !(i is ToolStripDropDownItem dd && dd.HasDropDownItems)
                     && !arrNoWindow.Contains(i.Name)).ToList();
-            using (AnswerModals(lstModal))
+            using (Ui.AnswerModals(lstModal))
                 foreach (ToolStripItem item in lstItems)
                 {
                     Assert.True(dctWindow.ContainsKey(item.Name), item.Name);
@@ -239,7 +220,7 @@ namespace GalmeVan.Tests
                 Ui.Find<TextBox>(f, "txtPin").Text = SecureTests.Pin;
                 Ui.Find<TextBox>(f, "txtLogin").Text = "trader1";
                 Ui.Find<TextBox>(f, "txtPwd").Text = "0000";
-                using (AnswerModals(lstBoxes))
+                using (Ui.AnswerModals(lstBoxes))
                     Ui.Click(f, "btnOK");
                 WhenLogin();   // a wrong password keeps the dialog open for another try
             });
@@ -269,7 +250,7 @@ namespace GalmeVan.Tests
             string strFile = Path.Combine(cHost.Service.ScreenFolder, CDataController.ArmID + ".jpg");
             var item = Ui.Field<ToolStripItem>(frm, "tsmiConfigScreenSend");
             var lstBoxes = new List<string>();
-            using (AnswerModals(lstBoxes, DialogResult.Yes))
+            using (Ui.AnswerModals(lstBoxes, DialogResult.Yes))
                 item.PerformClick();   // the question (Yes), then the notice
             Assert.Equal(2, lstBoxes.Count);
             Ui.WaitFor(() => File.Exists(strFile) && new FileInfo(strFile).Length > 2);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -42,6 +43,25 @@ namespace GalmeVan.Tests
         /// <summary>A private field of a form, as the form itself uses it.</summary>
         public static T Field<T>(object obj, string strName) =>
             (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+
+        /// <summary>Until disposed, answers every modal window opened from now on (message boxes with dlgAnswer) and keeps its type and text.</summary>
+        public static Timer AnswerModals(List<string> lstSeen, DialogResult dlgAnswer = DialogResult.Cancel)
+        {
+            var hsBefore = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var hsSeen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !hsBefore.Contains(f)).ToList())
+                {
+                    if (hsSeen.Add(f))
+                        lstSeen.Add(f.GetType().Name + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+                    f.DialogResult = dlgAnswer;   // again until its modal loop has taken it
+                }
+            };
+            timer.Start();
+            return timer;
+        }
 
         public static void Click(Control parent, string name)
         {
