@@ -33,7 +33,7 @@ namespace GalmeVan
         {
             try
             {
-                DataTransferResponce resp = CDataController.Instance.AsyncController == null ? null : CDataController.Instance.AsyncController.CurrentResponce;
+                DataTransferResponce resp = CDataController.Instance.AsyncController.CurrentResponce;
                 int nSessionNum = resp == null ? 0 : resp.nTradeSessionNum;
                 BrokerOsv cOsv = CDataController.Instance.GetBrokerOsv(dtpEnd.Value.Date, nSessionNum);
                 dsIFuture.BrokerOsv.Clear();
