@@ -134,8 +134,11 @@ namespace GalmeVan.DataController
                         // here, so the holder changes only on this thread.
                         if (!cBufferForRequestsHolder.IsEmpty)
                         {
-                            cRequestsHolder.Add(cBufferForRequestsHolder);
-                            cBufferForRequestsHolder.ClearALL();
+                            lock (cBufferForRequestsHolder.SyncRoot)
+                            {
+                                cRequestsHolder.Add(cBufferForRequestsHolder);
+                                cBufferForRequestsHolder.ClearALL();
+                            }
                         }
                         DataTransferRequest request = cRequestsHolder.GetRequestForServer(strArmID, strBrokerID, nTradeStepNumCurrent);
                         lock (request)

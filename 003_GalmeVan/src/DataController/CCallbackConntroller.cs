@@ -24,6 +24,10 @@ namespace GalmeVan.DataController
         private static IAsyncResult iaResultGetData;
         public delegate DataTransferResponce RequestCompleteRequestDelegate(DataTransferRequest cSrvResponce);
         private static RequestCompleteRequestDelegate dltCompleteRequest;
+        /// <summary>
+        /// Replies of overlapping requests are processed one at a time.
+        /// </summary>
+        private readonly object objProcessingSync = new object();
         #endregion Private Data
 
         #region Protected Methods
@@ -40,8 +44,11 @@ namespace GalmeVan.DataController
 
                 if (!cBufferForRequestsHolder.IsEmpty)
                 {
-                    cRequestsHolder.Add(cBufferForRequestsHolder);
-                    cBufferForRequestsHolder.ClearALL();
+                    lock (cBufferForRequestsHolder.SyncRoot)
+                    {
+                        cRequestsHolder.Add(cBufferForRequestsHolder);
+                        cBufferForRequestsHolder.ClearALL();
+                    }
                 }
 
                 // Unlike the polling controller, this passes nTradeStepNum itself as the step.
@@ -84,7 +91,8 @@ namespace GalmeVan.DataController
             {
                 DataTransferResponce cSrvResponse = dltCompleteRequest.EndInvoke(result);
                 if (cSrvResponse != null)
-                    DataProcessing(cSrvResponse);
+                    lock (objProcessingSync)
+                        DataProcessing(cSrvResponse);
             }
             catch (SocketException ex)
             {
@@ -190,8 +198,11 @@ namespace GalmeVan.DataController
                 {
                     if (!cBufferForRequestsHolder.IsEmpty)
                     {
-                        cRequestsHolder.Add(cBufferForRequestsHolder);
-                        cBufferForRequestsHolder.ClearALL();
+                        lock (cBufferForRequestsHolder.SyncRoot)
+                        {
+                            cRequestsHolder.Add(cBufferForRequestsHolder);
+                            cBufferForRequestsHolder.ClearALL();
+                        }
                     }
                     DataTransferRequest request = cRequestsHolder.GetRequestForServer(strArmID, strBrokerID, nTradeStepNum);
                     lock (request)
@@ -207,7 +218,8 @@ namespace GalmeVan.DataController
                     ShowMessage(strMsg);
                 }
                 if (cResponceFromSvr != null)
-                    DataProcessing(cResponceFromSvr);
+                    lock (objProcessingSync)
+                        DataProcessing(cResponceFromSvr);
             }
             catch (System.Exception ex)
             {
@@ -272,8 +284,9 @@ namespace GalmeVan.DataController
                     }
                     nTradeStepNum = -1;
                 }
-                else if (cSrvResponce.nTradeStepNum != nTradeStepNum)
+                else if (cSrvResponce.nTradeStepNum > nTradeStepNum)
                 {
+                    // Only a later step is new data: a reply overtaken by a later one is stale.
                     // дані прийшли із сервера                  
                     lock (CurrentResponce)
                     {

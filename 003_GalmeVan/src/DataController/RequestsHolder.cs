@@ -18,6 +18,15 @@ namespace GalmeVan.DataController
         private readonly Dictionary<long, FutureMarketDeptRequest> dictMarketDept = new Dictionary<long, FutureMarketDeptRequest>();
         private readonly Dictionary<long, FutureAgreementsTapeRequest> dictAgreementsTape = new Dictionary<long, FutureAgreementsTapeRequest>();
 
+        /// <summary>
+        /// The holder's own lock: a controller holds it across Add and ClearALL of its buffer, so
+        /// a subscription made in between is not cleared unsent.
+        /// </summary>
+        public object SyncRoot
+        {
+            get { return objSyncRoot; }
+        }
+
         public bool IsEmpty
         {
             get
