@@ -111,11 +111,17 @@ namespace GalmeVan
     }
 
     /// <summary>
-    /// This can run on the controller's thread. Every response clears the message first. A null
-    /// response or null table leaves the grid as it was.
+    /// Raised on the controller's thread, it runs on the UI thread, where the grid reads the
+    /// table. Every response clears the message first. A null response or null table leaves the
+    /// grid as it was.
     /// </summary>
     public void UpdatePeriodData(DataTransferResponce сSrvResponse)
     {
+      if (InvokeRequired)
+      {
+        BeginInvoke(new HasNewFutureDataDelegate(UpdatePeriodData), сSrvResponse);
+        return;
+      }
       ShowMessage(string.Empty);
 
       if( сSrvResponse == null || сSrvResponse.tblLimit == null )
@@ -208,7 +214,7 @@ namespace GalmeVan
       dtgColTxtBlockLmtSum.DataPropertyName = "BlockLmtSum";
       dtgColTxtAvailableSum.DataPropertyName = "AvailableSum";
 
-      if (e.RowIndex < 0 || bindSrcLimit.Count <= 0 || e.RowIndex > bindSrcLimit.Count)
+      if (e.RowIndex < 0 || bindSrcLimit.Count <= 0 || e.RowIndex >= bindSrcLimit.Count)
         return;
       if (e.ColumnIndex < (sender as DataGridView).Columns.Count)
       {

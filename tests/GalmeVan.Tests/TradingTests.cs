@@ -278,6 +278,21 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void Positions_TakeOnlyTheResponseAddressedToTheirWindow()
+        {
+            var frm = new FrmFutureOpPos();
+            frm.Show();
+            var tblOther = new GalmeVan.IFutureData.IFutureDataSet().DepoOsv;
+            var row = tblOther.NewDepoOsvRow();
+            row.ContractID = 999;
+            row.Acc = "OTHER";
+            tblOther.AddDepoOsvRow(row);
+            frm.UpdatePeriodData(new DataTransferResponce { lstOpPosDataResponces = new List<FutureOpPosResponce>
+                { new FutureOpPosResponce { nRecipientCode = (int)frm.Handle + 1, tblDepoOsv = tblOther } } });
+            Assert.DoesNotContain(Column(Ui.Field<DataGridView>(frm, "dtgViewOpPos"), "Acc"), v => Equals(v, "OTHER"));
+        }
+
+        [Fact]
         public void ContractView_OpensWithTheContractsHtml()
         {
             var frm = new FrmFutureMarket();

@@ -232,6 +232,13 @@ namespace GalmeVan.FutureMarket
 
         public void UpdatePeriodData(DataTransferResponce сSrvResponse)
         {
+            // Raised on the controller's thread: the table is refilled on the UI thread, where
+            // the grid reads it.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new HasNewFutureDataDelegate(UpdatePeriodData), сSrvResponse);
+                return;
+            }
             if (сSrvResponse == null)
                 return;
 
@@ -261,8 +268,8 @@ namespace GalmeVan.FutureMarket
                         nCount = 0;
                 }
 
-                // This runs on the async controller's thread, so the row count must be set on the
-                // UI thread. Invoke blocks until the grid has taken the new count.
+                // The row count must be set on the UI thread, where this method runs once it has
+                // been marshalled above.
                 if (dtgViewMarket.InvokeRequired)
                     dtgViewMarket.Invoke((MethodInvoker)delegate()
                     {

@@ -196,7 +196,7 @@ namespace GalmeVan.FutureMarket
 
             Text = String.IsNullOrEmpty(cmbContract.Text) ? "Стрічка торгів" : string.Format("Стрічка торгів: {0}", cmbContract.Text);
 
-            // Same lock as UpdatePeriodData, which can run off the UI thread. Grid row count drops
+            // Same lock as UpdatePeriodData, which runs on the UI thread too. Grid row count drops
             // to 0 before the table is cleared so the virtual grid never asks for rows that are
             // gone; nLastAgreementID returns to -1 so the new subscription starts from the
             // beginning.
@@ -219,6 +219,13 @@ namespace GalmeVan.FutureMarket
         private delegate void UpdateDataGridDelegate(int nCount);
         public void UpdatePeriodData(DataTransferResponce сSrvResponse)
         {
+            // Raised on the controller's thread: the table is merged on the UI thread, where the
+            // grid reads it.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new HasNewFutureDataDelegate(UpdatePeriodData), сSrvResponse);
+                return;
+            }
             if (сSrvResponse == null) return;
             if (сSrvResponse.lstAgreementsTapeResponse == null || 
                 сSrvResponse.lstAgreementsTapeResponse.Count <= 0) return;

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using GalmeVan.DataController;
 using GalmeVan.FutureOrders;
@@ -218,14 +219,22 @@ namespace GalmeVan.FutureOpPos {
 		}
 
 		public void UpdatePeriodData(DataTransferResponce сSrvResponse) {
+			// Raised on the controller's thread: the table is merged on the UI thread, where the
+			// grid reads it.
+			if (InvokeRequired) {
+				BeginInvoke(new HasNewFutureDataDelegate(UpdatePeriodData), сSrvResponse);
+				return;
+			}
 			if (null == сSrvResponse) {
 				return;
 			}
-			if (null == сSrvResponse.lstOpPosDataResponces || (сSrvResponse.lstOpPosDataResponces.Count <= 0)) {
+			// Only the response addressed to this window (its handle) is taken.
+			FutureOpPosResponce opResponce = GetFutureOpPosRequest(сSrvResponse, (int) Handle);
+			if (null == opResponce) {
 				return;
 			}
 			int nCount = 0;
-			IFutureDataSet.DepoOsvDataTable dtTbl = сSrvResponse.lstOpPosDataResponces[0].tblDepoOsv;
+			IFutureDataSet.DepoOsvDataTable dtTbl = opResponce.tblDepoOsv;
 			// The merge and the row count are taken together under this lock, so the grid row
 			// count matches the rows just merged.
 			lock (dsIFuture.DepoOsv.Rows.SyncRoot) {
@@ -241,8 +250,8 @@ namespace GalmeVan.FutureOpPos {
 					nCount = 0;
 				}
 			}
-			// The update event may arrive off the UI thread, and RowCount must be set on the
-			// thread that owns the grid, so the call is marshalled with Invoke.
+			// RowCount must be set on the thread that owns the grid, where this method runs once
+			// it has been marshalled above.
 			if (dtgViewOpPos.InvokeRequired) {
 				dtgViewOpPos.Invoke(new UpdateDataGridDelegate(UpdateDataGrid), nCount);
 			} else {
@@ -414,23 +423,25 @@ namespace GalmeVan.FutureOpPos {
 					case "A_After":
 						// The caption spans this column and the one at the next display index, so
 						// each P_ column must stay directly after its A_ column in display order.
-						Rectangle r1 = dtgViewOpPos.GetCellDisplayRectangle(cl.DisplayIndex, -1, true);
-						Rectangle r2 = dtgViewOpPos.GetCellDisplayRectangle(cl.DisplayIndex + 1, -1, true);
+						Rectangle r1 = dtgViewOpPos.GetCellDisplayRectangle(cl.Index, -1, true);
+						Rectangle r2 = dtgViewOpPos.GetCellDisplayRectangle(dtgViewOpPos.Columns.Cast<DataGridViewColumn>().First(c => c.DisplayIndex == cl.DisplayIndex + 1).Index, -1, true);
 						r1.X += 1;
 						r1.Y += 1;
 						r1.Width = r1.Width + r2.Width - 2;
 						// The caption fills the upper half of the header, inset by 1 pixel at the
 						// left and top.
 						r1.Height = r1.Height/2 - 4;
-						e.Graphics.FillRectangle(new SolidBrush(dtgViewOpPos.ColumnHeadersDefaultCellStyle.BackColor), r1);
-						var format = new StringFormat();
-						format.Alignment = StringAlignment.Center;
-						format.LineAlignment = StringAlignment.Center;
-						e.Graphics.DrawString(cl.DataPropertyName.Equals("A_Before", StringComparison.OrdinalIgnoreCase)
-						                      	? "На початок ТС"
-						                      	: "На кінець ТС", dtgViewOpPos.ColumnHeadersDefaultCellStyle.Font,
-						                      new SolidBrush(dtgViewOpPos.ColumnHeadersDefaultCellStyle.ForeColor),
-						                      r1, format);
+						using (var brBack = new SolidBrush(dtgViewOpPos.ColumnHeadersDefaultCellStyle.BackColor))
+							e.Graphics.FillRectangle(brBack, r1);
+						using (var format = new StringFormat())
+						using (var brFore = new SolidBrush(dtgViewOpPos.ColumnHeadersDefaultCellStyle.ForeColor)) {
+							format.Alignment = StringAlignment.Center;
+							format.LineAlignment = StringAlignment.Center;
+							e.Graphics.DrawString(cl.DataPropertyName.Equals("A_Before", StringComparison.OrdinalIgnoreCase)
+							                      	? "На початок ТС"
+							                      	: "На кінець ТС", dtgViewOpPos.ColumnHeadersDefaultCellStyle.Font,
+							                      brFore, r1, format);
+						}
 						break;
 				}
 			}

@@ -372,6 +372,13 @@ namespace GalmeVan.FutureOrders
 
     public void UpdatePeriodData(DataTransferResponce сSrvResponse)
     {
+      // Raised on the controller's thread: the table is cleared and merged on the UI thread,
+      // where the grid and the order buttons read it.
+      if (InvokeRequired)
+      {
+        BeginInvoke(new HasNewFutureDataDelegate(UpdatePeriodData), сSrvResponse);
+        return;
+      }
       ShowMessage(string.Empty);
 
       if (сSrvResponse == null) return;
@@ -419,7 +426,7 @@ namespace GalmeVan.FutureOrders
           }
 
           // The grid is in virtual mode, so its RowCount has to follow bindSrcOrders.Count after
-          // every merge. Invoke blocks this thread until the UI thread has applied it.
+          // every merge, on the UI thread.
           int nCount = bindSrcOrders.Count;
           if (dtgViewOrders.InvokeRequired)
           {
