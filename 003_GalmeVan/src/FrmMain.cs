@@ -458,6 +458,15 @@ namespace GalmeVan
                 CDuplexController.Instance.evtShowMessage -= new ShowMessageDelegate(AddMessageToLog);
                 // Выключить обработку события при получении сообщения из Биржи
                 CDataController.Instance.AsyncController.evtHasNewBrokerMessageData -= new HasNewBrokerMessageDelegate(ShowBrokerMessage);
+                // Выключить обработку события при получении данных от сервера
+                CDataController.Instance.AsyncController.evtHasNewFutureData -= new HasNewFutureDataDelegate(UpdatePeriodData);
+                // Выключить лог и непрочитані повідомлення ЧАТу
+                CChatDataController.Instance.evtShowMessage -= new RalbeTix.ChatClient.DataController.ShowMessageDelegate(AddMessageToLog);
+                if (CChatDataController.Instance.AsyncController != null)
+                {
+                    CChatDataController.Instance.AsyncController.evtShowMessage -= new RalbeTix.ChatClient.DataController.ShowMessageDelegate(AddMessageToLog);
+                    CChatDataController.Instance.AsyncController.evtIsHasNotReadingMsg -= new IsHasChatNotReadingMessagesDelegate(HasNotReadingMessage);
+                }
             }
             catch (Exception ex)
             {
@@ -922,8 +931,8 @@ namespace GalmeVan
         
         private void tsmiTest2_Click(object sender, EventArgs e)
         {
-            FrmReport frm = new FrmReport();
-            frm.ShowDialog();
+            using (FrmReport frm = new FrmReport())
+                frm.ShowDialog();
         }
 
         private void tsmiDictCurrencyRate_Click(object sender, EventArgs e)

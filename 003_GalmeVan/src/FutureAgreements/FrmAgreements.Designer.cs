@@ -500,7 +500,7 @@ namespace GalmeVan.FutureAgreements {
             // 
             this.dtgColAgreeSumByPrice.DataPropertyName = "AgreeSumByPrice";
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle4.Format = "C2";
+            dataGridViewCellStyle4.Format = "N2";
             dataGridViewCellStyle4.NullValue = null;
             this.dtgColAgreeSumByPrice.DefaultCellStyle = dataGridViewCellStyle4;
             this.dtgColAgreeSumByPrice.HeaderText = "Сума (в валюті завд. ціни)";

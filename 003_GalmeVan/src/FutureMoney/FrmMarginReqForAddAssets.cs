@@ -64,9 +64,9 @@ namespace GalmeVan.FutureMoney {
                             msOu.Seek( 0, System.IO.SeekOrigin.Begin );
                             ms.Close( );
                             msWriter.Close( );
-                            FrmPrint f = new FrmPrint( msOu ) { Text = "Друкована форма документу" };
                             // The output stream stays open until the modal dialog closes.
-                            f.ShowDialog( this );
+                            using ( FrmPrint f = new FrmPrint( msOu ) { Text = "Друкована форма документу" } )
+                                f.ShowDialog( this );
                             msOu.Close( );
                         }
                     }

@@ -155,6 +155,7 @@ namespace GalmeVan.FutureOrders
             }
             else
             {
+                pnOrderTerm.Visible = false;
                 txtPrice.ReadOnly = true;
             }
             SetPriceReadOnlySate();
@@ -383,10 +384,10 @@ namespace GalmeVan.FutureOrders
             // gives 2 places, so 12.37 becomes 1237 and the step becomes 5. Remainder 2 is below
             // 2.5, giving 1235 = 12.35, while 12.38 leaves remainder 3 and rounds up to 1240 =
             // 12.40.
-            int nPrice = (int)System.Math.Round( (double)fPrice * System.Math.Pow(10, nDesimalOrdes),0);
-            int nPriceStep = (int)(fPriceStep * System.Math.Pow(10,nDesimalOrdes));
+            long nPrice = (long)System.Math.Round( (double)fPrice * System.Math.Pow(10, nDesimalOrdes),0);
+            long nPriceStep = (long)(fPriceStep * System.Math.Pow(10,nDesimalOrdes));
 
-            int nMod = nPrice % nPriceStep;
+            long nMod = nPrice % nPriceStep;
             double nRound = nPriceStep / 2.0;
             // A remainder of exactly half a step rounds up.
             if (nMod != 0)

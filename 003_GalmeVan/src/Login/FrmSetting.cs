@@ -246,7 +246,7 @@ namespace GalmeVan.Login
                     strDir = this.dlgFolderBrowser.SelectedPath;
                     if (!Directory.Exists(strDir))
                     {
-                        MessageBox.Show("Путь не найден: " + Path.GetDirectoryName(strDir));
+                        MessageBox.Show("Путь не найден: " + strDir);
                         return;
                     }
                     GalmeVan.Properties.Settings.Default.LogFileName

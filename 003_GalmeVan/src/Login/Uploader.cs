@@ -147,7 +147,8 @@ namespace GalmeVan.Login
             {
                 lblInfoMsg.Text = "Загрузка завершена.";
                 progressBar.Value = 0;
-                UnZipo();
+                try { UnZipo(); }
+                catch (Exception exp) { DownloadError(exp.Message); }
                 return;
             }
             DownloadError(e.Error.Message);

@@ -120,6 +120,13 @@ namespace GalmeVan.Support
 		/// </summary>
 		public void UpdatePeriodData(DataTransferResponce сSrvResponse)
 		{
+			// Raised on the data thread: the values are set and shown on the UI thread, one
+			// response after another.
+			if (InvokeRequired)
+			{
+				BeginInvoke(new HasNewFutureDataDelegate(UpdatePeriodData), сSrvResponse);
+				return;
+			}
 			if (сSrvResponse == null || сSrvResponse.tblLimitShort == null)
 				return;
 
@@ -134,8 +141,7 @@ namespace GalmeVan.Support
 				this.StartMargin	= 0;
 				this.MrgResult		= 0;
 
-				// InvokeRequired is read on the calling thread, which is the server data thread
-				// when this comes from the event.
+				// InvokeRequired is false here: a call from the data thread was marshalled above.
 				CrossThreadUpdateLimit(InvokeRequired);
 				return;
 			}
@@ -160,8 +166,7 @@ namespace GalmeVan.Support
 		// Обновить данные на панели (из любой нити)
 		private void CrossThreadUpdateLimit(bool bIsCrossThread)
 		{
-			// BeginInvoke queues the update and returns at once. The UI thread reads the
-			// properties later, so a newer response may already have replaced them.
+			// BeginInvoke queues the update and returns at once.
 			if (bIsCrossThread)
 				this.BeginInvoke((MethodInvoker)(() => { UpdateLimit(); }));
 			else
@@ -205,6 +210,16 @@ namespace GalmeVan.Support
 				this.tsTxtBxMrgResult.ForeColor = Color.Green;
 			else
 				this.tsTxtBxMrgResult.ForeColor = Color.FromArgb(192, 0, 0);
+		}
+
+		/// <summary>
+		/// The panel stops listening to the data controller, which outlives it.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				CDataController.Instance.AsyncController.evtHasNewFutureData -= new HasNewFutureDataDelegate(UpdatePeriodData);
+			base.Dispose(disposing);
 		}
 		#endregion
 
