@@ -99,6 +99,18 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void DateFilterMatchesOnlyTheTypedDay()
+        {
+            var day = new System.DateTime(2024, 3, 5);
+            string strErr;
+            string strFilter = new CFilterItem("Dt", "Дата", day.ToShortDateString(), typeof(System.DateTime), 0).GenerateItemString(out strErr);
+            var tbl = new System.Data.DataTable();
+            tbl.Columns.Add("Dt", typeof(System.DateTime));
+            tbl.Rows.Add(day.AddHours(-14)); tbl.Rows.Add(day); tbl.Rows.Add(day.AddHours(15)); tbl.Rows.Add(day.AddDays(1));
+            Assert.Equal(new[] { day, day.AddHours(15) }, tbl.Select(strFilter).Select(r => (System.DateTime)r["Dt"]));
+        }
+
+        [Fact]
         public void FilterBuildsRowFilterAndRefusesForbiddenCharacters()
         {
             var lst = new List<CFilterItem>

@@ -213,9 +213,9 @@ namespace UIConfig.Filter
                         return valReturn;
                     }
                     // The literals are written as M/dd/yyyy in the invariant culture. A typed day
-                    // D gives Col > #D-1# AND Col < #D+1#, both at midnight; any time of day in
+                    // D gives Col >= #D# AND Col < #D+1#, both at midnight; any time of day in
                     // the input is dropped by .Date.
-                    builder.Append(sSl).Append(string.Format(CultureInfo.InvariantCulture, strDataPropertyName + " > #{0:M/dd/yyyy}# AND " + strDataPropertyName + " < #{1:M/dd/yyyy}#", tVal.Date.AddDays(-1), tVal.Date.AddDays(1)))
+                    builder.Append(sSl).Append(string.Format(CultureInfo.InvariantCulture, strDataPropertyName + " >= #{0:M/dd/yyyy}# AND " + strDataPropertyName + " < #{1:M/dd/yyyy}#", tVal.Date, tVal.Date.AddDays(1)))
                     .Append(sSr);
                 }
                 else if (this.tDataType == typeof(bool))
