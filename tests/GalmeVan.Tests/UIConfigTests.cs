@@ -111,6 +111,17 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void UIFormRestoresItsSavedLayoutOnLoad()
+        {
+            UserConfiguration.Configuration.SetObjectConfiguration("FrmRestoreTest", new FormProperties(new Point(60, 70), new Size(330, 220), FormWindowState.Normal));
+            using (var frm = new UIForm { Name = "FrmRestoreTest", StartPosition = FormStartPosition.Manual })
+            {
+                frm.Show();
+                Assert.Equal(new Rectangle(60, 70, 330, 220), frm.Bounds);
+            }
+        }
+
+        [Fact]
         public void FilterBuildsRowFilterAndRefusesForbiddenCharacters()
         {
             var lst = new List<CFilterItem>

@@ -20,6 +20,7 @@ namespace UIConfig.Forms
         {
             try
             {
+                UserConfiguration.Configuration.GetFrmConfiguration(this);
                 if (IsMdiContainer)
                 {
                     // Only an MDI container also restores its children. UIRestoreEvent has to be
