@@ -243,7 +243,7 @@ namespace UIConfig.Filter
                 return true;
             }
 
-            if (!bSuccess)
+            if (!bSuccess || dtgView.CurrentRow != null)
             {
                 if (dtgView.CurrentRow != null)
                 {
