@@ -466,9 +466,11 @@ namespace UIConfig.Classes
                     BinaryFormatter BinFormatter = new BinaryFormatter();
                     //Serialize the hash table.
 
-                    Stream strm = new FileStream(Path.Combine(UserConfiguration.UserDirName, strConfigFileName), FileMode.Create, FileAccess.Write, FileShare.None);
-                    BinFormatter.Serialize(strm, ConfigTable);
-                    strm.Close();
+                    using (Stream strm = new FileStream(Path.Combine(UserConfiguration.UserDirName, strConfigFileName), FileMode.Create, FileAccess.Write, FileShare.None))
+                    {
+                        BinFormatter.Serialize(strm, ConfigTable);
+                        strm.Close();
+                    }
                 }
             }
             catch
@@ -700,8 +702,13 @@ namespace UIConfig.Classes.Support
         {
             int result;
 
+            // Null values sort first
+            if (xValue == null || yValue == null)
+            {
+                result = (xValue == null ? 0 : 1) - (yValue == null ? 0 : 1);
+            }
             // If values implement IComparer
-            if (xValue is IComparable)
+            else if (xValue is IComparable)
             {
                 result = ((IComparable)xValue).CompareTo(yValue);
             }
@@ -797,11 +804,12 @@ namespace UIConfig.Controls
 
     public static class BlinkLabelExtension
     {
-        private static bool bIsBlinking = false;
+        private static readonly HashSet<Label> setBlinking = new HashSet<Label>();
 
         public static bool IsBlining(this Label label)
         {
-            return bIsBlinking;
+            lock (setBlinking)
+                return setBlinking.Contains(label);
         }
 
         public static void Blink(this Label label, Int32 blinks, Int32 interval) //where blinks is the number of times to blink and interval is the number of milliseconds to sleep between each blink
@@ -812,7 +820,8 @@ namespace UIConfig.Controls
 
         private static void InnerBlink(Label label, Int32 blinks, Int32 interval)
         {
-            bIsBlinking = true;
+            lock (setBlinking)
+                setBlinking.Add(label);
 
             SwitchVisibility(label);
 
@@ -822,7 +831,8 @@ namespace UIConfig.Controls
                 SwitchVisibility(label);
             }
 
-            bIsBlinking = false;
+            lock (setBlinking)
+                setBlinking.Remove(label);
 
         }
 
