@@ -105,6 +105,24 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void ExportOfAnEmptyTableKeepsTheCulture()
+        {
+            var ci = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("uk-UA");
+                Assert.True(new COsvToExcel(DateTime.Today, new DataTable(), null).ToExel(out string strMsg));
+                Assert.Equal("uk-UA", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+                Assert.True(new COsvToExcel(DateTime.Today, DateTime.Today, "B1", "", "", "", null, null).ToExelByPeriod(out strMsg));
+                Assert.Equal("uk-UA", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = ci;
+            }
+        }
+
+        [Fact]
         public void OsvByPeriodFillsBothSheetsAndGreysBlockedAccounts()
         {
             var osv = new DataTable();

@@ -94,6 +94,7 @@ namespace FutureReports.ToExcel
             if ((tbl == null) || (tbl.Rows.Count <= 0))
             {
                 strMsg = "Дані відсутні.";
+                Thread.CurrentThread.CurrentCulture = oSaveCulture;
                 return true;
             }
             if (this.pgrsBar != null)
@@ -476,6 +477,7 @@ namespace FutureReports.ToExcel
             if ((tbl == null) || (tbl.Rows.Count <= 0))
             {
                 strMsg = "Дані відсутні.";
+                Thread.CurrentThread.CurrentCulture = oSaveCulture;
                 return true;
             }
             if (this.pgrsBar != null)
