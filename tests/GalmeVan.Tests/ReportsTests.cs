@@ -105,6 +105,17 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void SaveRptAsFileReportsAFailedRenderingAsFalse()
+        {
+            using (var ds = new ReportDataSet())
+            {
+                string strFile = Path.Combine(Path.GetTempPath(), "orders-" + Guid.NewGuid());
+                Assert.False(CExport.SaveRptAsFile(CExport.PDF, ds, Params("dtStart"), "OrdersBrok.rdlc", strFile, false, out string strMsg));
+                Assert.Contains("parameter is missing a value", strMsg);
+            }
+        }
+
+        [Fact]
         public void ExportOfAnEmptyTableKeepsTheCulture()
         {
             var ci = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -164,9 +164,16 @@ namespace FutureReports.ExportFiles
             string encoding;
             string extension;
 
-            // Render is outside the try blocks, so a rendering failure propagates to the caller
-            // instead of being reported through strMessage.
-            byte[] bytes = report.LocalReport.Render(strRptType, null, out mimeType, out encoding, out extension, out streamIds, out warnings);
+            byte[] bytes = null;
+            try
+            {
+                bytes = report.LocalReport.Render(strRptType, null, out mimeType, out encoding, out extension, out streamIds, out warnings);
+            }
+            catch (Exception x)
+            {
+                strMessage = x.Message;
+                return false;
+            }
             if (bytes == null || bytes.Length == 0)
             {
                 strMessage = string.Format("Файл {0}: {1} не создан !", strRptType, strFileName);
