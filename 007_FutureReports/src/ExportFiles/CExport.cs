@@ -122,7 +122,7 @@ namespace FutureReports.ExportFiles
         {
 
             strMessage = string.Empty;
-            ReportViewer report = new ReportViewer();
+            using ReportViewer report = new ReportViewer();
             report.Reset();
             try
             {
@@ -186,9 +186,11 @@ namespace FutureReports.ExportFiles
                 // The renderer's extension (such as "pdf" or "xls") is appended, so strFileName is
                 // given without an extension.
                 strFileName = string.Format("{0}.{1}", strFileName, extension);
-                FileStream fs = new FileStream(strFileName, FileMode.Create, FileAccess.Write);
-                fs.Write(bytes, 0, bytes.Length);
-                fs.Close();
+                using (FileStream fs = new FileStream(strFileName, FileMode.Create, FileAccess.Write))
+                {
+                    fs.Write(bytes, 0, bytes.Length);
+                    fs.Close();
+                }
                 if (bIsShow)
                 {
                     string strExMsg = string.Empty;
