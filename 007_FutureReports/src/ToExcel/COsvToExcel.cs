@@ -257,10 +257,13 @@ namespace FutureReports.ToExcel
                         oSheetReestr = (Worksheet)oExcelApp.ActiveWorkbook.Sheets[2];
                     }
                     oSheetReestr.Name = "Реєстр операцій";
-                    // The register result is written into strMsg but the return value is ignored,
-                    // so a register failure still ends with this method returning true and Excel
-                    // shown.
-                    this.ReestrToExel(this.tblReestr, oSheetReestr, out strMsg);
+                    // A register failure hands the workbook as far as it came to the user, with
+                    // the register's message and a false result.
+                    if (!this.ReestrToExel(this.tblReestr, oSheetReestr, out strMsg))
+                    {
+                        oExcelApp.Visible = true;
+                        return false;
+                    }
                 }
                 Microsoft.Office.Interop.Excel.Range rngAll = oSheetOsv.get_Range(oStart, oEnd);
                 rngAll.Font.Bold = true;
@@ -685,9 +688,12 @@ namespace FutureReports.ToExcel
                         oSheetReestr = (Worksheet)oExcelApp.ActiveWorkbook.Sheets[2];
                     }
                     oSheetReestr.Name = "Реєстр операцій";
-                    // The register result is ignored here as well; only exceptions from the
-                    // turnover part make this method return false.
-                    this.ReestrToExelByPeriod(this.tblReestr, oSheetReestr, out strMsg);
+                    // A register failure ends as in the single-date export.
+                    if (!this.ReestrToExelByPeriod(this.tblReestr, oSheetReestr, out strMsg))
+                    {
+                        oExcelApp.Visible = true;
+                        return false;
+                    }
                 }
                 Microsoft.Office.Interop.Excel.Range rngAll = oSheetOsv.get_Range(oStart, oEnd);
                 rngAll.Font.Bold = true;
