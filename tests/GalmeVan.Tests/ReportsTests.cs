@@ -105,6 +105,35 @@ namespace GalmeVan.Tests
         }
 
         [Fact]
+        public void SaveRptAsFileReportsAFailedRenderingAsFalse()
+        {
+            using (var ds = new ReportDataSet())
+            {
+                string strFile = Path.Combine(Path.GetTempPath(), "orders-" + Guid.NewGuid());
+                Assert.False(CExport.SaveRptAsFile(CExport.PDF, ds, Params("dtStart"), "OrdersBrok.rdlc", strFile, false, out string strMsg));
+                Assert.Contains("parameter is missing a value", strMsg);
+            }
+        }
+
+        [Fact]
+        public void ExportOfAnEmptyTableKeepsTheCulture()
+        {
+            var ci = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("uk-UA");
+                Assert.True(new COsvToExcel(DateTime.Today, new DataTable(), null).ToExel(out string strMsg));
+                Assert.Equal("uk-UA", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+                Assert.True(new COsvToExcel(DateTime.Today, DateTime.Today, "B1", "", "", "", null, null).ToExelByPeriod(out strMsg));
+                Assert.Equal("uk-UA", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = ci;
+            }
+        }
+
+        [Fact]
         public void OsvByPeriodFillsBothSheetsAndGreysBlockedAccounts()
         {
             var osv = new DataTable();

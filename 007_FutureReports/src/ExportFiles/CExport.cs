@@ -122,7 +122,7 @@ namespace FutureReports.ExportFiles
         {
 
             strMessage = string.Empty;
-            ReportViewer report = new ReportViewer();
+            using ReportViewer report = new ReportViewer();
             report.Reset();
             try
             {
@@ -164,9 +164,16 @@ namespace FutureReports.ExportFiles
             string encoding;
             string extension;
 
-            // Render is outside the try blocks, so a rendering failure propagates to the caller
-            // instead of being reported through strMessage.
-            byte[] bytes = report.LocalReport.Render(strRptType, null, out mimeType, out encoding, out extension, out streamIds, out warnings);
+            byte[] bytes = null;
+            try
+            {
+                bytes = report.LocalReport.Render(strRptType, null, out mimeType, out encoding, out extension, out streamIds, out warnings);
+            }
+            catch (Exception x)
+            {
+                strMessage = x.Message;
+                return false;
+            }
             if (bytes == null || bytes.Length == 0)
             {
                 strMessage = string.Format("Файл {0}: {1} не создан !", strRptType, strFileName);
@@ -179,9 +186,11 @@ namespace FutureReports.ExportFiles
                 // The renderer's extension (such as "pdf" or "xls") is appended, so strFileName is
                 // given without an extension.
                 strFileName = string.Format("{0}.{1}", strFileName, extension);
-                FileStream fs = new FileStream(strFileName, FileMode.Create, FileAccess.Write);
-                fs.Write(bytes, 0, bytes.Length);
-                fs.Close();
+                using (FileStream fs = new FileStream(strFileName, FileMode.Create, FileAccess.Write))
+                {
+                    fs.Write(bytes, 0, bytes.Length);
+                    fs.Close();
+                }
                 if (bIsShow)
                 {
                     string strExMsg = string.Empty;
