@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Diagnostics;
 
@@ -15,6 +17,22 @@ namespace Secure
         static readonly CryptolibAlgFactory algFactory = new CryptolibAlgFactory();
 
         public static event ProcessErrorDelegate evtProcessError = null;
+
+        /// <summary>
+        /// Admits only the types the messages carry: the terminal's message classes and typed
+        /// DataTables (assembly GalmeVan), DataTable, and the Version and nullable dates inside them.
+        /// </summary>
+        private sealed class CMsgBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, true);
+                if (new AssemblyName(assemblyName).Name == "GalmeVan" || type == typeof(System.Data.DataTable)
+                    || type == typeof(Version) || type == typeof(DateTime?))
+                    return type;
+                throw new SerializationException("Secure: unexpected type " + typeName);
+            }
+        }
 
 
         public static Byte[] PackMsg(Object objData, Byte[] Key)
@@ -135,7 +153,7 @@ namespace Secure
                 using (MemoryStream ms = new MemoryStream(rawExtractMessage))
                 {
                     ms.Position = 0;
-                    BinaryFormatter bf = new BinaryFormatter();
+                    BinaryFormatter bf = new BinaryFormatter { Binder = new CMsgBinder() };
                     ExtractedMsg = bf.Deserialize(ms);
                     ms.Close();
                     rawSign = SignMessage;
@@ -181,7 +199,7 @@ namespace Secure
                     using (MemoryStream ms = new MemoryStream(rawExtractMessage))
                     {
                         ms.Position = 0;
-                        BinaryFormatter bf = new BinaryFormatter();
+                        BinaryFormatter bf = new BinaryFormatter { Binder = new CMsgBinder() };
                         ExtractedMsg = bf.Deserialize(ms);
                         ms.Close();
                         rawSign = SignMessage;
@@ -542,7 +560,7 @@ namespace Secure
 
                     using (System.IO.Compression.GZipStream ds = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress, false))
                     {
-                        BinaryFormatter bf = new BinaryFormatter();
+                        BinaryFormatter bf = new BinaryFormatter { Binder = new CMsgBinder() };
 
                         result = bf.Deserialize(ds);
 

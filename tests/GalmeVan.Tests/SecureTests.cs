@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using BITx509Service;
+using GalmeVan.DataController;
 using Secure;
 using Xunit;
 
@@ -32,6 +34,13 @@ namespace GalmeVan.Tests
             Assert.Equal(Data, (string[])CSecure.ExtractSignMsg(raw, out rawSign, out rawContent, Key, out strError));
             Assert.NotNull(rawSign);
             Assert.Null(CSecure.ExtractSignMsg(raw, out rawSign, out rawContent, OtherKey, out strError));
+        }
+
+        [Fact]
+        public void MessageOfAnotherTypeIsRefused()
+        {
+            Assert.IsType<BrokerData>(CSecure.ExtractMsg(CSecure.PackMsg(new BrokerData(), Key), Key));
+            Assert.Null(CSecure.ExtractMsg(CSecure.PackMsg(new List<string>(Data), Key), Key));
         }
     }
 }
