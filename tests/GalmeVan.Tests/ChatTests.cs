@@ -87,10 +87,10 @@ namespace GalmeVan.Tests
             timer.Start();
         }
 
-        private static Color ForeColorOfRow(FrmChat frm, int nRow)
+        private static Color ForeColorOfRow(Form frm, int nRow)
         {
             var args = new DataGridViewCellFormattingEventArgs(0, nRow, null, typeof(string), new DataGridViewCellStyle());
-            typeof(FrmChat).GetMethod("dtgViewChat_CellFormatting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, args });
+            frm.GetType().GetMethod("dtgViewChat_CellFormatting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, args });
             return args.CellStyle.ForeColor;
         }
 
@@ -145,6 +145,7 @@ namespace GalmeVan.Tests
             Ui.Click(frmArc, "btnLoadArc");
             var dgv = Grid(frmArc);
             Assert.Equal(2, dgv.RowCount);
+            Assert.Equal(Color.Empty, ForeColorOfRow(frmArc, 2));                // a row past the source is ignored
 
             var lstTexts = new List<string>();
             Func<string, int> rowOf = strSender => Enumerable.Range(0, dgv.RowCount).First(i => (string)Cell(dgv, i, "MsgSender") == strSender);
@@ -169,6 +170,15 @@ namespace GalmeVan.Tests
             Answer(DialogResult.OK, lstTexts);
             Ui.Click(frmArc, "btnLoadArc");
             Assert.Equal("Початкова дата перевищує кінцеву.", lstTexts.Last());
+        }
+
+        [Fact]
+        public void ExitStopsPolling()
+        {
+            Workstation("ARM001");
+            var cThread = (Thread)typeof(CChatAsyncController).GetField("cThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(CChatDataController.Instance.AsyncController);
+            CChatDataController.Instance.ExitController();
+            Assert.True(cThread.Join(5000));
         }
     }
 }
