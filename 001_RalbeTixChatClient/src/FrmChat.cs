@@ -153,6 +153,13 @@ namespace RalbeTix.ChatClient
         {
 			int nCount = 0;
 
+			// The controller calls from its own thread; the merge and the grid's reads share
+			// dsChatData, so the update runs on the UI thread.
+			if (InvokeRequired)
+			{
+				BeginInvoke(new HasChatNewMessagesDelegate(UpdatePeriodData), new object[] { сSrvResponse });
+				return;
+			}
 
 			// The status label is cleared on every response, even one that carries no messages.
 			ShowMessage(string.Empty);
@@ -168,9 +175,8 @@ namespace RalbeTix.ChatClient
 				{
 					if ((сSrvMsgResponce.ChatMessagesDataTable != null) && (сSrvMsgResponce.ChatMessagesDataTable.Rows.Count > 0))
 					{
-						// Merge may run off the UI thread, so it is locked on the rows' SyncRoot.
-						// The count is read inside the same lock so it matches the table just
-						// merged.
+						// The merge is locked on the rows' SyncRoot. The count is read inside the
+						// same lock so it matches the table just merged.
 						lock (dsChatData.ChatMessages.Rows.SyncRoot)
 						{
 							nLastMessagesID = сSrvMsgResponce.LastMessageID;

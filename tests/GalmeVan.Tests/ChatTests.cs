@@ -100,11 +100,15 @@ namespace GalmeVan.Tests
             Workstation("ARM001");
             var frmA = new FrmChat("ARM002", 0);
             frmA.Show();
+            var lstMergeThreads = new List<int>();
+            ((DataSet)typeof(FrmChat).GetField("dsChatData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frmA)).Tables["ChatMessages"].RowChanged +=
+                (s, e) => lstMergeThreads.Add(Thread.CurrentThread.ManagedThreadId);
             Ui.Click(frmA, "btnSendMessage");                                  // an empty message is not sent
             Ui.Find<RichTextBox>(frmA, "richTxtBxChatMessage").Text = "Добрий день";
             Ui.Click(frmA, "btnSendMessage");
             WaitFor(() => Grid(frmA).RowCount == 1);
             Assert.Equal("Добрий день", Cell(Grid(frmA), 0, "ChatMessage"));
+            Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, lstMergeThreads.Distinct());   // merged on the UI thread, where the grid reads
             Assert.Equal(Color.Gray, ForeColorOfRow(frmA, 0));
             Assert.Equal(Color.Empty, ForeColorOfRow(frmA, 1));                  // a row past the source is ignored
             frmA.Close();
