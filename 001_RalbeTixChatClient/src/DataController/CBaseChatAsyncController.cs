@@ -101,7 +101,7 @@ namespace RalbeTix.ChatClient.DataController
 		{
 			get
 			{
-				lock (сResponseСurrent ?? objSyncRoot)
+				lock (objSyncRoot)
 				{
 					if (сResponseСurrent == null)
 						return new ChatDataTransferResponce();
@@ -111,7 +111,7 @@ namespace RalbeTix.ChatClient.DataController
 			}
 			set
 			{
-				lock (сResponseСurrent ?? objSyncRoot)
+				lock (objSyncRoot)
 				{
 					сResponseСurrent = value;
 				}
@@ -220,7 +220,7 @@ namespace RalbeTix.ChatClient.DataController
 
 		        if (cSrvResponce != null)
                 {
-                    lock (CurrentResponce)
+                    lock (objSyncRoot)
 		            {
                         CurrentResponce = cSrvResponce;
 		            }
@@ -372,18 +372,20 @@ namespace RalbeTix.ChatClient.DataController
                     ShowMessage(strMessage);
                 }
 
-                lock (CurrentResponce)
+                // Callbacks may complete at once: each processes its own response, and the
+                // shared copy is set under a lock that is not replaced.
+                lock (objSyncRoot)
                 {
                     CurrentResponce = cSrvResponce;
                 }
 
                 if (!IsChatDataTransferResponceEmty(cSrvResponce))
                 {
-                    if (CurrentResponce.lstChatNotReadingMsgCount != null && CurrentResponce.lstChatNotReadingMsgCount.Count > 0)
+                    if (cSrvResponce.lstChatNotReadingMsgCount != null && cSrvResponce.lstChatNotReadingMsgCount.Count > 0)
                     {
                         if (evtHasNotReadingMsg != null)
                         {
-                            NewChatNotReadingMsgReseived(CurrentResponce);
+                            NewChatNotReadingMsgReseived(cSrvResponce);
                         }
 
                         if (evtIsHasNotReadingMsg != null && evtIsHasNotReadingMsg.GetInvocationList().Length != 0)
@@ -405,27 +407,27 @@ namespace RalbeTix.ChatClient.DataController
                     }
 
 
-                    if (CurrentResponce.ChatClients != null &&
-                        ((CurrentResponce.ChatClients.OnLineClientsTable != null && CurrentResponce.ChatClients.OnLineClientsTable.Rows.Count >= 0)
-                        || (CurrentResponce.ChatClients.ChatClientsTable != null && CurrentResponce.ChatClients.ChatClientsTable.Rows.Count >= 0))
+                    if (cSrvResponce.ChatClients != null &&
+                        ((cSrvResponce.ChatClients.OnLineClientsTable != null && cSrvResponce.ChatClients.OnLineClientsTable.Rows.Count >= 0)
+                        || (cSrvResponce.ChatClients.ChatClientsTable != null && cSrvResponce.ChatClients.ChatClientsTable.Rows.Count >= 0))
                         )                    
                     {
-                        NewChatConnectionsReseived(CurrentResponce);
+                        NewChatConnectionsReseived(cSrvResponce);
                     }
 
-                    if (CurrentResponce.lstChatMessagesResponces != null && CurrentResponce.lstChatMessagesResponces.Count > 0)
+                    if (cSrvResponce.lstChatMessagesResponces != null && cSrvResponce.lstChatMessagesResponces.Count > 0)
                     {
-                        NewChatMessagesReseived(CurrentResponce);
+                        NewChatMessagesReseived(cSrvResponce);
                     }
 
                     lock (cRequestsHolder)
                     {
-                        if (CurrentResponce.ChatClients != null && CurrentResponce.ChatClients.OnLineClientsTable != null)
+                        if (cSrvResponce.ChatClients != null && cSrvResponce.ChatClients.OnLineClientsTable != null)
                         {
-                            cRequestsHolder.LastUpdateOnLineDate = CurrentResponce.ChatClients.LastUpdateOnLineDate;
+                            cRequestsHolder.LastUpdateOnLineDate = cSrvResponce.ChatClients.LastUpdateOnLineDate;
                         }
 
-                        if (CurrentResponce.ChatClients != null && CurrentResponce.ChatClients.ChatClientsTable != null)
+                        if (cSrvResponce.ChatClients != null && cSrvResponce.ChatClients.ChatClientsTable != null)
                         {
                             cRequestsHolder.IsGetChatClients = false;
                         }
