@@ -203,8 +203,11 @@ namespace RalbeTix.ChatClient.DataController
 		        {
 		            if (!cBufferForRequestsHolder.IsEmpty)
 		            {
-		                cRequestsHolder.Add(cBufferForRequestsHolder);
-		                cBufferForRequestsHolder.ClearALL();
+		                lock (cBufferForRequestsHolder.SyncRoot)
+		                {
+		                    cRequestsHolder.Add(cBufferForRequestsHolder);
+		                    cBufferForRequestsHolder.ClearALL();
+		                }
 		            }
 
                     //Cчитывание с сервера непрочитанных сообщений и on-line пользователей
@@ -287,8 +290,11 @@ namespace RalbeTix.ChatClient.DataController
                 /// </summary>                
                 if (!cBufferForRequestsHolder.IsEmpty)
                 {
-                    cRequestsHolder.Add(cBufferForRequestsHolder);
-                    cBufferForRequestsHolder.ClearALL();
+                    lock (cBufferForRequestsHolder.SyncRoot)
+                    {
+                        cRequestsHolder.Add(cBufferForRequestsHolder);
+                        cBufferForRequestsHolder.ClearALL();
+                    }
                 }
 
                 //Cчитывание с сервера непрочитанных сообщений и on-line пользователей

@@ -19,6 +19,15 @@ namespace RalbeTix.ChatClient.DataController
         /// </summary>
         public bool IsGetChatClients { get; set; } = true;
 
+        /// <summary>
+        /// The holder's own lock: the controller holds it across Add and ClearALL of its buffer, so a
+        /// window subscribed in between is not cleared unsent.
+        /// </summary>
+        public object SyncRoot
+        {
+            get { return objSyncRoot; }
+        }
+
         public bool IsEmpty
         {
             get { lock (objSyncRoot) { return dctRequests.Count == 0 && !IsGetChatClients; } }
