@@ -11,7 +11,7 @@ namespace GalmeVan.Tests
 {
     using FrmMain = GalmeVan.Charts.FrmMain;
 
-    /// <summary>Needs the database of 004_GalmeVanCharts/db/start-db.sh (its sample agreements are dated from today).</summary>
+    /// <summary>Needs the database of GalmeVan.Charts/db/start-db.sh (its sample agreements are dated from today).</summary>
     public class ChartsTests
     {
         private static readonly DateTime dtToday = DateTime.Today;
