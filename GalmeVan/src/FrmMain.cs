@@ -17,7 +17,7 @@ using FutureReports;
 using FutureReports.ReportData;
 
 using GalmeVan.About;
-using GalmeVan.AdmidScreen;
+using GalmeVan.AdminScreen;
 using GalmeVan.Dict;
 using GalmeVan.Dict.CurrencyRate;
 using GalmeVan.Login;

@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using GalmeVan.DataController;
 
-namespace GalmeVan.AdmidScreen
+namespace GalmeVan.AdminScreen
 {
     /// <summary>
     /// Sends the terminal's screen (JPEG) to the exchange's administrator through IFuture.SendScreen
