@@ -8,7 +8,7 @@ namespace GalmeVan
     /// </summary>
     public static class CGlobals
     {
-        public static string strLaverName = string.Empty;
+        public static string strBrokerName = string.Empty;
         public static IFutureDataSet.ContractsFullDataTable FutureContracts;
         public static IFutureDataSet.ClientsOfTradersDataTable ClientsOfTraders;
         public static BrokerData MyBrokerData;

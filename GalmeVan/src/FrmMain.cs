@@ -311,7 +311,7 @@ namespace GalmeVan
                 // The log list must exist before the handlers below are attached, because
                 // AddMessageToLog locks on it and lock throws on null. It is created only when
                 // missing, so messages gathered during login are kept.
-                this.Text = CGlobals.strLaverName;
+                this.Text = CGlobals.strBrokerName;
                 // Заполнить лог сообщениями полученными при логине. 
                 if (CCommon.lstClassesMessageLog == null)
                     CCommon.lstClassesMessageLog = LogMessage.GetList();

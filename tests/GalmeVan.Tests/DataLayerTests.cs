@@ -98,7 +98,7 @@ namespace GalmeVan.Tests
             Assert.Equal(4, CGlobals.FutureContracts.Count);
             Assert.Equal(2, CGlobals.ClientsOfTraders.Count);
             Assert.Equal("260000001", CGlobals.MyBrokerData.strDepoAcc);
-            Assert.Equal("ТОВ \"Перший брокер\"", CGlobals.strLaverName);
+            Assert.Equal("ТОВ \"Перший брокер\"", CGlobals.strBrokerName);
             DataTransferResponce r = WaitFor(x => x.bIsSuccess);
             Assert.Equal(1, r.nTradeSessionNum);
             Assert.Equal(0, r.nTradeSessionState);

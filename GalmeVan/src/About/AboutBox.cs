@@ -22,7 +22,7 @@ namespace GalmeVan.About
                 Dock = DockStyle.Fill,
                 Padding = new Padding(8),
                 Text = string.Format("GalmeVan — термінал строкового ринку{0}Версія {1}{0}{0}{2}", "\n",
-                    Assembly.GetExecutingAssembly().GetName().Version, CGlobals.strLaverName)
+                    Assembly.GetExecutingAssembly().GetName().Version, CGlobals.strBrokerName)
             };
             Button btnOK = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Add(lblInfo);

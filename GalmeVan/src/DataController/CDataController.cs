@@ -109,7 +109,7 @@ namespace GalmeVan.DataController
                 strBrokerID = cLoginResponse.strBrokerID;
                 bIsLogin = true;
 
-                CGlobals.strLaverName = cLoginResponse.strBrokerName;
+                CGlobals.strBrokerName = cLoginResponse.strBrokerName;
                 CGlobals.FutureContracts = cSvcClient.GetFututeContracts();
                 object objData = null;
                 ExtractMsg(cSvcClient.GetClientsOfTrader(strArmID), ref objData);
