@@ -1191,7 +1191,7 @@ namespace GalmeVan
 
         private void tsBtnHelp_Click(object sender, EventArgs e)
         {
-            CHelpTopics.ShowHelpTopic(this, "5001");
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingInterface);
         }
 
         private void tsBtnClose_Click(object sender, EventArgs e)

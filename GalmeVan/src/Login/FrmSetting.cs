@@ -414,10 +414,10 @@ namespace GalmeVan.Login
             if (this.tbcOption.Contains(this.tpProxy)
                 && this.tbcOption.SelectedTab.Equals(this.tpProxy))
             {
-                CHelpTopics.ShowHelpTopic(this, "4004");
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.FirstRunProxy);
                 return;
             }
-            CHelpTopics.ShowHelpTopic(this, "4002");
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.FirstRunSetting);
         }
 
         private void FrmSetting_HelpButtonClicked(object sender, CancelEventArgs e)
