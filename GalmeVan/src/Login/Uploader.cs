@@ -44,7 +44,7 @@ namespace GalmeVan.Login
             NetLoad();
         }
 
-        private void UnZipo()
+        private void UnZip()
         {
             FileInfo FI = new FileInfo(strDstZipFile);
             if (!FI.Exists)
@@ -147,7 +147,7 @@ namespace GalmeVan.Login
             {
                 lblInfoMsg.Text = "Загрузка завершена.";
                 progressBar.Value = 0;
-                try { UnZipo(); }
+                try { UnZip(); }
                 catch (Exception exp) { DownloadError(exp.Message); }
                 return;
             }
