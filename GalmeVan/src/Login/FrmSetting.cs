@@ -52,11 +52,11 @@ namespace GalmeVan.Login
                 // StartPosition is switched to Manual so that any Location applied by
                 // GetFrmConfiguration takes effect. When it returns false, the designer's centring
                 // on the parent is put back.
-                var v = StartPosition;
+                var fsp = StartPosition;
                 StartPosition = FormStartPosition.Manual;
                 if (UIConfig.UserConfiguration.Configuration.GetFrmConfiguration(this) == false)
                 {
-                    StartPosition = v;
+                    StartPosition = fsp;
                 }
                 
             }
