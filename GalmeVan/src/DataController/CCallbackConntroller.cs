@@ -22,7 +22,7 @@ namespace GalmeVan.DataController
         /// Static, so all instances share one pending delegate and result.
         /// </summary>
         private static IAsyncResult iaResultGetData;
-        public delegate DataTransferResponce RequestCompleteRequestDelegate(DataTransferRequest cSrvResponce);
+        public delegate DataTransferResponce RequestCompleteRequestDelegate(DataTransferRequest cRequest);
         private static RequestCompleteRequestDelegate dltCompleteRequest;
         /// <summary>
         /// Replies of overlapping requests are processed one at a time.
