@@ -159,7 +159,7 @@ namespace GalmeVan.DataController
                     {
                         if (string.IsNullOrEmpty(cResponceFromSvr.strBrokerMessage) == false)
                         {
-                            NewNewBrokerMessage(cResponceFromSvr.strBrokerMessage);
+                            NewBrokerMessage(cResponceFromSvr.strBrokerMessage);
                             ShowMessage(cResponceFromSvr.strBrokerMessage);
                         }
                         if (cResponceFromSvr.bIsSuccess == false)

@@ -202,7 +202,7 @@ namespace GalmeVan.DataController
                 evtHasNewFutureData(cSrvResponse);
             }
         }
-        protected virtual void NewNewBrokerMessage(string strMessage)
+        protected virtual void NewBrokerMessage(string strMessage)
         {
             if (evtHasNewBrokerMessageData != null)
             {

@@ -242,7 +242,7 @@ namespace GalmeVan.DataController
             {
                 if (string.IsNullOrEmpty(cSrvResponce.strBrokerMessage) == false)
                 {
-                    NewNewBrokerMessage(cSrvResponce.strBrokerMessage);
+                    NewBrokerMessage(cSrvResponce.strBrokerMessage);
                     ShowMessage(cSrvResponce.strBrokerMessage);
                 }
                 if (cSrvResponce.bIsSuccess == false)
