@@ -3,7 +3,7 @@ using Secure;
 namespace GalmeVan.DataController
 {
     /// <summary>
-    /// CDataController's use of 008 Secure: orders and the login request are signed with the
+    /// CDataController's use of Secure.CSecure: orders and the login request are signed with the
     /// token and packed with a key, reports and order changes are unpacked with the session key.
     /// </summary>
     public sealed partial class CDataController
