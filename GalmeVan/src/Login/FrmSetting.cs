@@ -33,7 +33,7 @@ namespace GalmeVan.Login
                 txtEdrpou.Text = Edrpou;
                 // Setting Checked raises CheckedChanged only when the value changes, so the
                 // enabled state is also set explicitly below.
-                chkBxAutnProxy.Checked = this.UseProxy;
+                chkBxAutnProxy.Checked = this.UseAuthProxy;
                 if (chkBxAutnProxy.Checked)
                 {
                     txtBxProxyName.Enabled = true;
@@ -97,7 +97,7 @@ namespace GalmeVan.Login
             set { GalmeVan.Properties.Settings.Default.Port = value; }
         }
 
-        public bool UseProxy
+        public bool UseAuthProxy
         {
             get { return GalmeVan.Properties.Settings.Default.IsUseAutentProxy; }
             set { GalmeVan.Properties.Settings.Default.IsUseAutentProxy = value; }
@@ -222,7 +222,7 @@ namespace GalmeVan.Login
                 return;
             }
 
-            this.UseProxy = chkBxAutnProxy.Checked;
+            this.UseAuthProxy = chkBxAutnProxy.Checked;
             this.ProxyName = txtBxProxyName.Text;
             this.ProxyPwd = txtBxProxyPwd.Text;
             this.Edrpou = txtEdrpou.Text;
