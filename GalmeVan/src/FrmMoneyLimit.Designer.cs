@@ -209,8 +209,8 @@ namespace GalmeVan
       this.ShowInTaskbar = false;
       this.Text = "Ліміт Грошових коштів";
       this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.FrmMoneyLimit_HelpButtonClicked);
-      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMoneyRest_FormClosing);
-      this.Load += new System.EventHandler(this.FrmMoneyRest_Load);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMoneyLimit_FormClosing);
+      this.Load += new System.EventHandler(this.FrmMoneyLimit_Load);
       this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmMoneyLimit_KeyDown);
       this.pnlBottom.ResumeLayout(false);
       this.pnlBottom.PerformLayout();

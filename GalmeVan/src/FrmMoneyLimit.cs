@@ -47,7 +47,7 @@ namespace GalmeVan
       }
     }
 
-    private void FrmMoneyRest_Load(object sender, EventArgs e)
+    private void FrmMoneyLimit_Load(object sender, EventArgs e)
     { 
       try
       {
@@ -75,7 +75,7 @@ namespace GalmeVan
       { MessageBox.Show(fEx.Message); }
     }
 
-    private void FrmMoneyRest_FormClosing(object sender, FormClosingEventArgs e)
+    private void FrmMoneyLimit_FormClosing(object sender, FormClosingEventArgs e)
     {
       // Unsubscribe from asynchronously getting new data from host
       CDataController.Instance.AsyncController.evtHasNewFutureData -= this.UpdatePeriodData;
