@@ -17,7 +17,7 @@ using FutureReports;
 using FutureReports.ReportData;
 
 using GalmeVan.About;
-using GalmeVan.AdmidScreen;
+using GalmeVan.AdminScreen;
 using GalmeVan.Dict;
 using GalmeVan.Dict.CurrencyRate;
 using GalmeVan.Login;
@@ -311,7 +311,7 @@ namespace GalmeVan
                 // The log list must exist before the handlers below are attached, because
                 // AddMessageToLog locks on it and lock throws on null. It is created only when
                 // missing, so messages gathered during login are kept.
-                this.Text = CGlobals.strLaverName;
+                this.Text = CGlobals.strBrokerName;
                 // Заполнить лог сообщениями полученными при логине. 
                 if (CCommon.lstClassesMessageLog == null)
                     CCommon.lstClassesMessageLog = LogMessage.GetList();
@@ -1191,7 +1191,7 @@ namespace GalmeVan
 
         private void tsBtnHelp_Click(object sender, EventArgs e)
         {
-            CHelpTopics.ShowHelpTopic(this, "5001");
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingInterface);
         }
 
         private void tsBtnClose_Click(object sender, EventArgs e)

@@ -33,7 +33,7 @@ namespace GalmeVan.Login
                 txtEdrpou.Text = Edrpou;
                 // Setting Checked raises CheckedChanged only when the value changes, so the
                 // enabled state is also set explicitly below.
-                chkBxAutnProxy.Checked = this.UseProxy;
+                chkBxAutnProxy.Checked = this.UseAuthProxy;
                 if (chkBxAutnProxy.Checked)
                 {
                     txtBxProxyName.Enabled = true;
@@ -52,11 +52,11 @@ namespace GalmeVan.Login
                 // StartPosition is switched to Manual so that any Location applied by
                 // GetFrmConfiguration takes effect. When it returns false, the designer's centring
                 // on the parent is put back.
-                var v = StartPosition;
+                var fsp = StartPosition;
                 StartPosition = FormStartPosition.Manual;
                 if (UIConfig.UserConfiguration.Configuration.GetFrmConfiguration(this) == false)
                 {
-                    StartPosition = v;
+                    StartPosition = fsp;
                 }
                 
             }
@@ -97,7 +97,7 @@ namespace GalmeVan.Login
             set { GalmeVan.Properties.Settings.Default.Port = value; }
         }
 
-        public bool UseProxy
+        public bool UseAuthProxy
         {
             get { return GalmeVan.Properties.Settings.Default.IsUseAutentProxy; }
             set { GalmeVan.Properties.Settings.Default.IsUseAutentProxy = value; }
@@ -222,7 +222,7 @@ namespace GalmeVan.Login
                 return;
             }
 
-            this.UseProxy = chkBxAutnProxy.Checked;
+            this.UseAuthProxy = chkBxAutnProxy.Checked;
             this.ProxyName = txtBxProxyName.Text;
             this.ProxyPwd = txtBxProxyPwd.Text;
             this.Edrpou = txtEdrpou.Text;
@@ -414,10 +414,10 @@ namespace GalmeVan.Login
             if (this.tbcOption.Contains(this.tpProxy)
                 && this.tbcOption.SelectedTab.Equals(this.tpProxy))
             {
-                CHelpTopics.ShowHelpTopic(this, "4004");
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.FirstRunProxy);
                 return;
             }
-            CHelpTopics.ShowHelpTopic(this, "4002");
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.FirstRunSetting);
         }
 
         private void FrmSetting_HelpButtonClicked(object sender, CancelEventArgs e)
