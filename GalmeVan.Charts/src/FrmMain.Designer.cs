@@ -41,7 +41,7 @@ namespace GalmeVan.Charts
             this.btnFrmVolume.TabIndex = 1;
             this.btnFrmVolume.Text = "FrmVolume";
             this.btnFrmVolume.UseVisualStyleBackColor = true;
-            this.btnFrmVolume.Click += new System.EventHandler(this.btnFrmFrmVolume_Click);
+            this.btnFrmVolume.Click += new System.EventHandler(this.btnFrmVolume_Click);
             // 
             // btnFrmCandlestick
             // 

@@ -16,7 +16,7 @@ namespace GalmeVan.Charts
 
         }
 
-        private void btnFrmFrmVolume_Click(object sender, EventArgs e)
+        private void btnFrmVolume_Click(object sender, EventArgs e)
         {
             // A form shown with ShowDialog is not disposed when it closes, so the using block
             // disposes it here.
