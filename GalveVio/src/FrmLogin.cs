@@ -560,13 +560,13 @@ namespace GalveVio
                 switch (TokenDevice.DeviceType)
                 {
                     case TokenCommon.TokenMediaType.MEDIA_FIXED_CODE:
-                        nResult = InitCertListFromDeviceToken_377((uint)TokenDevice.UsbSlot, out strMsg);
+                        nResult = InitCertListFromDeviceToken_337((uint)TokenDevice.UsbSlot, out strMsg);
                         if (nResult < 0 && strMsg.Length > 0)
                             MessageBox.Show(this, strMsg, Text,
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                     case TokenCommon.TokenMediaType.MEDIA_REMOVABLE:
-                        nResult = InitCertListFromFileToken_377((uint)TokenDevice.UsbSlot, out strMsg);
+                        nResult = InitCertListFromFileToken_337((uint)TokenDevice.UsbSlot, out strMsg);
                         if (nResult < 0 && strMsg.Length > 0)
                             MessageBox.Show(this, strMsg, Text,
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -658,7 +658,7 @@ namespace GalveVio
             }
         }
 
-        private int InitCertListFromDeviceToken_377(uint nSlot, out string strError)
+        private int InitCertListFromDeviceToken_337(uint nSlot, out string strError)
         {
             strError = String.Empty;
             try
@@ -698,7 +698,7 @@ namespace GalveVio
             }
         }
 
-        private int InitCertListFromFileToken_377(uint nSlot, out string strError)
+        private int InitCertListFromFileToken_337(uint nSlot, out string strError)
         {
             strError = String.Empty;
             try
