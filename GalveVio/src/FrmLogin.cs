@@ -771,9 +771,8 @@ namespace GalveVio
             
             var certificateWithAttribute = (CertificateWithAttribute)bindSrcCertificates.Current;
             if (certificateWithAttribute == null) return null;
-            var cert = new System.Security.Cryptography.X509Certificates.X509Certificate2(
+            return new System.Security.Cryptography.X509Certificates.X509Certificate2(
                 certificateWithAttribute.Cert.getEncoded());
-            return cert;
         }
 
         private void btnRM_Click(object sender, EventArgs e)
