@@ -70,7 +70,7 @@ namespace UIConfig.Filter
             bIsErr = false;
             if (lstRows == null || lstRows.Count <= 0) { return string.Empty; }
 
-            string sUnknown = string.Empty;
+            string sUnion = string.Empty;
             string sItemString = string.Empty;
             string sItemError = string.Empty;
             StringBuilder sb = new StringBuilder();
@@ -103,8 +103,8 @@ namespace UIConfig.Filter
                         else//let's go!
                         {
                             dtgView.Rows[i].ErrorText = string.Empty;
-                            sb.Append(sUnknown).Append(sItemString);
-                            sUnknown = item.UnionID == 0 ? sOr : sAnd;
+                            sb.Append(sUnion).Append(sItemString);
+                            sUnion = item.UnionID == 0 ? sOr : sAnd;
                         }
                     }
                     i++;

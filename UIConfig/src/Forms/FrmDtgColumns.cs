@@ -170,7 +170,7 @@ namespace UIConfig.Forms
 				return;
 
 			//данные в списке перед текущей позицией
-			Classes.DTGColumn tmpCol  =  (Classes.DTGColumn)bndSrcColumns[nCurrPos];
+			Classes.DTGColumn currCol  =  (Classes.DTGColumn)bndSrcColumns[nCurrPos];
 			// Both the stored DisplayIndex values and the list positions are swapped. This keeps
 			// the list in ascending m_nDisplayIndex order, which is what OK applies. Example: row
 			// 2 with index 5 moved above row 1 with index 3 ends up with index 3, and the other
@@ -178,13 +178,13 @@ namespace UIConfig.Forms
 			Classes.DTGColumn prevCol = (Classes.DTGColumn)bndSrcColumns[nCurrPos-1];
 			
 			//обмениваем индексами
-			int tmpIndex = tmpCol.m_nDisplayIndex;
-			tmpCol.m_nDisplayIndex = prevCol.m_nDisplayIndex;
+			int tmpIndex = currCol.m_nDisplayIndex;
+			currCol.m_nDisplayIndex = prevCol.m_nDisplayIndex;
 			prevCol.m_nDisplayIndex = tmpIndex;
 
 			//обмениваем в списке
 			listColumns[nCurrPos] = prevCol;
-			listColumns[nCurrPos-1] = tmpCol;	
+			listColumns[nCurrPos-1] = currCol;	
 
 			//перерисовываем измененные строки в таблице
 			dtgViewColumns.InvalidateRow(nCurrPos);
