@@ -195,7 +195,7 @@ namespace UIConfig.Filter
                 }
                 else if (this.tDataType == typeof(decimal))
                 {
-                    decimal dVal = (decimal)0;
+                    decimal dVal = 0;
                     if (!decimal.TryParse(strFilterValue, out dVal))
                     {
                         strErrConvert = strHeaderText + " !";
