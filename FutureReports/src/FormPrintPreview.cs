@@ -305,8 +305,7 @@ namespace FutureReports
             }
             finally
             {
-                ReportMessages rptMsgs = new ReportMessages();
-                rptViewer.Messages = rptMsgs;
+                rptViewer.Messages = new ReportMessages();
                 rptViewer.SetDisplayMode( DisplayMode.PrintLayout );
                 
                 rptViewer.RefreshReport();
@@ -382,8 +381,7 @@ namespace FutureReports
         {
             try
             {
-                ReportMessages rptMsg = new ReportMessages();
-                rptViewer.Messages = rptMsg;
+                rptViewer.Messages = new ReportMessages();
             }
             catch (Exception ex)
             {
