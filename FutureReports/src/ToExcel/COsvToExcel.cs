@@ -316,30 +316,29 @@ namespace FutureReports.ToExcel
                 this.pgrsBar.Maximum = tbl.Rows.Count+3;
                 this.pgrsBar.Visible = true;
             }
-            Worksheet oSheetReestr1 = oSheetReestr;
             object oStart = null, oEnd = null;
             int i = 1;
             try
             {
-                oSheetReestr1.get_Range(oSheetReestr1.Cells[i, 1],
-                    oSheetReestr1.Cells[i, tbl.Columns.Count - 1]).Merge(false);
+                oSheetReestr.get_Range(oSheetReestr.Cells[i, 1],
+                    oSheetReestr.Cells[i, tbl.Columns.Count - 1]).Merge(false);
                 // The title uses dtOnDate, which keeps its default of the construction time when
                 // the period constructor was used.
-                oSheetReestr1.Cells[i, 1] = string.Format("Реєстр операцій на : {0:dd.MM.yyyy}", 
+                oSheetReestr.Cells[i, 1] = string.Format("Реєстр операцій на : {0:dd.MM.yyyy}", 
                     this.dtOnDate);
-                oSheetReestr1.get_Range(oSheetReestr1.Cells[i, 1],
-                    oSheetReestr1.Cells[i, 1]).Font.Bold = true;
+                oSheetReestr.get_Range(oSheetReestr.Cells[i, 1],
+                    oSheetReestr.Cells[i, 1]).Font.Bold = true;
                 i++;
-                oSheetReestr1.get_Range(oSheetReestr1.Cells[i, 1],
-                    oSheetReestr1.Cells[i, tbl.Columns.Count - 1]).Merge(false);
+                oSheetReestr.get_Range(oSheetReestr.Cells[i, 1],
+                    oSheetReestr.Cells[i, tbl.Columns.Count - 1]).Merge(false);
                 // strMember is never assigned in this class, so this row holds its initial value.
-                oSheetReestr1.Cells[i, 1] = this.strMember;
+                oSheetReestr.Cells[i, 1] = this.strMember;
                 i++;
                 i++;
                 if (tbl.Rows.Count > 0)
                 {
                     int j = 0;
-                    oStart = oSheetReestr1.Cells[i, 1];
+                    oStart = oSheetReestr.Cells[i, 1];
                     for (j = 0; j < tbl.Columns.Count; j++)
                     {
                         switch (tbl.Columns[j].ColumnName)
@@ -353,50 +352,50 @@ namespace FutureReports.ToExcel
                                 // with a blank header.
                                 break;
                             case "BrokerID":
-                                oSheetReestr1.Cells[i, j + 1] = "Код Брок.";
+                                oSheetReestr.Cells[i, j + 1] = "Код Брок.";
                                 break;
                             case "ContractCode":
-                                oSheetReestr1.Cells[i, j + 1] = "Контракт";
+                                oSheetReestr.Cells[i, j + 1] = "Контракт";
                                 break;
                             case "Account":
-                                oSheetReestr1.Cells[i, j + 1] = "Рахунок";
+                                oSheetReestr.Cells[i, j + 1] = "Рахунок";
                                 break;
                             case "CrossAccount":
-                                oSheetReestr1.Cells[i, j + 1] = "Корр.рах.";
+                                oSheetReestr.Cells[i, j + 1] = "Корр.рах.";
                                 break;
                             case "CurrencyCode":
-                                oSheetReestr1.Cells[i, j + 1] = "Код валюти";
+                                oSheetReestr.Cells[i, j + 1] = "Код валюти";
                                 break;
                             case "MoveDate":
-                                oSheetReestr1.Cells[i, j + 1] = "Дата";
+                                oSheetReestr.Cells[i, j + 1] = "Дата";
                                 break;
                             case "AgreementID":
-                                oSheetReestr1.Cells[i, j + 1] = "За дог. №";
+                                oSheetReestr.Cells[i, j + 1] = "За дог. №";
                                 break;
                             case "IsBlock":
-                                oSheetReestr1.Cells[i, j + 1] = "Блок.рах.";
+                                oSheetReestr.Cells[i, j + 1] = "Блок.рах.";
                                 break;
                             case "MoneyIn":
-                                oSheetReestr1.Cells[i, j + 1] = "Зарахування";
+                                oSheetReestr.Cells[i, j + 1] = "Зарахування";
                                 break;
                             case "MoneyOut":
-                                oSheetReestr1.Cells[i, j + 1] = "Списання";
+                                oSheetReestr.Cells[i, j + 1] = "Списання";
                                 break;
                             case "Description":
-                                oSheetReestr1.Cells[i, j + 1] = "Призначення";
+                                oSheetReestr.Cells[i, j + 1] = "Призначення";
                                 break;
                             case "ClientCode":
-                                oSheetReestr1.Cells[i, j + 1] = "Клієнт (Код)";
+                                oSheetReestr.Cells[i, j + 1] = "Клієнт (Код)";
                                 break;
                             case "ClientName":
-                                oSheetReestr1.Cells[i, j + 1] = "Клієнт";
+                                oSheetReestr.Cells[i, j + 1] = "Клієнт";
                                 break;
                             default:
-                                oSheetReestr1.Cells[i, j + 1] = tbl.Columns[j].ColumnName;
+                                oSheetReestr.Cells[i, j + 1] = tbl.Columns[j].ColumnName;
                                 break;
                         }
                     }
-                    oEnd = oSheetReestr1.Cells[i, j + 1];
+                    oEnd = oSheetReestr.Cells[i, j + 1];
                     i++;
                     if (this.pgrsBar != null)
                     { this.pgrsBar.Increment(1); }
@@ -410,10 +409,10 @@ namespace FutureReports.ToExcel
                             {
                                 bool bIsBlock = (!Convert.IsDBNull(tbl.Rows[r][j1]) &&
                                     Convert.ToBoolean(tbl.Rows[r][j1]));
-                                oSheetReestr1.Cells[i, j1 + 1] =
+                                oSheetReestr.Cells[i, j1 + 1] =
                                     (bIsBlock ? "+" : "");
                                 Range rng =
-                                    (oSheetReestr1.Cells[i, j1 + 1]
+                                    (oSheetReestr.Cells[i, j1 + 1]
                                         as Range);
                                 rng.VerticalAlignment = XlVAlign.xlVAlignCenter;
                                 rng.HorizontalAlignment = XlVAlign.xlVAlignCenter;
@@ -421,19 +420,19 @@ namespace FutureReports.ToExcel
                             }
                             else
                             {
-                                oSheetReestr1.Cells[i, j1 + 1] =
+                                oSheetReestr.Cells[i, j1 + 1] =
                                 tbl.Rows[r][j1].ToString();
                             }
                             switch (tbl.Columns[j1].ColumnName)
                             {
                                 case "MoneyIn":
                                 case "MoneyOut":
-                                    (oSheetReestr1.Cells[i, j1 + 1] as Microsoft.Office.Interop.Excel.Range).EntireColumn.NumberFormat
+                                    (oSheetReestr.Cells[i, j1 + 1] as Microsoft.Office.Interop.Excel.Range).EntireColumn.NumberFormat
                                         = "#,##0.00";
                                     break;
                                 case "Account":
                                 case "CrossAccount":
-                                    (oSheetReestr1.Cells[i, j1 + 1] as Microsoft.Office.Interop.Excel.Range).EntireColumn.NumberFormat
+                                    (oSheetReestr.Cells[i, j1 + 1] as Microsoft.Office.Interop.Excel.Range).EntireColumn.NumberFormat
                                         = "0";
                                     break;
                                 default:
@@ -445,7 +444,7 @@ namespace FutureReports.ToExcel
                         { this.pgrsBar.Increment(1); }
                     }
                 }
-                Microsoft.Office.Interop.Excel.Range rngAll = oSheetReestr1.get_Range(oStart, oEnd);
+                Microsoft.Office.Interop.Excel.Range rngAll = oSheetReestr.get_Range(oStart, oEnd);
                 rngAll.Font.Bold = true;
                 rngAll.EntireColumn.AutoFit();
                 return true;
@@ -464,7 +463,6 @@ namespace FutureReports.ToExcel
                     this.pgrsBar.Visible = false;
                     this.pgrsBar.Value = 0;
                 }
-                oSheetReestr1 = null;
             }
         }
         /// <summary>
@@ -744,65 +742,64 @@ namespace FutureReports.ToExcel
                 this.pgrsBar.Maximum = tbl.Rows.Count + 3;
                 this.pgrsBar.Visible = true;
             }
-            Worksheet oSheetReestr1 = oSheetReestr;
             try
             {
                 object oStart = null, oEnd = null;
                 int i = 1;
-                oSheetReestr1.get_Range(oSheetReestr1.Cells[i, 1],
-                    oSheetReestr1.Cells[i, 12]).Merge(false);
-                oSheetReestr1.Cells[i, 1] = string.Format(
+                oSheetReestr.get_Range(oSheetReestr.Cells[i, 1],
+                    oSheetReestr.Cells[i, 12]).Merge(false);
+                oSheetReestr.Cells[i, 1] = string.Format(
                     "Реєстр операцій за період з : {0:dd.MM.yyyy} по : {1:dd.MM.yyyy}",
                     this.dtStart,this.dtEnd);
-                oSheetReestr1.get_Range(oSheetReestr1.Cells[i, 1],
-                    oSheetReestr1.Cells[i, 1]).Font.Bold = true;
+                oSheetReestr.get_Range(oSheetReestr.Cells[i, 1],
+                    oSheetReestr.Cells[i, 1]).Font.Bold = true;
                 i++;
-                oSheetReestr1.Cells[i, 1] = this.strBrokerName;
+                oSheetReestr.Cells[i, 1] = this.strBrokerName;
                 i++;
                 i++;
                 if (tbl.Rows.Count > 0)
                 {
-                    oStart = oSheetReestr1.Cells[i, 1];
+                    oStart = oSheetReestr.Cells[i, 1];
                     foreach (DataColumn col in tbl.Columns)
                     {
                         switch (col.ColumnName)
                         {
                             case "MoveDate":
-                                oSheetReestr1.Cells[i, 1] = "Дата";
+                                oSheetReestr.Cells[i, 1] = "Дата";
                                 // MoveDate feeds two sheet columns, date and time, so the
                                 // remaining columns are shifted one to the right of their header
                                 // order.
-                                oSheetReestr1.Cells[i, 2] = "Час";
+                                oSheetReestr.Cells[i, 2] = "Час";
                                 break;
                             case "SessionNum":
-                                oSheetReestr1.Cells[i, 3] = "№ ТС";
+                                oSheetReestr.Cells[i, 3] = "№ ТС";
                                 break;
                             case "ContractCode":
-                                oSheetReestr1.Cells[i, 4] = "Контракт";
+                                oSheetReestr.Cells[i, 4] = "Контракт";
                                 break;
                             case "IsBlock":
-                                oSheetReestr1.Cells[i, 5] = "Блок.рах.";
+                                oSheetReestr.Cells[i, 5] = "Блок.рах.";
                                 break;
                             case "Account":
-                                oSheetReestr1.Cells[i, 6] = "Рахунок";
+                                oSheetReestr.Cells[i, 6] = "Рахунок";
                                 break;
                             case "AgreementID":
-                                oSheetReestr1.Cells[i, 7] = "За дог. №";
+                                oSheetReestr.Cells[i, 7] = "За дог. №";
                                 break;
                             case "MoneyIn":
-                                oSheetReestr1.Cells[i, 8] = "Зарахування";
+                                oSheetReestr.Cells[i, 8] = "Зарахування";
                                 break;
                             case "MoneyOut":
-                                oSheetReestr1.Cells[i, 9] = "Списання";
+                                oSheetReestr.Cells[i, 9] = "Списання";
                                 break;
                             case "Description":
-                                oSheetReestr1.Cells[i, 10] = "Призначення";
+                                oSheetReestr.Cells[i, 10] = "Призначення";
                                 break;
                             case "ClientCode":
-                                oSheetReestr1.Cells[i, 11] = "Клієнт (Код)";
+                                oSheetReestr.Cells[i, 11] = "Клієнт (Код)";
                                 break;
                             case "ClientName":
-                                oSheetReestr1.Cells[i, 12] = "Клієнт";
+                                oSheetReestr.Cells[i, 12] = "Клієнт";
                                 break;
                             case "OrderID":
                             case "MoveMoneyID":
@@ -816,10 +813,10 @@ namespace FutureReports.ToExcel
                                 break;
                         }
                     }
-                    oEnd = oSheetReestr1.Cells[i, 12];
+                    oEnd = oSheetReestr.Cells[i, 12];
                     // Here bold is applied right after writing headers, since oEnd is moved
                     // further down below and the final range no longer matches the header row.
-                    oSheetReestr1.get_Range(oStart,oEnd).Font.Bold = true;
+                    oSheetReestr.get_Range(oStart,oEnd).Font.Bold = true;
                     i++;
                     if (this.pgrsBar != null)
                     { this.pgrsBar.Increment(1); }
@@ -839,25 +836,25 @@ namespace FutureReports.ToExcel
                             {
                                 case "MoveDate":
                                     if (Convert.IsDBNull(tbl.Rows[j][col.ColumnName])) break;
-                                    (oSheetReestr1.Cells[r, 1] as Microsoft.Office.Interop.Excel.Range).VerticalAlignment = XlVAlign.xlVAlignTop;
-                                    (oSheetReestr1.Cells[r, 2] as Microsoft.Office.Interop.Excel.Range).VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    (oSheetReestr.Cells[r, 1] as Microsoft.Office.Interop.Excel.Range).VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    (oSheetReestr.Cells[r, 2] as Microsoft.Office.Interop.Excel.Range).VerticalAlignment = XlVAlign.xlVAlignTop;
                                     dtBuf = Convert.ToDateTime(tbl.Rows[j][col.ColumnName]);
-                                    oSheetReestr1.Cells[r, 1] = dtBuf.ToString("dd.MM.yyyy");
-                                    oSheetReestr1.Cells[r, 2] = dtBuf.ToString("HH:mm:ss");
+                                    oSheetReestr.Cells[r, 1] = dtBuf.ToString("dd.MM.yyyy");
+                                    oSheetReestr.Cells[r, 2] = dtBuf.ToString("HH:mm:ss");
                                     break;
                                 case "SessionNum":
-                                    (oSheetReestr1.Cells[r, 3] as Microsoft.Office.Interop.Excel.Range).VerticalAlignment = XlVAlign.xlVAlignTop;
-                                    oSheetReestr1.Cells[r, 3] = tbl.Rows[j][col.ColumnName].ToString();
+                                    (oSheetReestr.Cells[r, 3] as Microsoft.Office.Interop.Excel.Range).VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    oSheetReestr.Cells[r, 3] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "ContractCode":
-                                    (oSheetReestr1.Cells[r, 4] as Microsoft.Office.Interop.Excel.Range).VerticalAlignment = XlVAlign.xlVAlignTop;
-                                    oSheetReestr1.Cells[r, 4] = tbl.Rows[j][col.ColumnName].ToString();
+                                    (oSheetReestr.Cells[r, 4] as Microsoft.Office.Interop.Excel.Range).VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    oSheetReestr.Cells[r, 4] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "IsBlock":
-                                    Microsoft.Office.Interop.Excel.Range rZam = (oSheetReestr1.Cells[r, 5] as Microsoft.Office.Interop.Excel.Range);
+                                    Microsoft.Office.Interop.Excel.Range rZam = (oSheetReestr.Cells[r, 5] as Microsoft.Office.Interop.Excel.Range);
                                     rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
-                                    oSheetReestr1.Cells[r, 5] = (bIsBlock ? "+" : "-");
-                                    Range rng = (oSheetReestr1.Cells[r, 5] as Microsoft.Office.Interop.Excel.Range);
+                                    oSheetReestr.Cells[r, 5] = (bIsBlock ? "+" : "-");
+                                    Range rng = (oSheetReestr.Cells[r, 5] as Microsoft.Office.Interop.Excel.Range);
                                     // The later centre alignment replaces the top alignment set on
                                     // the same cell just above.
                                     rng.VerticalAlignment = XlVAlign.xlVAlignCenter;
@@ -866,16 +863,16 @@ namespace FutureReports.ToExcel
                                         rng.Interior.Color = ColorTranslator.ToOle(Color.LightGray);
                                     break;
                                 case "Account":
-                                    rZam = (oSheetReestr1.Cells[r, 6] as Microsoft.Office.Interop.Excel.Range);
+                                    rZam = (oSheetReestr.Cells[r, 6] as Microsoft.Office.Interop.Excel.Range);
                                     rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     if(bIsBlock)
                                         rZam.Interior.Color = ColorTranslator.ToOle(Color.LightGray);
-                                    oSheetReestr1.Cells[r, 6] = string.Concat("'",
+                                    oSheetReestr.Cells[r, 6] = string.Concat("'",
                                         tbl.Rows[j][col.ColumnName].ToString());
                                     break;
                                 case "AgreementID":
                                     if (Convert.IsDBNull(tbl.Rows[j][col.ColumnName])) break;
-                                    rZam = (oSheetReestr1.Cells[r, 7] as Microsoft.Office.Interop.Excel.Range);
+                                    rZam = (oSheetReestr.Cells[r, 7] as Microsoft.Office.Interop.Excel.Range);
                                     rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     dFloat = Convert.ToDecimal(tbl.Rows[j][col.ColumnName]);
                                     // Agreement numbers of zero or less are left blank, so zero
@@ -883,44 +880,44 @@ namespace FutureReports.ToExcel
                                     // "N0" group separators under en-US, for example 12345 as
                                     // "12,345".
                                     if(dFloat > 0){
-                                        oSheetReestr1.Cells[r, 7] = dFloat.ToString("N0");
+                                        oSheetReestr.Cells[r, 7] = dFloat.ToString("N0");
                                     }
                                     break;
                                 case "MoneyIn":
                                     if (Convert.IsDBNull(tbl.Rows[j][col.ColumnName])) break;
-                                    rZam = (oSheetReestr1.Cells[r, 8] as Microsoft.Office.Interop.Excel.Range);
+                                    rZam = (oSheetReestr.Cells[r, 8] as Microsoft.Office.Interop.Excel.Range);
                                     rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     dFloat = Convert.ToDecimal(tbl.Rows[j][col.ColumnName]);
-                                    oSheetReestr1.Cells[r, 8] = dFloat.ToString("N2");
+                                    oSheetReestr.Cells[r, 8] = dFloat.ToString("N2");
                                     break;
                                 case "MoneyOut":
                                     if (Convert.IsDBNull(tbl.Rows[j][col.ColumnName])) break;
-                                    rZam = (oSheetReestr1.Cells[r, 9] as Microsoft.Office.Interop.Excel.Range);
+                                    rZam = (oSheetReestr.Cells[r, 9] as Microsoft.Office.Interop.Excel.Range);
                                     rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     dFloat = Convert.ToDecimal(tbl.Rows[j][col.ColumnName]);
-                                    oSheetReestr1.Cells[r, 9] = dFloat.ToString("N2");
+                                    oSheetReestr.Cells[r, 9] = dFloat.ToString("N2");
                                     break;
                                 case "Description":
-                                    rZam = (oSheetReestr1.Cells[r, 10] as Microsoft.Office.Interop.Excel.Range);
+                                    rZam = (oSheetReestr.Cells[r, 10] as Microsoft.Office.Interop.Excel.Range);
                                     rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     // Description and client name get a fixed width with wrapping;
                                     // the later autofit over these columns can change that width
                                     // again.
                                     rZam.EntireColumn.ColumnWidth = 60;
                                     rZam.WrapText = true;
-                                    oSheetReestr1.Cells[r, 10] = tbl.Rows[j][col.ColumnName].ToString();
+                                    oSheetReestr.Cells[r, 10] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "ClientCode":
-                                    rZam = (oSheetReestr1.Cells[r, 11] as Microsoft.Office.Interop.Excel.Range);
+                                    rZam = (oSheetReestr.Cells[r, 11] as Microsoft.Office.Interop.Excel.Range);
                                     rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
-                                    oSheetReestr1.Cells[r, 11] = tbl.Rows[j][col.ColumnName].ToString();
+                                    oSheetReestr.Cells[r, 11] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "ClientName":
-                                    rZam = (oSheetReestr1.Cells[r, 12] as Microsoft.Office.Interop.Excel.Range);
+                                    rZam = (oSheetReestr.Cells[r, 12] as Microsoft.Office.Interop.Excel.Range);
                                     rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     rZam.EntireColumn.ColumnWidth = 50;
                                     rZam.WrapText = true;
-                                    oSheetReestr1.Cells[r, 12] = tbl.Rows[j][col.ColumnName].ToString();
+                                    oSheetReestr.Cells[r, 12] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "OrderID":
                                 case "MoveMoneyID":
@@ -943,8 +940,8 @@ namespace FutureReports.ToExcel
                 }
                 // When the table is empty the method has already returned, so oStart is always set
                 // here and the autofit range spans header through last data row.
-                oEnd = oSheetReestr1.Cells[i, 12];
-                oSheetReestr1.get_Range(oStart, oEnd).EntireColumn.AutoFit();
+                oEnd = oSheetReestr.Cells[i, 12];
+                oSheetReestr.get_Range(oStart, oEnd).EntireColumn.AutoFit();
                 return true;
             }
             catch (Exception ex)
@@ -959,7 +956,6 @@ namespace FutureReports.ToExcel
                     this.pgrsBar.Visible = false;
                     this.pgrsBar.Value = 0;
                 }
-                oSheetReestr1 = null;
             }
         }
     }
