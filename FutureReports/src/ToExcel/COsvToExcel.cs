@@ -851,8 +851,8 @@ namespace FutureReports.ToExcel
                                     oSheetReestr.Cells[r, 4] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "IsBlock":
-                                    Microsoft.Office.Interop.Excel.Range rZam = (oSheetReestr.Cells[r, 5] as Microsoft.Office.Interop.Excel.Range);
-                                    rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    Microsoft.Office.Interop.Excel.Range rngCell = (oSheetReestr.Cells[r, 5] as Microsoft.Office.Interop.Excel.Range);
+                                    rngCell.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     oSheetReestr.Cells[r, 5] = (bIsBlock ? "+" : "-");
                                     Range rng = (oSheetReestr.Cells[r, 5] as Microsoft.Office.Interop.Excel.Range);
                                     // The later centre alignment replaces the top alignment set on
@@ -863,17 +863,17 @@ namespace FutureReports.ToExcel
                                         rng.Interior.Color = ColorTranslator.ToOle(Color.LightGray);
                                     break;
                                 case "Account":
-                                    rZam = (oSheetReestr.Cells[r, 6] as Microsoft.Office.Interop.Excel.Range);
-                                    rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    rngCell = (oSheetReestr.Cells[r, 6] as Microsoft.Office.Interop.Excel.Range);
+                                    rngCell.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     if(bIsBlock)
-                                        rZam.Interior.Color = ColorTranslator.ToOle(Color.LightGray);
+                                        rngCell.Interior.Color = ColorTranslator.ToOle(Color.LightGray);
                                     oSheetReestr.Cells[r, 6] = string.Concat("'",
                                         tbl.Rows[j][col.ColumnName].ToString());
                                     break;
                                 case "AgreementID":
                                     if (Convert.IsDBNull(tbl.Rows[j][col.ColumnName])) break;
-                                    rZam = (oSheetReestr.Cells[r, 7] as Microsoft.Office.Interop.Excel.Range);
-                                    rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    rngCell = (oSheetReestr.Cells[r, 7] as Microsoft.Office.Interop.Excel.Range);
+                                    rngCell.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     dFloat = Convert.ToDecimal(tbl.Rows[j][col.ColumnName]);
                                     // Agreement numbers of zero or less are left blank, so zero
                                     // does not appear as an agreement; values are printed with
@@ -885,38 +885,38 @@ namespace FutureReports.ToExcel
                                     break;
                                 case "MoneyIn":
                                     if (Convert.IsDBNull(tbl.Rows[j][col.ColumnName])) break;
-                                    rZam = (oSheetReestr.Cells[r, 8] as Microsoft.Office.Interop.Excel.Range);
-                                    rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    rngCell = (oSheetReestr.Cells[r, 8] as Microsoft.Office.Interop.Excel.Range);
+                                    rngCell.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     dFloat = Convert.ToDecimal(tbl.Rows[j][col.ColumnName]);
                                     oSheetReestr.Cells[r, 8] = dFloat.ToString("N2");
                                     break;
                                 case "MoneyOut":
                                     if (Convert.IsDBNull(tbl.Rows[j][col.ColumnName])) break;
-                                    rZam = (oSheetReestr.Cells[r, 9] as Microsoft.Office.Interop.Excel.Range);
-                                    rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    rngCell = (oSheetReestr.Cells[r, 9] as Microsoft.Office.Interop.Excel.Range);
+                                    rngCell.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     dFloat = Convert.ToDecimal(tbl.Rows[j][col.ColumnName]);
                                     oSheetReestr.Cells[r, 9] = dFloat.ToString("N2");
                                     break;
                                 case "Description":
-                                    rZam = (oSheetReestr.Cells[r, 10] as Microsoft.Office.Interop.Excel.Range);
-                                    rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    rngCell = (oSheetReestr.Cells[r, 10] as Microsoft.Office.Interop.Excel.Range);
+                                    rngCell.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     // Description and client name get a fixed width with wrapping;
                                     // the later autofit over these columns can change that width
                                     // again.
-                                    rZam.EntireColumn.ColumnWidth = 60;
-                                    rZam.WrapText = true;
+                                    rngCell.EntireColumn.ColumnWidth = 60;
+                                    rngCell.WrapText = true;
                                     oSheetReestr.Cells[r, 10] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "ClientCode":
-                                    rZam = (oSheetReestr.Cells[r, 11] as Microsoft.Office.Interop.Excel.Range);
-                                    rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    rngCell = (oSheetReestr.Cells[r, 11] as Microsoft.Office.Interop.Excel.Range);
+                                    rngCell.VerticalAlignment = XlVAlign.xlVAlignTop;
                                     oSheetReestr.Cells[r, 11] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "ClientName":
-                                    rZam = (oSheetReestr.Cells[r, 12] as Microsoft.Office.Interop.Excel.Range);
-                                    rZam.VerticalAlignment = XlVAlign.xlVAlignTop;
-                                    rZam.EntireColumn.ColumnWidth = 50;
-                                    rZam.WrapText = true;
+                                    rngCell = (oSheetReestr.Cells[r, 12] as Microsoft.Office.Interop.Excel.Range);
+                                    rngCell.VerticalAlignment = XlVAlign.xlVAlignTop;
+                                    rngCell.EntireColumn.ColumnWidth = 50;
+                                    rngCell.WrapText = true;
                                     oSheetReestr.Cells[r, 12] = tbl.Rows[j][col.ColumnName].ToString();
                                     break;
                                 case "OrderID":
