@@ -93,7 +93,7 @@ namespace RalbeTix.ChatClient.DataController
             if (cSetting.IsUseChatCallBack)
             {
                 CChatDuplexController.Instance.InitDuplexController(cSetting.ArmID, cSetting.IP, cSetting.ChatCallBackPort, cSetting.ChatCallBackLocalPort);
-                cAsyncController = new CChatCallbackConntroller();
+                cAsyncController = new CChatCallbackController();
             }
             else
             {

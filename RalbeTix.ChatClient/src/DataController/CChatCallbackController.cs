@@ -8,9 +8,9 @@ namespace RalbeTix.ChatClient.DataController
     /// <summary>
     /// Controller for receiving data from server notifyable method
     /// </summary>
-    public class CChatCallbackConntroller : CBaseChatAsyncController, IDisposable
+    public class CChatCallbackController : CBaseChatAsyncController, IDisposable
     {
-        public CChatCallbackConntroller()
+        public CChatCallbackController()
 		{            
             CChatDuplexController.Instance.evtChatCallbackProcessing += GetData;            
 		}
