@@ -169,7 +169,7 @@ namespace RalbeTix.ChatClient
             {
                 // This uses the pickers' current dates, which may differ from the range last
                 // loaded.
-                CChatDataController.Instance.ClearGetChatMessagesHistory(strReceiverArmID, dtPickStartDate.Value.Date, dtPickEndDate.Value.Date);
+                CChatDataController.Instance.ClearChatMessagesHistory(strReceiverArmID, dtPickStartDate.Value.Date, dtPickEndDate.Value.Date);
                 LoadFromArc();
             }
         }

@@ -229,7 +229,7 @@ namespace RalbeTix.ChatClient.DataController
             SvcClient.DeleteChatMessageFromArc(ArmID, nChatMessageID);
         }
 
-        public void ClearGetChatMessagesHistory(string strReceiverArmID, DateTime dtStart, DateTime dtEnd)
+        public void ClearChatMessagesHistory(string strReceiverArmID, DateTime dtStart, DateTime dtEnd)
         {
             SvcClient.ClearChatMessagesHistory(ArmID, strReceiverArmID, dtStart, dtEnd);
         }
