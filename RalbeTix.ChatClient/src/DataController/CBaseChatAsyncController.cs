@@ -15,7 +15,7 @@ namespace RalbeTix.ChatClient.DataController
 	{
 		#region Delegate for request async server data and async callback data
 
-		public delegate ChatDataTransferResponce RequestCompleteRequestDelegate(ChatDataTransferRequest cSrvResponce);
+		public delegate ChatDataTransferResponce RequestCompleteRequestDelegate(ChatDataTransferRequest cRequest);
 
 		#endregion
 
