@@ -79,7 +79,7 @@ namespace RalbeTix.ChatClient
 
 		private void SendMessage()
 		{
-			CChatMessage ChatMessage;
+			CChatMessage cChatMessage;
 			
 			
 			try
@@ -91,13 +91,13 @@ namespace RalbeTix.ChatClient
 				}
 				else
 				{
-					ChatMessage = new CChatMessage();
+					cChatMessage = new CChatMessage();
 
-					ChatMessage.MsgSender = strSenderArmID;
-					ChatMessage.MsgReceiver = strReceiverArmID;
-					ChatMessage.ChatMessage = richTxtBxChatMessage.Text;
+					cChatMessage.MsgSender = strSenderArmID;
+					cChatMessage.MsgReceiver = strReceiverArmID;
+					cChatMessage.ChatMessage = richTxtBxChatMessage.Text;
 
-					CChatDataController.Instance.SendChatMessage(ChatMessage);
+					CChatDataController.Instance.SendChatMessage(cChatMessage);
 
 					// The box is cleared only after SendChatMessage returns. If it throws, the
 					// text stays and the error is shown.
