@@ -49,11 +49,11 @@ namespace RalbeTix.ChatClient
                     CChatDataController.Instance.GetChatMessagesArc(strReceiverArmID, dtPickStartDate.Value.Date, dtPickEndDate.Value.Date))
                 {
 
-                    ((DataTable)dsChatData.ChatMessagesArc).Clear();
+                    dsChatData.ChatMessagesArc.Clear();
 
                     if ((null != dtChatMessages) && (dtChatMessages.Rows.Count > 0))
                     {
-                        ((DataTable)dsChatData.ChatMessagesArc).Merge(dtChatMessages);
+                        dsChatData.ChatMessagesArc.Merge(dtChatMessages);
                         dtgViewChat.VirtualInvalidate();
                     }
 
