@@ -24,7 +24,7 @@ namespace RalbeTix.ChatClient
             this.tsBtnRefresh = new System.Windows.Forms.ToolStripButton();
             this.tsBtnAllOnToday = new System.Windows.Forms.ToolStripButton();
             this.tsBtnFromArc = new System.Windows.Forms.ToolStripButton();
-            this.tsBtnGrogCopy = new System.Windows.Forms.ToolStripButton();
+            this.tsBtnGridCopy = new System.Windows.Forms.ToolStripButton();
             this.tsBtnGridQuotes = new System.Windows.Forms.ToolStripButton();
             this.tBtnAutoFit = new System.Windows.Forms.ToolStripButton();
             this.sStripChat = new System.Windows.Forms.StatusStrip();
@@ -70,7 +70,7 @@ namespace RalbeTix.ChatClient
             this.tsBtnRefresh,
             this.tsBtnAllOnToday,
             this.tsBtnFromArc,
-            this.tsBtnGrogCopy,
+            this.tsBtnGridCopy,
             this.tsBtnGridQuotes,
             this.tBtnAutoFit});
             this.tStripChat.Location = new System.Drawing.Point(0, 0);
@@ -106,14 +106,14 @@ namespace RalbeTix.ChatClient
             this.tsBtnFromArc.Text = "Архів";
             this.tsBtnFromArc.Click += new System.EventHandler(this.tsBtnFromArc_Click);
             // 
-            // tsBtnGrogCopy
+            // tsBtnGridCopy
             // 
-            this.tsBtnGrogCopy.Image = global::RalbeTix.ChatClient.Properties.Resources.copy;
-            this.tsBtnGrogCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsBtnGrogCopy.Name = "tsBtnGrogCopy";
-            this.tsBtnGrogCopy.Size = new System.Drawing.Size(85, 22);
-            this.tsBtnGrogCopy.Text = "Копіювати";
-            this.tsBtnGrogCopy.Click += new System.EventHandler(this.tsMiCopy_Click);
+            this.tsBtnGridCopy.Image = global::RalbeTix.ChatClient.Properties.Resources.copy;
+            this.tsBtnGridCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsBtnGridCopy.Name = "tsBtnGridCopy";
+            this.tsBtnGridCopy.Size = new System.Drawing.Size(85, 22);
+            this.tsBtnGridCopy.Text = "Копіювати";
+            this.tsBtnGridCopy.Click += new System.EventHandler(this.tsMiCopy_Click);
             // 
             // tsBtnGridQuotes
             // 
@@ -441,7 +441,7 @@ namespace RalbeTix.ChatClient
         private System.Windows.Forms.ToolStripButton tsBtnCut;
         private System.Windows.Forms.ToolStripButton tsBtnPaste;
         private System.Windows.Forms.ToolStripButton tBtnAutoFit;
-        private System.Windows.Forms.ToolStripButton tsBtnGrogCopy;
+        private System.Windows.Forms.ToolStripButton tsBtnGridCopy;
         private System.Windows.Forms.ToolStripButton tsBtnGridQuotes;
         private System.Windows.Forms.Button btnRichTxtClear;
         private System.Windows.Forms.Label label1;
