@@ -179,9 +179,9 @@ namespace RalbeTix.ChatClient.DataController.ChatDuplex
                                 case "ntlm":
                                 case "kerberos":
                                     {
-                                        CredentialCache cret = new CredentialCache();
-                                        cret.Add(strProxyAddress, nProxyPort, Settings.Default.ProxyAutType, connCredent);
-                                        wProxy.Credentials = cret;
+                                        CredentialCache cCredCache = new CredentialCache();
+                                        cCredCache.Add(strProxyAddress, nProxyPort, Settings.Default.ProxyAutType, connCredent);
+                                        wProxy.Credentials = cCredCache;
                                         break;
                                     }
                                 default:
