@@ -33,7 +33,7 @@ namespace RalbeTix.ChatClient
             this.tsMiCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMidQuotes = new System.Windows.Forms.ToolStripMenuItem();
             this.bindSrcСhatMessages = new System.Windows.Forms.BindingSource(this.components);
-            this.dsChatData = new RalbeTix.ICahatData.DataSetChatData();
+            this.dsChatData = new RalbeTix.IChatData.DataSetChatData();
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.dtgViewChat = new RalbeTix.ChatClient.Support.DataGridViewVirtual();
             this.richTxtBxChatMessage = new System.Windows.Forms.RichTextBox();
@@ -428,7 +428,7 @@ namespace RalbeTix.ChatClient
         private System.Windows.Forms.Panel panelButtons;
         private System.Windows.Forms.ToolStripButton tsBtnRefresh;
         private System.Windows.Forms.BindingSource bindSrcСhatMessages;
-        private RalbeTix.ICahatData.DataSetChatData dsChatData;
+        private RalbeTix.IChatData.DataSetChatData dsChatData;
         private System.Windows.Forms.Button btnSendMessage;
         private System.Windows.Forms.ToolStripStatusLabel ttssLblMessage;
         private System.Windows.Forms.ToolStripButton tsBtnAllOnToday;

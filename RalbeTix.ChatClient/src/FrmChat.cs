@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using RalbeTix.ChatClient.DataController;
 using RalbeTix.ChatClient.Support;
-using RalbeTix.ICahatData;
+using RalbeTix.IChatData;
 
 namespace RalbeTix.ChatClient
 {

@@ -41,7 +41,7 @@ namespace RalbeTix.ChatClient
             this.dtPickStartDate = new System.Windows.Forms.DateTimePicker();
             this.sStripChatArc = new System.Windows.Forms.StatusStrip();
             this.bindSrcСhatMessages = new System.Windows.Forms.BindingSource(this.components);
-            this.dsChatData = new RalbeTix.ICahatData.DataSetChatData();
+            this.dsChatData = new RalbeTix.IChatData.DataSetChatData();
             this.cntxMnuChat = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsMiCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMidQuotes = new System.Windows.Forms.ToolStripMenuItem();
@@ -316,7 +316,7 @@ namespace RalbeTix.ChatClient
         private System.Windows.Forms.Button btnLoadArc;
         private System.Windows.Forms.DateTimePicker dtPickEndDate;
         private System.Windows.Forms.DateTimePicker dtPickStartDate;
-        private ICahatData.DataSetChatData dsChatData;
+        private IChatData.DataSetChatData dsChatData;
         private System.Windows.Forms.BindingSource bindSrcСhatMessages;
         private System.Windows.Forms.ContextMenuStrip cntxMnuChat;
         private System.Windows.Forms.ToolStripMenuItem tsMiCopy;

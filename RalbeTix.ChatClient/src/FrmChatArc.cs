@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using RalbeTix.ICahatData;
+using RalbeTix.IChatData;
 using RalbeTix.ChatClient.DataController;
 
 namespace RalbeTix.ChatClient

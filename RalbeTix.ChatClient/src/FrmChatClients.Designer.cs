@@ -22,7 +22,7 @@ namespace RalbeTix.ChatClient
             this.tsBtnOpenChat = new System.Windows.Forms.ToolStripButton();
             this.tsCmbFilter = new System.Windows.Forms.ToolStripComboBox();
             this.bindSrcClients = new System.Windows.Forms.BindingSource(this.components);
-            this.dsChatData = new RalbeTix.ICahatData.DataSetChatData();
+            this.dsChatData = new RalbeTix.IChatData.DataSetChatData();
             this.dtgViewClients = new RalbeTix.ChatClient.Support.DataGridViewVirtual();
             this.dtgColArmID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtgColClientName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -164,7 +164,7 @@ namespace RalbeTix.ChatClient
         private System.Windows.Forms.ToolStripButton tsBtnOpenChat;
         private System.Windows.Forms.ToolStripComboBox tsCmbFilter;
         private System.Windows.Forms.BindingSource bindSrcClients;
-        private RalbeTix.ICahatData.DataSetChatData dsChatData;
+        private RalbeTix.IChatData.DataSetChatData dsChatData;
         private RalbeTix.ChatClient.Support.DataGridViewVirtual dtgViewClients;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtgColArmID;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtgColClientName;

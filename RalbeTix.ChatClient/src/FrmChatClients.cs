@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using RalbeTix.ChatClient.DataController;
 using RalbeTix.ChatClient.Support;
-using RalbeTix.ICahatData;
+using RalbeTix.IChatData;
 
 namespace RalbeTix.ChatClient
 {

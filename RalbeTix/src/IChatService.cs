@@ -84,11 +84,11 @@ namespace RalbeTix
         [DataMember]
         public DateTime LastUpdateOnLineDate = DateTime.MinValue;
         [DataMember]
-        public ICahatData.DataSetChatData.ConnectedClientsDataTable OnLineClientsTable;
+        public IChatData.DataSetChatData.ConnectedClientsDataTable OnLineClientsTable;
         [DataMember]
-        public ICahatData.DataSetChatData.ChatClientsDataTable ChatClientsTable;
+        public IChatData.DataSetChatData.ChatClientsDataTable ChatClientsTable;
         [DataMember]
-        public ICahatData.DataSetChatData.ChatClientsDataTable NotReadingMsgCountTable;
+        public IChatData.DataSetChatData.ChatClientsDataTable NotReadingMsgCountTable;
     }
 
     [DataContract()]
@@ -114,14 +114,14 @@ namespace RalbeTix
         [DataMember]
         public int LastMessageID;
         [DataMember]
-        public ICahatData.DataSetChatData.ChatMessagesDataTable ChatMessagesDataTable;
+        public IChatData.DataSetChatData.ChatMessagesDataTable ChatMessagesDataTable;
     }
 
     [DataContract()]
     public class CChatNotReadingMsgCount
     {
         [DataMember]
-        public ICahatData.DataSetChatData.ChatClientsDataTable NotReadingMsgCountTable;
+        public IChatData.DataSetChatData.ChatClientsDataTable NotReadingMsgCountTable;
     }
 
     [DataContract()]

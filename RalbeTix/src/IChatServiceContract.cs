@@ -3,7 +3,7 @@ namespace RalbeTix
     using System;
     using System.ServiceModel;
     using CommonInterfaces;
-    using RalbeTix.ICahatData;
+    using RalbeTix.IChatData;
 
     /// <summary>
     /// Сервіс ЧАТу: періодичне отримання даних, надсилання повідомлень, архів

@@ -6,7 +6,7 @@ using System.Xml;
 using CommonInterfaces;
 using RalbeTix.ChatClient.DataController.ChatDuplex;
 using RalbeTix.ChatClient.Properties;
-using RalbeTix.ICahatData;
+using RalbeTix.IChatData;
 
 namespace RalbeTix.ChatClient.DataController
 {

@@ -1,5 +1,5 @@
 using System;
-using RalbeTix.ICahatData;
+using RalbeTix.IChatData;
 
 namespace RalbeTix.ChatClient.DataController
 {

@@ -7,7 +7,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Xml;
 using RalbeTix;
-using RalbeTix.ICahatData;
+using RalbeTix.IChatData;
 
 namespace Server.Chat
 {
