@@ -24,7 +24,7 @@ namespace RalbeTix.ChatClient
             this.tsBtnRefresh = new System.Windows.Forms.ToolStripButton();
             this.tsBtnAllOnToday = new System.Windows.Forms.ToolStripButton();
             this.tsBtnFromArc = new System.Windows.Forms.ToolStripButton();
-            this.tsBtnGrogCopy = new System.Windows.Forms.ToolStripButton();
+            this.tsBtnGridCopy = new System.Windows.Forms.ToolStripButton();
             this.tsBtnGridQuotes = new System.Windows.Forms.ToolStripButton();
             this.tBtnAutoFit = new System.Windows.Forms.ToolStripButton();
             this.sStripChat = new System.Windows.Forms.StatusStrip();
@@ -33,7 +33,7 @@ namespace RalbeTix.ChatClient
             this.tsMiCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMidQuotes = new System.Windows.Forms.ToolStripMenuItem();
             this.bindSrcСhatMessages = new System.Windows.Forms.BindingSource(this.components);
-            this.dsChatData = new RalbeTix.ICahatData.DataSetChatData();
+            this.dsChatData = new RalbeTix.IChatData.DataSetChatData();
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.dtgViewChat = new RalbeTix.ChatClient.Support.DataGridViewVirtual();
             this.richTxtBxChatMessage = new System.Windows.Forms.RichTextBox();
@@ -70,7 +70,7 @@ namespace RalbeTix.ChatClient
             this.tsBtnRefresh,
             this.tsBtnAllOnToday,
             this.tsBtnFromArc,
-            this.tsBtnGrogCopy,
+            this.tsBtnGridCopy,
             this.tsBtnGridQuotes,
             this.tBtnAutoFit});
             this.tStripChat.Location = new System.Drawing.Point(0, 0);
@@ -106,14 +106,14 @@ namespace RalbeTix.ChatClient
             this.tsBtnFromArc.Text = "Архів";
             this.tsBtnFromArc.Click += new System.EventHandler(this.tsBtnFromArc_Click);
             // 
-            // tsBtnGrogCopy
+            // tsBtnGridCopy
             // 
-            this.tsBtnGrogCopy.Image = global::RalbeTix.ChatClient.Properties.Resources.copy;
-            this.tsBtnGrogCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsBtnGrogCopy.Name = "tsBtnGrogCopy";
-            this.tsBtnGrogCopy.Size = new System.Drawing.Size(85, 22);
-            this.tsBtnGrogCopy.Text = "Копіювати";
-            this.tsBtnGrogCopy.Click += new System.EventHandler(this.tsMiCopy_Click);
+            this.tsBtnGridCopy.Image = global::RalbeTix.ChatClient.Properties.Resources.copy;
+            this.tsBtnGridCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsBtnGridCopy.Name = "tsBtnGridCopy";
+            this.tsBtnGridCopy.Size = new System.Drawing.Size(85, 22);
+            this.tsBtnGridCopy.Text = "Копіювати";
+            this.tsBtnGridCopy.Click += new System.EventHandler(this.tsMiCopy_Click);
             // 
             // tsBtnGridQuotes
             // 
@@ -428,7 +428,7 @@ namespace RalbeTix.ChatClient
         private System.Windows.Forms.Panel panelButtons;
         private System.Windows.Forms.ToolStripButton tsBtnRefresh;
         private System.Windows.Forms.BindingSource bindSrcСhatMessages;
-        private RalbeTix.ICahatData.DataSetChatData dsChatData;
+        private RalbeTix.IChatData.DataSetChatData dsChatData;
         private System.Windows.Forms.Button btnSendMessage;
         private System.Windows.Forms.ToolStripStatusLabel ttssLblMessage;
         private System.Windows.Forms.ToolStripButton tsBtnAllOnToday;
@@ -441,7 +441,7 @@ namespace RalbeTix.ChatClient
         private System.Windows.Forms.ToolStripButton tsBtnCut;
         private System.Windows.Forms.ToolStripButton tsBtnPaste;
         private System.Windows.Forms.ToolStripButton tBtnAutoFit;
-        private System.Windows.Forms.ToolStripButton tsBtnGrogCopy;
+        private System.Windows.Forms.ToolStripButton tsBtnGridCopy;
         private System.Windows.Forms.ToolStripButton tsBtnGridQuotes;
         private System.Windows.Forms.Button btnRichTxtClear;
         private System.Windows.Forms.Label label1;

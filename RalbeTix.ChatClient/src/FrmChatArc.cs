@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using RalbeTix.ICahatData;
+using RalbeTix.IChatData;
 using RalbeTix.ChatClient.DataController;
 
 namespace RalbeTix.ChatClient
@@ -49,11 +49,11 @@ namespace RalbeTix.ChatClient
                     CChatDataController.Instance.GetChatMessagesArc(strReceiverArmID, dtPickStartDate.Value.Date, dtPickEndDate.Value.Date))
                 {
 
-                    ((DataTable)dsChatData.ChatMessagesArc).Clear();
+                    dsChatData.ChatMessagesArc.Clear();
 
                     if ((null != dtChatMessages) && (dtChatMessages.Rows.Count > 0))
                     {
-                        ((DataTable)dsChatData.ChatMessagesArc).Merge(dtChatMessages);
+                        dsChatData.ChatMessagesArc.Merge(dtChatMessages);
                         dtgViewChat.VirtualInvalidate();
                     }
 
@@ -169,7 +169,7 @@ namespace RalbeTix.ChatClient
             {
                 // This uses the pickers' current dates, which may differ from the range last
                 // loaded.
-                CChatDataController.Instance.ClearGetChatMessagesHistory(strReceiverArmID, dtPickStartDate.Value.Date, dtPickEndDate.Value.Date);
+                CChatDataController.Instance.ClearChatMessagesHistory(strReceiverArmID, dtPickStartDate.Value.Date, dtPickEndDate.Value.Date);
                 LoadFromArc();
             }
         }

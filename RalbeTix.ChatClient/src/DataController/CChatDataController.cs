@@ -6,7 +6,7 @@ using System.Xml;
 using CommonInterfaces;
 using RalbeTix.ChatClient.DataController.ChatDuplex;
 using RalbeTix.ChatClient.Properties;
-using RalbeTix.ICahatData;
+using RalbeTix.IChatData;
 
 namespace RalbeTix.ChatClient.DataController
 {
@@ -93,7 +93,7 @@ namespace RalbeTix.ChatClient.DataController
             if (cSetting.IsUseChatCallBack)
             {
                 CChatDuplexController.Instance.InitDuplexController(cSetting.ArmID, cSetting.IP, cSetting.ChatCallBackPort, cSetting.ChatCallBackLocalPort);
-                cAsyncController = new CChatCallbackConntroller();
+                cAsyncController = new CChatCallbackController();
             }
             else
             {
@@ -229,7 +229,7 @@ namespace RalbeTix.ChatClient.DataController
             SvcClient.DeleteChatMessageFromArc(ArmID, nChatMessageID);
         }
 
-        public void ClearGetChatMessagesHistory(string strReceiverArmID, DateTime dtStart, DateTime dtEnd)
+        public void ClearChatMessagesHistory(string strReceiverArmID, DateTime dtStart, DateTime dtEnd)
         {
             SvcClient.ClearChatMessagesHistory(ArmID, strReceiverArmID, dtStart, dtEnd);
         }
