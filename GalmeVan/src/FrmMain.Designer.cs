@@ -106,7 +106,7 @@ namespace GalmeVan
             this.tssLblStepSession = new System.Windows.Forms.ToolStripStatusLabel();
             this.tssLblSeparator = new System.Windows.Forms.ToolStripStatusLabel();
             this.tssLblMessage = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tStripMoneyLimit = new GalmeVan.Support.TollStripMoneyLimit();
+            this.tStripMoneyLimit = new GalmeVan.Support.ToolStripMoneyLimit();
             this.menuStrip.SuspendLayout();
             this.toolStrip.SuspendLayout();
             this.statStrip.SuspendLayout();
@@ -887,7 +887,7 @@ namespace GalmeVan
         private System.Windows.Forms.ToolStripMenuItem tsmiHelpUserManual;
         private System.Windows.Forms.ToolStripButton tsBtnHelp;
         private System.Windows.Forms.ToolStripMenuItem tsmiHelpAbout;
-        private GalmeVan.Support.TollStripMoneyLimit tStripMoneyLimit;
+        private GalmeVan.Support.ToolStripMoneyLimit tStripMoneyLimit;
         private System.Windows.Forms.ToolStripMenuItem tsmiTradeSessMoneyLimitDock;
         private System.Windows.Forms.ToolStripButton tsBtnTest;
         private System.Windows.Forms.ToolStripMenuItem tsmiTradeSessCharts;

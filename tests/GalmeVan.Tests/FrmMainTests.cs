@@ -177,7 +177,7 @@ namespace GalmeVan.Tests
             {
                 propStrip.SetValue(cSettings, string.Empty);
                 FrmMain frm = Start();
-                var strip = Ui.Field<TollStripMoneyLimit>(frm, "tStripMoneyLimit");
+                var strip = Ui.Field<ToolStripMoneyLimit>(frm, "tStripMoneyLimit");
                 Ui.WaitFor(() => strip.CurrencyCode != null);   // the visible strip shows the short money limit
                 Ui.Field<ToolStripItem>(frm, "tsBtnMoneyLimit").PerformClick();
                 Assert.False(strip.Visible);

@@ -231,7 +231,7 @@ namespace GalmeVan.Tests
         public void CrossingPair_ShowsInTapePositionsAndMoneyLimit()
         {
             var frmMain = new Form { IsMdiContainer = true };
-            var strip = new TollStripMoneyLimit();
+            var strip = new ToolStripMoneyLimit();
             frmMain.Controls.Add(strip);
             frmMain.Show();
             CDataController.Instance.SubscribeForMoneyLimitShort();
@@ -314,7 +314,7 @@ namespace GalmeVan.Tests
             frm.Show();
             var frmOrders = new FrmFutureOrders { MdiParent = frm };
             frmOrders.Show();
-            var strip = Ui.Field<TollStripMoneyLimit>(frm, "tStripMoneyLimit");
+            var strip = Ui.Field<ToolStripMoneyLimit>(frm, "tStripMoneyLimit");
             if (!strip.Visible)
                 Call(frm, "tsmiTradeSessMoneyLimitDock_Click", null, EventArgs.Empty);
             Ui.WhenShown<GalveVio.FrmLogin>(f =>

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace GalmeVan.Support
 {
     /// <summary>
-    /// Збережене положення панелі TollStripMoneyLimit (SaveConfig / RestoreConfig)
+    /// Збережене положення панелі ToolStripMoneyLimit (SaveConfig / RestoreConfig)
     /// </summary>
     public class CToolStripSerializeProp
     {

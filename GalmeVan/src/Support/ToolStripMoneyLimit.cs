@@ -11,7 +11,7 @@ namespace GalmeVan.Support
 	/// <summary>
 	/// Атрибуты элемента ToolStrip: "Лимиты"
 	/// </summary>
-	public class TollStripMoneyLimit : ToolStrip
+	public class ToolStripMoneyLimit : ToolStrip
 	{
 		#region Members
 		private const int ConfigFormatMarker = 0x54534346;
@@ -43,7 +43,7 @@ namespace GalmeVan.Support
 		/// <summary>
 		/// С-тор сообщений с сервера.
 		/// </summary>
-		public TollStripMoneyLimit()
+		public ToolStripMoneyLimit()
 		{
 			InitializeComponent();
 
@@ -75,7 +75,7 @@ namespace GalmeVan.Support
 		/// <summary>
 		/// С-тор с набором элементов.
 		/// </summary>
-		public TollStripMoneyLimit(ToolStripItem[] items) : base(items)
+		public ToolStripMoneyLimit(ToolStripItem[] items) : base(items)
 		{
 			InitializeComponent();
 		}
