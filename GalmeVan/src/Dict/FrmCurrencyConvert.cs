@@ -44,7 +44,7 @@ namespace GalmeVan.Dict
             btnCancel.SetBounds(215, 95, 75, 24);
             btnConvert.Click += (s, e) => Convert();
             btnOk.Click += (s, e) => { if (Convert()) DialogResult = DialogResult.OK; };
-            txtSumFrom.KeyPress += (s, e) => GalmeVan.Support.CTextBoxExtentions.DoubleMasked_KeyPress(s, e);
+            txtSumFrom.KeyPress += (s, e) => GalmeVan.Support.CTextBoxExtensions.DoubleMasked_KeyPress(s, e);
             Controls.AddRange(new Control[] { txtSumFrom, cmbFrom, txtSumTo, cmbTo, btnConvert, btnOk, btnCancel });
             CancelButton = btnCancel;
             try

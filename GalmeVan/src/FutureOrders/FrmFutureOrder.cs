@@ -288,18 +288,18 @@ namespace GalmeVan.FutureOrders
 
         private void txtNumeric_KeyPress(object sender, KeyPressEventArgs e)
         {
-            CTextBoxExtentions.NumericMasked_KeyPress(e);
+            CTextBoxExtensions.NumericMasked_KeyPress(e);
         }
         
         private void txtDouble_KeyPress(object sender, KeyPressEventArgs e)
         {
-            CTextBoxExtentions.DoubleMasked_KeyPress(sender, e);
+            CTextBoxExtensions.DoubleMasked_KeyPress(sender, e);
         }
 
         private void txtDouble_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             (sender as TextBox).Text = (sender as TextBox).Text.Replace(" ", "");
-            CTextBoxExtentions.TextBox_Validating(sender, e);
+            CTextBoxExtensions.TextBox_Validating(sender, e);
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace GalmeVan.Support
     /// <summary>
     /// Фільтри введення чисел у TextBox (як у FrmSetting)
     /// </summary>
-    public static class CTextBoxExtentions
+    public static class CTextBoxExtensions
     {
         public const string strDoubleMasked = ",.0123456789";
         public const string strNumericMasked = "0123456789";
