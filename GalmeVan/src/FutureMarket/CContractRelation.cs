@@ -27,13 +27,13 @@ namespace GalmeVan.FutureMarket
         /// Passes the source and the previous and new contract IDs to listeners; does nothing when
         /// none subscribe.
         /// </summary>
-        public void ContactChanged(int nSource, long nPrevContractID, long nNewContractID)
+        public void ContractChanged(int nSource, long nPrevContractID, long nNewContractID)
         {
-            if (evtContactChanged != null && evtContactChanged.GetInvocationList().Length != 0)
+            if (evtContractChanged != null && evtContractChanged.GetInvocationList().Length != 0)
             {
-                evtContactChanged(nSource, nPrevContractID, nNewContractID);
+                evtContractChanged(nSource, nPrevContractID, nNewContractID);
             }
         }
-        public event SelectedContactChangedDelegate evtContactChanged;
+        public event SelectedContractChangedDelegate evtContractChanged;
     }
 }

@@ -56,27 +56,27 @@ namespace GalmeVan.FutureMarket
         private void FrmMarketDept_Load(object sender, EventArgs e)
         {
             CDataController.Instance.AsyncController.evtHasNewFutureData += new HasNewFutureDataDelegate(UpdatePeriodData);
-            CContractRelation.Instance.evtContactChanged += new SelectedContactChangedDelegate(ContactChanged);
+            CContractRelation.Instance.evtContractChanged += new SelectedContractChangedDelegate(ContractChanged);
             CDataController.Instance.SubscribeForMarketDept(this, nContractID, bIsExcludeOwnOrders);
         }
 
         private void FrmMarketDept_FormClosing(object sender, FormClosingEventArgs e)
         {
             CDataController.Instance.AsyncController.evtHasNewFutureData -= new HasNewFutureDataDelegate(UpdatePeriodData);
-            CContractRelation.Instance.evtContactChanged -= new SelectedContactChangedDelegate(ContactChanged);
+            CContractRelation.Instance.evtContractChanged -= new SelectedContractChangedDelegate(ContractChanged);
             CDataController.Instance.UnsubscribeForMarketDept(this);
         }
 
         /// <summary>
         /// Вибір іншого контракту у зв'язаному вікні: глибина переходить на новий контракт
         /// </summary>
-        private void ContactChanged(int nSource, long nPrevContractID, long nNewContractID)
+        private void ContractChanged(int nSource, long nPrevContractID, long nNewContractID)
         {
             if (nPrevContractID != nContractID || nNewContractID == nContractID)
                 return;
             if (InvokeRequired)
             {
-                BeginInvoke(new SelectedContactChangedDelegate(ContactChanged), nSource, nPrevContractID, nNewContractID);
+                BeginInvoke(new SelectedContractChangedDelegate(ContractChanged), nSource, nPrevContractID, nNewContractID);
                 return;
             }
             nContractID = nNewContractID;

@@ -162,7 +162,7 @@ namespace GalmeVan.FutureMarket
                 // Подписка на данные
                 CDataController.Instance.AsyncController.evtHasNewFutureData += new HasNewFutureDataDelegate(UpdatePeriodData);
                 CDataController.Instance.SubscribeForFutureAgreementsTape(this, nContractID, nLastAgreementID);
-                CContractRelation.Instance.evtContactChanged += new SelectedContactChangedDelegate(ContactChanged);
+                CContractRelation.Instance.evtContractChanged += new SelectedContractChangedDelegate(ContractChanged);
                 // Set last, so PositionChanged only resubscribes once the first subscription
                 // exists.
                 bIsFormLoaded = true;
@@ -177,7 +177,7 @@ namespace GalmeVan.FutureMarket
         {
             // A new delegate for the same method and target removes the earlier handler.
             CDataController.Instance.AsyncController.evtHasNewFutureData -= new HasNewFutureDataDelegate(UpdatePeriodData);
-            CContractRelation.Instance.evtContactChanged -= new SelectedContactChangedDelegate(ContactChanged);
+            CContractRelation.Instance.evtContractChanged -= new SelectedContractChangedDelegate(ContractChanged);
             CDataController.Instance.UnsubscribeFutureAgreementsTape(this);
         }
 
@@ -206,8 +206,8 @@ namespace GalmeVan.FutureMarket
                 UpdateDataGrid(0);
                 this.dsIFuture.AgreementsTape.Clear();
             }
-            // Passes this window's handle so its own ContactChanged ignores the broadcast.
-            CContractRelation.Instance.ContactChanged((int)Handle, nPrevContractID, ContractID);
+            // Passes this window's handle so its own ContractChanged ignores the broadcast.
+            CContractRelation.Instance.ContractChanged((int)Handle, nPrevContractID, ContractID);
 
             // Updated only after the broadcast, which needs the old contract.
             nPrevContractID = ContractID;
@@ -328,7 +328,7 @@ namespace GalmeVan.FutureMarket
             UserConfiguration.Configuration.SetDgvConfiguration(this.Name + "." + dtgViewTape.Name, dtgViewTape, CHelpTopics.ShowHelpDataGridConfig);
         } // tsBtnDtgSettungs_Click
 
-        public void ContactChanged(int nSource, long nPrevContractID, long nNewContractID)
+        public void ContractChanged(int nSource, long nPrevContractID, long nNewContractID)
         {
             if (nSource == (int)Handle) return;
 
@@ -340,7 +340,7 @@ namespace GalmeVan.FutureMarket
 
             // Moves the combo, whose PositionChanged handler resubscribes and broadcasts in turn.
             bndContracts.ReadValue();
-        } // ContactChanged
+        } // ContractChanged
 
         /// <summary>
         /// Ищет окно "Глубина детальная"

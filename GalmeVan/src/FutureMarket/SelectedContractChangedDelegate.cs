@@ -1,7 +1,7 @@
 namespace GalmeVan.FutureMarket
 {
     /// <summary>
-    /// Зміна вибраного контракту (CContractRelation.evtContactChanged)
+    /// Зміна вибраного контракту (CContractRelation.evtContractChanged)
     /// </summary>
-    public delegate void SelectedContactChangedDelegate(int nSource, long nPrevContractID, long nNewContractID);
+    public delegate void SelectedContractChangedDelegate(int nSource, long nPrevContractID, long nNewContractID);
 }
