@@ -597,16 +597,16 @@ namespace GalmeVan.FutureAgreements {
                 // The same help topic also opens from the title-bar help button and the toolbar.
                 // The designer sets KeyPreview, so F1 reaches the form even when a child control
                 // has focus.
-                CHelpTopics.ShowHelpTopic(this, "6001");
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);
             }
         }  //  private void FrmAgreements_KeyDown(object sender, KeyEventArgs e)
 
         private void FrmAgreements_HelpButtonClicked(object sender, CancelEventArgs e) {
-            CHelpTopics.ShowHelpTopic(this, "6001");
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);
         }  //  private void FrmAgreements_HelpButtonClicked(object sender, CancelEventArgs e)
 
         private void tsBtnHelp_Click(object sender, EventArgs e) {
-            CHelpTopics.ShowHelpTopic(this, "6001");
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);
         }  //  private void tsBtnHelp_Click(object sender, EventArgs e)
     }  //  public partial class FrmAgreements : Form
 }  //  namespace GalmeVan.FutureAgreements

@@ -704,7 +704,7 @@ namespace GalmeVan.FutureMarket
         {
             if (e.KeyCode == Keys.F1)
             {
-                CHelpTopics.ShowHelpTopic(this, "5002");
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingSession);
             }
             else if (bindSrcMarket.Count > 0)
             {
@@ -911,7 +911,7 @@ namespace GalmeVan.FutureMarket
 
         private void tsBtnHelp_Click(object sender, EventArgs e)
         {
-            CHelpTopics.ShowHelpTopic(this, "5002");
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingSession);
         }
 
         #endregion

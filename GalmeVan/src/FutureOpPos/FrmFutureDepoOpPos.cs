@@ -470,7 +470,7 @@ namespace GalmeVan.FutureOpPos
 
         private void tsBtnHelp_Click(object sender, EventArgs e)
         {
-            CHelpTopics.ShowHelpTopic(this, "6001"); 
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport); 
         }
 
         private void FrmFutureDepoOpPos_KeyDown(object sender, KeyEventArgs e)
@@ -479,7 +479,7 @@ namespace GalmeVan.FutureOpPos
             // focus. It opens the same topic as the help button.
             if (e.KeyCode == Keys.F1)
             {
-                CHelpTopics.ShowHelpTopic(this, "6001");  
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);  
             }
         }
 

@@ -393,12 +393,12 @@ namespace GalmeVan.FutureOpPos {
 
 		private void FrmFutureOpPos_KeyDown(object sender, KeyEventArgs e) {
 			if (e.KeyCode == Keys.F1) {
-				CHelpTopics.ShowHelpTopic(this, "6001");
+				CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);
 			}
 		}
 
 		private void tsBtnHelp_Click(object sender, EventArgs e) {
-			CHelpTopics.ShowHelpTopic(this, "6001");
+			CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);
 		}
 
 		/// <summary>

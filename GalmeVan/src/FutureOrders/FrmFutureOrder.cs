@@ -1162,11 +1162,11 @@ namespace GalmeVan.FutureOrders
         {
             if (tabCtrlOrderData.Contains(tabPgClientData) && tabCtrlOrderData.SelectedTab.Equals(tabPgClientData) )
             {
-                CHelpTopics.ShowHelpTopic(this, "5009"); 
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingNewClientOrder); 
             }
             else
             {
-                CHelpTopics.ShowHelpTopic(this, "5008"); 
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingNewOrder); 
             }
         }
 

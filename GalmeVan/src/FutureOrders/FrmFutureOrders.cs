@@ -464,7 +464,7 @@ namespace GalmeVan.FutureOrders
 
     private void tsBtnHelp_Click(object sender, EventArgs e)
     {
-      CHelpTopics.ShowHelpTopic(this, "5005");
+      CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingMyOrders);
     }
 
     private void FrmFutureOrders_KeyDown(object sender, KeyEventArgs e)
@@ -472,7 +472,7 @@ namespace GalmeVan.FutureOrders
       // F1 reaches this handler from any child control because KeyPreview is on.
       if (e.KeyCode == Keys.F1)
       {
-        CHelpTopics.ShowHelpTopic(this, "5005");
+        CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingMyOrders);
       }
     }
 
