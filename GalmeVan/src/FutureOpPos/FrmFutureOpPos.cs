@@ -336,7 +336,7 @@ namespace GalmeVan.FutureOpPos {
 			               		BrokerID = CDataController.BrokerID,
 			               		ArmID = CDataController.ArmID,
 			               		ContractID = (dRowsContrs[0] as IFutureDataSet.ContractsFullRow).ContractID,
-			               		OrderTypeID = 1,
+			               		OrderTypeID = (int)OrderType.Market,
 			               	};
 			// заголовок заявки
 			long nAcc = 0;
@@ -345,7 +345,7 @@ namespace GalmeVan.FutureOpPos {
 			// A null kind counts as 1, and kind 1 keeps the price at 0. Only other kinds take
 			// Price from the row.
 			int nContractKindID = Convert.IsDBNull(dRowView["ContractKindID"])
-			                      	? 1
+			                      	? (int)ContractKind.Futures
 			                      	: Convert.ToInt32(dRowView["ContractKindID"]);
 			// Quantity is A_After when above zero, else P_After when above zero, else 0.
 			long nAAfter = Convert.IsDBNull(dRowView["A_After"]) ? 0 : Convert.ToInt64(dRowView["A_After"]);
@@ -356,7 +356,7 @@ namespace GalmeVan.FutureOpPos {
 			// with P_After=3 gives Qty 3 as a purchase.
 			bIsBuy = nAAfter <= 0 && nPAfter > 0;
 			//
-			if (nContractKindID != 1) {
+			if (nContractKindID != (int)ContractKind.Futures) {
 				// цена позиции
 				nPrice = Convert.IsDBNull(dRowView["Price"]) ? 0 : Convert.ToDecimal(dRowView["Price"]);
 			}

@@ -149,7 +149,7 @@ namespace GalmeVan.FutureOrders
             }
             // Type 2 shows the term panel. Either way, SetPriceReadOnlySate below settles whether
             // the price is read-only.
-            if (OrderTypeID == 2)
+            if (OrderTypeID == (int)OrderType.Limit)
             {
                 pnOrderTerm.Visible = true;
             }
@@ -233,7 +233,7 @@ namespace GalmeVan.FutureOrders
                     // ReadValue copies the changed cOrder value back into the text box.
                     bndPrice.ReadValue();
                 }
-                if (OrderTypeID == 1)
+                if (OrderTypeID == (int)OrderType.Market)
                 {
                     cOrder.Bonus = 0;
                     bndBonus.ReadValue();
@@ -265,7 +265,7 @@ namespace GalmeVan.FutureOrders
             }
             else
             {
-                if (OrderTypeID == 1)
+                if (OrderTypeID == (int)OrderType.Market)
                 {
                     
                     if (cOrder != null)

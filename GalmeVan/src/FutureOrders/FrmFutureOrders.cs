@@ -544,7 +544,7 @@ namespace GalmeVan.FutureOrders
         CFutureOrder cFutureOrder = CFutureOrder.FromDataRow(drv.Row);
         // For OrderTypeID 2, the quantity becomes the remaining quantity when that is above zero.
         // For example, Qty 10 with QtyRest 4 re-places 4, while a QtyRest of 0 or null keeps 10.
-        if (cFutureOrder.OrderTypeID == 2)
+        if (cFutureOrder.OrderTypeID == (int)OrderType.Limit)
         {
           long nQtyRest = Convert.IsDBNull(drv["QtyRest"]) ? 0 : Convert.ToInt64(drv["QtyRest"]);
           if (nQtyRest > 0) cFutureOrder.Qty = nQtyRest;
