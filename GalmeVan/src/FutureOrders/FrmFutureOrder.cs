@@ -147,7 +147,7 @@ namespace GalmeVan.FutureOrders
             {
                 return;
             }
-            // Type 2 shows the term panel. Either way, SetPriceReadOnlySate below settles whether
+            // Type 2 shows the term panel. Either way, SetPriceReadOnlyState below settles whether
             // the price is read-only.
             if (OrderTypeID == (int)OrderType.Limit)
             {
@@ -158,7 +158,7 @@ namespace GalmeVan.FutureOrders
                 pnOrderTerm.Visible = false;
                 txtPrice.ReadOnly = true;
             }
-            SetPriceReadOnlySate();
+            SetPriceReadOnlyState();
         }
         
         private int ContractKindID
@@ -197,8 +197,8 @@ namespace GalmeVan.FutureOrders
                 double nPriceAccuracy = Convert.IsDBNull(row["PriceAccuracy"]) ? 0.00 : Convert.ToDouble(row["PriceAccuracy"]);
 
                 PRICE_STEP = nPriceStep;
-                PRICE_DECIMAL_PART_LEN = GetpPecision(nPriceAccuracy);
-                CONTRACT_PRICE_DECIMAL_PART_LEN = GetpPecision(nPriceStep);
+                PRICE_DECIMAL_PART_LEN = GetPrecision(nPriceAccuracy);
+                CONTRACT_PRICE_DECIMAL_PART_LEN = GetPrecision(nPriceStep);
                 
                 bndPrice.FormatString = string.Format("N{0}", PRICE_DECIMAL_PART_LEN);
                 txtPrice.LengthAfterSeperator = PRICE_DECIMAL_PART_LEN;
@@ -244,7 +244,7 @@ namespace GalmeVan.FutureOrders
                 pnOption.Visible = false;
                 CalcSum();
             }
-            SetPriceReadOnlySate();
+            SetPriceReadOnlyState();
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace GalmeVan.FutureOrders
         /// type 1 get a price forced to 0 and made read-only. Any other type leaves the price
         /// editable.
         /// </summary>
-        private void SetPriceReadOnlySate()
+        private void SetPriceReadOnlyState()
         {
             if (!bIsFormLoaded)
             {
@@ -378,14 +378,14 @@ namespace GalmeVan.FutureOrders
         /// </summary>
         private decimal RoundPriceByPriceStep(decimal fPrice, double fPriceStep)
         {
-            int nDesimalOrdes = GetpPecision(fPriceStep);
+            int nDecimalPlaces = GetPrecision(fPriceStep);
            
             // The price is handled in whole units of the last decimal place. Example: step 0.05
             // gives 2 places, so 12.37 becomes 1237 and the step becomes 5. Remainder 2 is below
             // 2.5, giving 1235 = 12.35, while 12.38 leaves remainder 3 and rounds up to 1240 =
             // 12.40.
-            long nPrice = (long)System.Math.Round( (double)fPrice * System.Math.Pow(10, nDesimalOrdes),0);
-            long nPriceStep = (long)(fPriceStep * System.Math.Pow(10,nDesimalOrdes));
+            long nPrice = (long)System.Math.Round( (double)fPrice * System.Math.Pow(10, nDecimalPlaces),0);
+            long nPriceStep = (long)(fPriceStep * System.Math.Pow(10,nDecimalPlaces));
 
             long nMod = nPrice % nPriceStep;
             double nRound = nPriceStep / 2.0;
@@ -402,14 +402,14 @@ namespace GalmeVan.FutureOrders
                 }
             }
 
-            return (decimal)(nPrice / Math.Pow(10, nDesimalOrdes));
+            return (decimal)(nPrice / Math.Pow(10, nDecimalPlaces));
         }
         
         /// <summary>
         /// Counts decimal places by scaling until the value is whole: 0.05 gives 2, while 1 and 0
         /// give 0.
         /// </summary>
-        private int GetpPecision(double f)
+        private int GetPrecision(double f)
         {
             int nPrecision = 0;
             while (f != Math.Floor(f))
@@ -423,7 +423,7 @@ namespace GalmeVan.FutureOrders
         /// <summary>
         /// Decimal scaling is exact and trailing zeros do not count, so 12.340m gives 2.
         /// </summary>
-        private int GetpPecision(decimal f)
+        private int GetPrecision(decimal f)
         {
             int nPrecision = 0;
             while (f != Math.Floor(f))
@@ -437,7 +437,7 @@ namespace GalmeVan.FutureOrders
         /// Counts characters after the current culture's decimal separator, so trailing zeros do
         /// count: "12.340" gives 3. Text without a separator gives 0.
         /// </summary>
-        private int GetpPecision(string str)
+        private int GetPrecision(string str)
         {
             int nPrecision = str.IndexOf(Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             if (nPrecision < 0)
@@ -456,7 +456,7 @@ namespace GalmeVan.FutureOrders
             fprice = default(decimal);
             if (decimal.TryParse(e.Value.ToString(), out fprice))
             {
-                int nLen = GetpPecision(fprice.ToString());
+                int nLen = GetPrecision(fprice.ToString());
                 if (nLen == 0)
                 {
                     sFormat = "N2";
@@ -899,7 +899,7 @@ namespace GalmeVan.FutureOrders
             txtPriceByLot.Text = fPriceByLot.ToString(string.Format("N{0}", CONTRACT_PRICE_DECIMAL_PART_LEN));
 
             m_fPriceForBaseActive = (decimal)fPriceByLot / nLot;
-            nLotPrecision = GetpPecision(m_fPriceForBaseActive);
+            nLotPrecision = GetPrecision(m_fPriceForBaseActive);
             txtBxBaseAssetPrice.Text = m_fPriceForBaseActive.ToString(string.Format("N{0}", nLotPrecision));
         }
 
@@ -1296,14 +1296,14 @@ namespace GalmeVan.FutureOrders
                     cOrder.Price = m_fLotOpenPrice / nPriceRules;
 
                     // Количество знаков после десичтачной точки
-                    int nDesimalOrdes = GetpPecision(m_fLotPrice.ToString());
-                    if (nDesimalOrdes == 0)
+                    int nDecimalPlaces = GetPrecision(m_fLotPrice.ToString());
+                    if (nDecimalPlaces == 0)
                     {
                         txtPriceByLot.Text = m_fLotPrice.ToString("N2");
                     }
                     else
                     {
-                        txtPriceByLot.Text = m_fLotPrice.ToString(string.Format("N{0}", nDesimalOrdes));
+                        txtPriceByLot.Text = m_fLotPrice.ToString(string.Format("N{0}", nDecimalPlaces));
                     }
                     bndPrice.ReadValue();
                 }
@@ -1362,7 +1362,7 @@ namespace GalmeVan.FutureOrders
             }
         }
 
-        private int GetNumberOfDdecimal(long nNumber)
+        private int GetNumberOfDecimal(long nNumber)
         {
             nNumber =System.Math.Abs(nNumber);
             int nRet = 0;
@@ -1381,7 +1381,7 @@ namespace GalmeVan.FutureOrders
         private void btnTest_Click(object sender, EventArgs e)
         {
             Validate();
-            int nDecimals = GetNumberOfDdecimal((long)cOrder.Price);
+            int nDecimals = GetNumberOfDecimal((long)cOrder.Price);
             MessageBox.Show(this, nDecimals.ToString());
 
             bndPrice.FormatString = string.Format("N{0}", nDecimals);            
