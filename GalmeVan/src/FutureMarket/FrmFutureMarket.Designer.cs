@@ -631,8 +631,8 @@ namespace GalmeVan.FutureMarket
             this.KeyPreview = true;
             this.Name = "FrmFutureMarket";
             this.Text = "Фондова Біржа \"Обрій\": Строковий ринок";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmFutureOrders_FormClosing);
-            this.Load += new System.EventHandler(this.FrmFutureOrders_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmFutureMarket_FormClosing);
+            this.Load += new System.EventHandler(this.FrmFutureMarket_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmFutureMarket_KeyDown);
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();

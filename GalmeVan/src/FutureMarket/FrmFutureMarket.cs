@@ -79,7 +79,7 @@ namespace GalmeVan.FutureMarket
             }
         }
 
-        private void FrmFutureOrders_Load(object sender, EventArgs e)
+        private void FrmFutureMarket_Load(object sender, EventArgs e)
         {
             try
             {
@@ -102,7 +102,7 @@ namespace GalmeVan.FutureMarket
             }
         }
 
-        private void FrmFutureOrders_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmFutureMarket_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {

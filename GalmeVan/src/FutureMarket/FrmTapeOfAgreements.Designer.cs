@@ -288,8 +288,8 @@ namespace GalmeVan.FutureMarket
             this.Name = "FrmTapeOfAgreements";
             this.ShowInTaskbar = false;
             this.Text = "Стрічка торгів";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmTapeOfTrades_FormClosing);
-            this.Load += new System.EventHandler(this.FrmTapeOfTrades_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmTapeOfAgreements_FormClosing);
+            this.Load += new System.EventHandler(this.FrmTapeOfAgreements_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dsIFuture)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindSrcContracts)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindSrcAgreeTape)).EndInit();

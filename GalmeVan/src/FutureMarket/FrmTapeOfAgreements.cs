@@ -152,7 +152,7 @@ namespace GalmeVan.FutureMarket
         } // AddServiceColumns
 
 
-        private void FrmTapeOfTrades_Load(object sender, EventArgs e)
+        private void FrmTapeOfAgreements_Load(object sender, EventArgs e)
         {
             try
             {
@@ -171,9 +171,9 @@ namespace GalmeVan.FutureMarket
             {
                 MessageBox.Show(ex.Message);
             }
-        } // FrmTapeOfTrades_Load
+        } // FrmTapeOfAgreements_Load
 
-        private void FrmTapeOfTrades_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmTapeOfAgreements_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A new delegate for the same method and target removes the earlier handler.
             CDataController.Instance.AsyncController.evtHasNewFutureData -= new HasNewFutureDataDelegate(UpdatePeriodData);

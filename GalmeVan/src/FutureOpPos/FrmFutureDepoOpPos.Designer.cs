@@ -205,7 +205,7 @@ namespace GalmeVan.FutureOpPos
             this.dtgViewOpPos.RowHeadersVisible = false;
             this.dtgViewOpPos.Size = new System.Drawing.Size(786, 373);
             this.dtgViewOpPos.TabIndex = 7;
-            this.dtgViewOpPos.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgOwnApplication_CellFormatting);
+            this.dtgViewOpPos.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dtgViewOpPos_CellFormatting);
             // 
             // bindSrcOpPos
             // 

@@ -101,7 +101,7 @@ namespace GalmeVan.FutureOpPos
         #endregion   
 
         #region Внешнее отображение
-        private void dgOwnApplication_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void dtgViewOpPos_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Header cells have RowIndex -1 and are skipped. An empty source is skipped as well.
             if( (e.RowIndex < 0) || (bindSrcOpPos.Count <= 0) || (e.RowIndex >= bindSrcOpPos.Count) )

@@ -223,7 +223,7 @@ namespace GalmeVan.FutureOpPos {
 			this.dtgViewOpPos.TabIndex = 5;
 			this.dtgViewOpPos.VirtualBindingSource = null;
 			this.dtgViewOpPos.VirtualMode = true;
-			this.dtgViewOpPos.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgOwnApplication_CellFormatting);
+			this.dtgViewOpPos.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dtgViewOpPos_CellFormatting);
 			this.dtgViewOpPos.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dtgViewOpPos_CellPainting);
 			this.dtgViewOpPos.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dtgViewOpPos_ColumnWidthChanged);
 			this.dtgViewOpPos.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dtgViewOpPos_Scroll);

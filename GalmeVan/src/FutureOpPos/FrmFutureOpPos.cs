@@ -165,7 +165,7 @@ namespace GalmeVan.FutureOpPos {
 			dtgColTxtClientID.DataPropertyName = "ClientID";
 		}
 
-		private void dgOwnApplication_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
+		private void dtgViewOpPos_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
 			// Skips the header row and an empty source.
 			if (e.RowIndex < 0 || bindSrcOpPos.Count <= 0 || e.RowIndex >= bindSrcOpPos.Count) return;
 			var dRowView = bindSrcOpPos[e.RowIndex] as DataRowView;

@@ -340,7 +340,7 @@ namespace GalmeVan.FutureOrders
       this.dtgViewOrders.VirtualBindingSource = null;
       this.dtgViewOrders.VirtualMode = true;
       this.dtgViewOrders.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgViewOrders_CellDoubleClick);
-      this.dtgViewOrders.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgOwnApplication_CellFormatting);
+      this.dtgViewOrders.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dtgViewOrders_CellFormatting);
       // 
       // cntxMnuStripOrders
       // 

@@ -240,7 +240,7 @@ namespace GalmeVan.FutureOrders
       ApplyFilter();
     }
 
-    private void dgOwnApplication_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+    private void dtgViewOrders_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
       // The virtual grid can ask for a row index beyond the current view after a filter or merge
       // shrinks it, and before RowCount has caught up.
