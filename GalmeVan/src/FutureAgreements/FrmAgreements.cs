@@ -276,7 +276,7 @@ namespace GalmeVan.FutureAgreements {
         private void GetBrokerAgreementsComplete(IAsyncResult result) {
             try {
                 BrokerAgreementsReport brAgree = null;
-                brAgree = (BrokerAgreementsReport)(dltAsyncGetAgree.EndInvoke(result));
+                brAgree = dltAsyncGetAgree.EndInvoke(result);
                if (brAgree == null) {
                    return;
                }
@@ -384,7 +384,7 @@ namespace GalmeVan.FutureAgreements {
         private void GetBrokerAgreementsArcComplete(IAsyncResult result) {
             try {
                 BrokerAgreementsReport brAgree = null;
-                brAgree = (BrokerAgreementsReport)(dltAsyncGetAgreeArc.EndInvoke(result));
+                brAgree = dltAsyncGetAgreeArc.EndInvoke(result);
                if (brAgree == null) {
                    return;
                }

@@ -755,7 +755,7 @@ namespace GalmeVan.FutureOrders
                 long nContractID = Convert.IsDBNull(drv["ContractID"]) ? -1 : Convert.ToInt32(drv["ContractID"]);
                 using (FrmFutureContracts frmFutureContract = new FrmFutureContracts(nContractID))
                 {
-                    if (frmFutureContract.ShowDialog((IWin32Window)this) == DialogResult.OK)
+                    if (frmFutureContract.ShowDialog(this) == DialogResult.OK)
                     {
                         cOrder.ContractID = frmFutureContract.ContractID;
                         bndContract.ReadValue();
@@ -786,7 +786,7 @@ namespace GalmeVan.FutureOrders
                 }
                 using (FrmtClientsOfTrader frmClient = new FrmtClientsOfTrader(Convert.IsDBNull(drv["ClientID"]) ? -1 : Convert.ToInt32(drv["ClientID"])))
                 {
-                    if (frmClient.ShowDialog((IWin32Window)this) == DialogResult.OK)
+                    if (frmClient.ShowDialog(this) == DialogResult.OK)
                     {
                         cOrder.ClientID = frmClient.ClientID;
                         bndClient.ReadValue();
@@ -911,7 +911,7 @@ namespace GalmeVan.FutureOrders
             toolTip.UseFading = true;
             toolTip.ToolTipIcon = ToolTipIcon.Error;
             toolTip.ToolTipTitle = string.Format("Максимальна кількість дорівнює: {0}", long.MaxValue);
-            toolTip.Show("Число поза межами діапазону", ((Control)this.txtQty), new System.Drawing.Point(0, -80), 2500);
+            toolTip.Show("Число поза межами діапазону", this.txtQty, new System.Drawing.Point(0, -80), 2500);
 
             this.txtQty.Text = CURRENT_QTY.ToString("N0");
         }
@@ -1271,7 +1271,7 @@ namespace GalmeVan.FutureOrders
                 }
 
 
-                var rows = from r in ((DataTable)cDataTable).AsEnumerable()
+                var rows = from r in cDataTable.AsEnumerable()
                                 where ((IFutureDataSet.ContractsFullRow)r).ContractID == m_nSelectedContractID                                // Выбранный контракт
                            select new { OpenPrice = ((IFutureDataSet.ContractsFullRow)r).OpenPriceCurrent, StartMargin = ((IFutureDataSet.ContractsFullRow)r).StartMarginRate };
  

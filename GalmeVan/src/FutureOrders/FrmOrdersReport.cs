@@ -116,8 +116,8 @@ namespace GalmeVan.FutureOrders
                 // ClientID of -1 flows into GetOrdersReestr and makes PrintBrokerReestr choose the
                 // broker-wide report.
                 GalmeVan.IFutureData.IFutureDataSet.ClientsOfTradersRow rNewClient = tblClients.NewClientsOfTradersRow();
-                rNewClient.TraderClientsID = (int)-1;
-                rNewClient.ClientID = (int)-1; 
+                rNewClient.TraderClientsID = -1;
+                rNewClient.ClientID = -1; 
                 rNewClient.TraderID = data.strBrokerID;
                 rNewClient.NameShort = "Всі"; 
                 rNewClient.EDRPOU_INN = "00000000";

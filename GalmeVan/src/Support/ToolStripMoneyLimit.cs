@@ -132,7 +132,7 @@ namespace GalmeVan.Support
 
 			// An empty limits table zeroes every value. The currency text then gets a trailing
 			// colon, unlike the value set by the constructor.
-			if (((DataTable)сSrvResponse.tblLimitShort).Rows.Count <= 0)
+			if (сSrvResponse.tblLimitShort.Rows.Count <= 0)
 			{
 				this.CurrencyCode	= "UAH:";
 				this.Saldo			= 0;
@@ -146,10 +146,10 @@ namespace GalmeVan.Support
 				return;
 			}
 
-			lock (((DataTable)сSrvResponse.tblLimitShort).Rows.SyncRoot)
+			lock (сSrvResponse.tblLimitShort.Rows.SyncRoot)
 			{
 				// Only the first row is shown. A null column is displayed as zero.
-				IFutureDataSet.MoneyLimitShortRow Lmt = ((DataTable)сSrvResponse.tblLimitShort).Rows[0] as IFutureDataSet.MoneyLimitShortRow;
+				IFutureDataSet.MoneyLimitShortRow Lmt = сSrvResponse.tblLimitShort.Rows[0] as IFutureDataSet.MoneyLimitShortRow;
 
 				// The colon is appended here, so CurrencyCode carries it for display.
 				this.CurrencyCode	= ((Lmt.IsCurrencyCodeNull()) ? "UAH" : Lmt.CurrencyCode) + ":";
