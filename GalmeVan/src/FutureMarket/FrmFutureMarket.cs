@@ -632,8 +632,7 @@ namespace GalmeVan.FutureMarket
                 if (bindSrcMarket.Count <= 0 || dtgViewMarket.DataRowViewCurrent == null)
                     return -1;
                 DataRowView drv = dtgViewMarket.DataRowViewCurrent;
-                long nID = (Convert.IsDBNull(drv["ContractID"])) ? -1 : Convert.ToInt64(drv["ContractID"]);
-                return nID;
+                return (Convert.IsDBNull(drv["ContractID"])) ? -1 : Convert.ToInt64(drv["ContractID"]);
             }
         }
 

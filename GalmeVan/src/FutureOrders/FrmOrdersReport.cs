@@ -168,12 +168,10 @@ namespace GalmeVan.FutureOrders
 
             // A null ClientID maps to -1, and null text columns become empty strings through
             // ToString.
-            CClient client = new CClient(Convert.IsDBNull(rv["ClientID"]) ? -1 : Convert.ToInt32(rv["ClientID"]),
-                                         rv["EDRPOU_INN"].ToString(),
-                                         rv["NameShort"].ToString(),
-                                         rv["Account"].ToString());
-
-            return client;
+            return new CClient(Convert.IsDBNull(rv["ClientID"]) ? -1 : Convert.ToInt32(rv["ClientID"]),
+                               rv["EDRPOU_INN"].ToString(),
+                               rv["NameShort"].ToString(),
+                               rv["Account"].ToString());
         }
 
         private void btnSelectClient_Click(object sender, EventArgs e)
