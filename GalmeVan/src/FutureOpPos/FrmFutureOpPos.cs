@@ -54,7 +54,7 @@ namespace GalmeVan.FutureOpPos {
 			}
 		}
 
-		private void StarLoadData() {
+		private void StartLoadData() {
 			try {
 				var srvRequest = new DataTransferRequest
 				                 	{
@@ -339,7 +339,7 @@ namespace GalmeVan.FutureOpPos {
 			               		OrderTypeID = (int)OrderType.Market,
 			               	};
 			// заголовок заявки
-			long nAcc = 0;
+			long nQty = 0;
 			decimal nPrice = 0.0M;
 			bool bIsBuy = false;
 			// A null kind counts as 1, and kind 1 keeps the price at 0. Only other kinds take
@@ -350,7 +350,7 @@ namespace GalmeVan.FutureOpPos {
 			// Quantity is A_After when above zero, else P_After when above zero, else 0.
 			long nAAfter = Convert.IsDBNull(dRowView["A_After"]) ? 0 : Convert.ToInt64(dRowView["A_After"]);
 			long nPAfter = Convert.IsDBNull(dRowView["P_After"]) ? 0 : Convert.ToInt64(dRowView["P_After"]);
-			nAcc = nAAfter > 0 ? nAAfter : (nPAfter > 0 ? nPAfter : 0);
+			nQty = nAAfter > 0 ? nAAfter : (nPAfter > 0 ? nPAfter : 0);
 			// Closing reverses the position: a long position (A_After>0) is sold, a short one
 			// (P_After>0) is bought. For example, A_After=5 gives Qty 5 as a sale, and A_After=0
 			// with P_After=3 gives Qty 3 as a purchase.
@@ -361,7 +361,7 @@ namespace GalmeVan.FutureOpPos {
 				nPrice = Convert.IsDBNull(dRowView["Price"]) ? 0 : Convert.ToDecimal(dRowView["Price"]);
 			}
 			srvOrder.IsBuy = bIsBuy;
-			srvOrder.Qty = nAcc;
+			srvOrder.Qty = nQty;
 			srvOrder.Price = nPrice;
 			// заполняем Клиента
 			int nClientID = Convert.IsDBNull(dRowView["ClientID"]) ? -1 : Convert.ToInt32(dRowView["ClientID"]);

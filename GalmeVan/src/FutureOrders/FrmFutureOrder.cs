@@ -515,24 +515,24 @@ namespace GalmeVan.FutureOrders
             {
                 // The status date shows the first set value of IsComplete, IsRemoval and
                 // IsRejected, checked in that order.
-                int nOrderStuts = 0;
+                int nOrderStatus = 0;
                 if (cOrder.IsComplete != null)
                 {
-                    nOrderStuts = 1;
+                    nOrderStatus = 1;
                 }
                 else if (cOrder.IsRemoval != null)
                 {
-                    nOrderStuts = 2;
+                    nOrderStatus = 2;
                 }
                 else if (cOrder.IsRejected != null)
                 {
-                    nOrderStuts = 3;
+                    nOrderStatus = 3;
                 }
                 else
                 {
-                    nOrderStuts = 0;
+                    nOrderStatus = 0;
                 }
-                switch (nOrderStuts)
+                switch (nOrderStatus)
                 {
                     case 1:
                         txtStatusDate.DataBindings.Add("Text", bindSrcOrder, "IsComplete", false, DataSourceUpdateMode.Never);

@@ -17,9 +17,9 @@ namespace GalmeVan.Support
         string strCAServise = string.Empty;
         bool bIsHtml = false;
 
-		public FrmShowConnect(string strUru)
+		public FrmShowConnect(string strUri)
 		{
-            strCAServise = strUru;
+            strCAServise = strUri;
 			InitializeComponent();
 		}
 
