@@ -358,7 +358,7 @@ namespace GalmeVan.Support
 				ctsProp.TSLocation = this.Location;
 				ctsProp.Visible	= this.Visible;
 
-				byte[] arSeriailzeData = null;
+				byte[] arSerializeData = null;
 				using (MemoryStream ms = new MemoryStream())
 				using (BinaryWriter writer = new BinaryWriter(ms))
 				{
@@ -373,11 +373,11 @@ namespace GalmeVan.Support
 					writer.Write(ctsProp.TSLocation.Y);
 					writer.Write(ctsProp.Visible);
 					writer.Flush();
-					arSeriailzeData = ms.ToArray();
+					arSerializeData = ms.ToArray();
 				}
 
-				if (arSeriailzeData != null && arSeriailzeData.Length > 0)
-					return Convert.ToBase64String(arSeriailzeData);
+				if (arSerializeData != null && arSerializeData.Length > 0)
+					return Convert.ToBase64String(arSerializeData);
 
 				return string.Empty;
 			}
@@ -406,14 +406,14 @@ namespace GalmeVan.Support
 				}
 
 				object config = null;
-				byte[] arSeriailzeData = Convert.FromBase64String(strBase64Config);
-				using (MemoryStream ms = new MemoryStream(arSeriailzeData))
+				byte[] arSerializeData = Convert.FromBase64String(strBase64Config);
+				using (MemoryStream ms = new MemoryStream(arSerializeData))
 				using (BinaryReader reader = new BinaryReader(ms))
 				{
 					// Data without the marker leaves config null, and the values already held in
 					// ctsProp are returned. A blob that has the marker but is shorter than 18
 					// bytes throws while reading and ends in the catch block.
-					if (arSeriailzeData.Length >= sizeof(int) && reader.ReadInt32() == ConfigFormatMarker)
+					if (arSerializeData.Length >= sizeof(int) && reader.ReadInt32() == ConfigFormatMarker)
 					{
 						CToolStripSerializeProp prop = new CToolStripSerializeProp();
 						prop.TSDockStyle = (DockStyle)reader.ReadInt32();
