@@ -43,12 +43,12 @@ namespace GalmeVan.FutureMoney {
             string strStyleSheet = Application.StartupPath + "\\Print\\XSLT\\";
             strStyleSheet += strReportXsl;
 
-            var tblNew = new IFutureData.IFutureDataSet( );
+            var dsNew = new IFutureData.IFutureDataSet( );
             // Only the chosen row's values are copied into a fresh data set, so the XML holds that
             // one row alone.
-            tblNew.Tables[strTable].Rows.Add( dsIFuture.Tables[strTable].Rows[RowIndex].ItemArray );
+            dsNew.Tables[strTable].Rows.Add( dsIFuture.Tables[strTable].Rows[RowIndex].ItemArray );
             // With an empty namespace the XML elements are written without a namespace.
-            tblNew.Namespace = "";
+            dsNew.Namespace = "";
             try {
                 //  Run the transformation.
                 XsltArgumentList args = new XsltArgumentList( );
@@ -57,7 +57,7 @@ namespace GalmeVan.FutureMoney {
 
                 using ( System.IO.MemoryStream ms = new System.IO.MemoryStream( ) ) {
                     using ( System.IO.StreamWriter msWriter = new System.IO.StreamWriter( ms ) ) {
-                        tblNew.Tables[strTable].WriteXml( msWriter, XmlWriteMode.IgnoreSchema );
+                        dsNew.Tables[strTable].WriteXml( msWriter, XmlWriteMode.IgnoreSchema );
                         ms.Seek( 0, System.IO.SeekOrigin.Begin );
                         using ( System.IO.MemoryStream msOu = new System.IO.MemoryStream( ) ) {
                             myXslTransform.Transform( XmlReader.Create( ms ), args, XmlWriter.Create( msOu ) );
