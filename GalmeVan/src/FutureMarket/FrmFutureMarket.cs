@@ -79,7 +79,7 @@ namespace GalmeVan.FutureMarket
             }
         }
 
-        private void FrmFutureOrders_Load(object sender, EventArgs e)
+        private void FrmFutureMarket_Load(object sender, EventArgs e)
         {
             try
             {
@@ -102,7 +102,7 @@ namespace GalmeVan.FutureMarket
             }
         }
 
-        private void FrmFutureOrders_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmFutureMarket_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -632,8 +632,7 @@ namespace GalmeVan.FutureMarket
                 if (bindSrcMarket.Count <= 0 || dtgViewMarket.DataRowViewCurrent == null)
                     return -1;
                 DataRowView drv = dtgViewMarket.DataRowViewCurrent;
-                long nID = (Convert.IsDBNull(drv["ContractID"])) ? -1 : Convert.ToInt64(drv["ContractID"]);
-                return nID;
+                return (Convert.IsDBNull(drv["ContractID"])) ? -1 : Convert.ToInt64(drv["ContractID"]);
             }
         }
 
@@ -704,7 +703,7 @@ namespace GalmeVan.FutureMarket
         {
             if (e.KeyCode == Keys.F1)
             {
-                CHelpTopics.ShowHelpTopic(this, "5002");
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingSession);
             }
             else if (bindSrcMarket.Count > 0)
             {
@@ -911,7 +910,7 @@ namespace GalmeVan.FutureMarket
 
         private void tsBtnHelp_Click(object sender, EventArgs e)
         {
-            CHelpTopics.ShowHelpTopic(this, "5002");
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingSession);
         }
 
         #endregion

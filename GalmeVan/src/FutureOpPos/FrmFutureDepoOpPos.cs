@@ -101,7 +101,7 @@ namespace GalmeVan.FutureOpPos
         #endregion   
 
         #region Внешнее отображение
-        private void dgOwnApplication_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void dtgViewOpPos_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Header cells have RowIndex -1 and are skipped. An empty source is skipped as well.
             if( (e.RowIndex < 0) || (bindSrcOpPos.Count <= 0) || (e.RowIndex >= bindSrcOpPos.Count) )
@@ -470,7 +470,7 @@ namespace GalmeVan.FutureOpPos
 
         private void tsBtnHelp_Click(object sender, EventArgs e)
         {
-            CHelpTopics.ShowHelpTopic(this, "6001"); 
+            CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport); 
         }
 
         private void FrmFutureDepoOpPos_KeyDown(object sender, KeyEventArgs e)
@@ -479,7 +479,7 @@ namespace GalmeVan.FutureOpPos
             // focus. It opens the same topic as the help button.
             if (e.KeyCode == Keys.F1)
             {
-                CHelpTopics.ShowHelpTopic(this, "6001");  
+                CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);  
             }
         }
 

@@ -54,7 +54,7 @@ namespace GalmeVan.FutureOpPos {
 			}
 		}
 
-		private void StarLoadData() {
+		private void StartLoadData() {
 			try {
 				var srvRequest = new DataTransferRequest
 				                 	{
@@ -165,7 +165,7 @@ namespace GalmeVan.FutureOpPos {
 			dtgColTxtClientID.DataPropertyName = "ClientID";
 		}
 
-		private void dgOwnApplication_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
+		private void dtgViewOpPos_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
 			// Skips the header row and an empty source.
 			if (e.RowIndex < 0 || bindSrcOpPos.Count <= 0 || e.RowIndex >= bindSrcOpPos.Count) return;
 			var dRowView = bindSrcOpPos[e.RowIndex] as DataRowView;
@@ -336,32 +336,32 @@ namespace GalmeVan.FutureOpPos {
 			               		BrokerID = CDataController.BrokerID,
 			               		ArmID = CDataController.ArmID,
 			               		ContractID = (dRowsContrs[0] as IFutureDataSet.ContractsFullRow).ContractID,
-			               		OrderTypeID = 1,
+			               		OrderTypeID = (int)OrderType.Market,
 			               	};
 			// заголовок заявки
-			long nAcc = 0;
+			long nQty = 0;
 			decimal nPrice = 0.0M;
 			bool bIsBuy = false;
 			// A null kind counts as 1, and kind 1 keeps the price at 0. Only other kinds take
 			// Price from the row.
 			int nContractKindID = Convert.IsDBNull(dRowView["ContractKindID"])
-			                      	? 1
+			                      	? (int)ContractKind.Futures
 			                      	: Convert.ToInt32(dRowView["ContractKindID"]);
 			// Quantity is A_After when above zero, else P_After when above zero, else 0.
 			long nAAfter = Convert.IsDBNull(dRowView["A_After"]) ? 0 : Convert.ToInt64(dRowView["A_After"]);
 			long nPAfter = Convert.IsDBNull(dRowView["P_After"]) ? 0 : Convert.ToInt64(dRowView["P_After"]);
-			nAcc = nAAfter > 0 ? nAAfter : (nPAfter > 0 ? nPAfter : 0);
+			nQty = nAAfter > 0 ? nAAfter : (nPAfter > 0 ? nPAfter : 0);
 			// Closing reverses the position: a long position (A_After>0) is sold, a short one
 			// (P_After>0) is bought. For example, A_After=5 gives Qty 5 as a sale, and A_After=0
 			// with P_After=3 gives Qty 3 as a purchase.
 			bIsBuy = nAAfter <= 0 && nPAfter > 0;
 			//
-			if (nContractKindID != 1) {
+			if (nContractKindID != (int)ContractKind.Futures) {
 				// цена позиции
 				nPrice = Convert.IsDBNull(dRowView["Price"]) ? 0 : Convert.ToDecimal(dRowView["Price"]);
 			}
 			srvOrder.IsBuy = bIsBuy;
-			srvOrder.Qty = nAcc;
+			srvOrder.Qty = nQty;
 			srvOrder.Price = nPrice;
 			// заполняем Клиента
 			int nClientID = Convert.IsDBNull(dRowView["ClientID"]) ? -1 : Convert.ToInt32(dRowView["ClientID"]);
@@ -393,12 +393,12 @@ namespace GalmeVan.FutureOpPos {
 
 		private void FrmFutureOpPos_KeyDown(object sender, KeyEventArgs e) {
 			if (e.KeyCode == Keys.F1) {
-				CHelpTopics.ShowHelpTopic(this, "6001");
+				CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);
 			}
 		}
 
 		private void tsBtnHelp_Click(object sender, EventArgs e) {
-			CHelpTopics.ShowHelpTopic(this, "6001");
+			CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradeSessionReport);
 		}
 
 		/// <summary>

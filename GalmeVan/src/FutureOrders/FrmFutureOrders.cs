@@ -240,7 +240,7 @@ namespace GalmeVan.FutureOrders
       ApplyFilter();
     }
 
-    private void dgOwnApplication_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+    private void dtgViewOrders_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
       // The virtual grid can ask for a row index beyond the current view after a filter or merge
       // shrinks it, and before RowCount has caught up.
@@ -464,7 +464,7 @@ namespace GalmeVan.FutureOrders
 
     private void tsBtnHelp_Click(object sender, EventArgs e)
     {
-      CHelpTopics.ShowHelpTopic(this, "5005");
+      CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingMyOrders);
     }
 
     private void FrmFutureOrders_KeyDown(object sender, KeyEventArgs e)
@@ -472,7 +472,7 @@ namespace GalmeVan.FutureOrders
       // F1 reaches this handler from any child control because KeyPreview is on.
       if (e.KeyCode == Keys.F1)
       {
-        CHelpTopics.ShowHelpTopic(this, "5005");
+        CHelpTopics.ShowHelpTopic(this, CHelpTopics.TradingMyOrders);
       }
     }
 
@@ -544,7 +544,7 @@ namespace GalmeVan.FutureOrders
         CFutureOrder cFutureOrder = CFutureOrder.FromDataRow(drv.Row);
         // For OrderTypeID 2, the quantity becomes the remaining quantity when that is above zero.
         // For example, Qty 10 with QtyRest 4 re-places 4, while a QtyRest of 0 or null keeps 10.
-        if (cFutureOrder.OrderTypeID == 2)
+        if (cFutureOrder.OrderTypeID == (int)OrderType.Limit)
         {
           long nQtyRest = Convert.IsDBNull(drv["QtyRest"]) ? 0 : Convert.ToInt64(drv["QtyRest"]);
           if (nQtyRest > 0) cFutureOrder.Qty = nQtyRest;

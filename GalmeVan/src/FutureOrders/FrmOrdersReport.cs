@@ -116,8 +116,8 @@ namespace GalmeVan.FutureOrders
                 // ClientID of -1 flows into GetOrdersReestr and makes PrintBrokerReestr choose the
                 // broker-wide report.
                 GalmeVan.IFutureData.IFutureDataSet.ClientsOfTradersRow rNewClient = tblClients.NewClientsOfTradersRow();
-                rNewClient.TraderClientsID = (int)-1;
-                rNewClient.ClientID = (int)-1; 
+                rNewClient.TraderClientsID = -1;
+                rNewClient.ClientID = -1; 
                 rNewClient.TraderID = data.strBrokerID;
                 rNewClient.NameShort = "Всі"; 
                 rNewClient.EDRPOU_INN = "00000000";
@@ -168,12 +168,10 @@ namespace GalmeVan.FutureOrders
 
             // A null ClientID maps to -1, and null text columns become empty strings through
             // ToString.
-            CClient client = new CClient(Convert.IsDBNull(rv["ClientID"]) ? -1 : Convert.ToInt32(rv["ClientID"]),
-                                         rv["EDRPOU_INN"].ToString(),
-                                         rv["NameShort"].ToString(),
-                                         rv["Account"].ToString());
-
-            return client;
+            return new CClient(Convert.IsDBNull(rv["ClientID"]) ? -1 : Convert.ToInt32(rv["ClientID"]),
+                               rv["EDRPOU_INN"].ToString(),
+                               rv["NameShort"].ToString(),
+                               rv["Account"].ToString());
         }
 
         private void btnSelectClient_Click(object sender, EventArgs e)

@@ -11,7 +11,7 @@ namespace GalmeVan.Support
 	/// <summary>
 	/// Атрибуты элемента ToolStrip: "Лимиты"
 	/// </summary>
-	public class TollStripMoneyLimit : ToolStrip
+	public class ToolStripMoneyLimit : ToolStrip
 	{
 		#region Members
 		private const int ConfigFormatMarker = 0x54534346;
@@ -43,7 +43,7 @@ namespace GalmeVan.Support
 		/// <summary>
 		/// С-тор сообщений с сервера.
 		/// </summary>
-		public TollStripMoneyLimit()
+		public ToolStripMoneyLimit()
 		{
 			InitializeComponent();
 
@@ -75,7 +75,7 @@ namespace GalmeVan.Support
 		/// <summary>
 		/// С-тор с набором элементов.
 		/// </summary>
-		public TollStripMoneyLimit(ToolStripItem[] items) : base(items)
+		public ToolStripMoneyLimit(ToolStripItem[] items) : base(items)
 		{
 			InitializeComponent();
 		}
@@ -132,7 +132,7 @@ namespace GalmeVan.Support
 
 			// An empty limits table zeroes every value. The currency text then gets a trailing
 			// colon, unlike the value set by the constructor.
-			if (((DataTable)сSrvResponse.tblLimitShort).Rows.Count <= 0)
+			if (сSrvResponse.tblLimitShort.Rows.Count <= 0)
 			{
 				this.CurrencyCode	= "UAH:";
 				this.Saldo			= 0;
@@ -146,10 +146,10 @@ namespace GalmeVan.Support
 				return;
 			}
 
-			lock (((DataTable)сSrvResponse.tblLimitShort).Rows.SyncRoot)
+			lock (сSrvResponse.tblLimitShort.Rows.SyncRoot)
 			{
 				// Only the first row is shown. A null column is displayed as zero.
-				IFutureDataSet.MoneyLimitShortRow Lmt = ((DataTable)сSrvResponse.tblLimitShort).Rows[0] as IFutureDataSet.MoneyLimitShortRow;
+				IFutureDataSet.MoneyLimitShortRow Lmt = сSrvResponse.tblLimitShort.Rows[0] as IFutureDataSet.MoneyLimitShortRow;
 
 				// The colon is appended here, so CurrencyCode carries it for display.
 				this.CurrencyCode	= ((Lmt.IsCurrencyCodeNull()) ? "UAH" : Lmt.CurrencyCode) + ":";
@@ -358,7 +358,7 @@ namespace GalmeVan.Support
 				ctsProp.TSLocation = this.Location;
 				ctsProp.Visible	= this.Visible;
 
-				byte[] arSeriailzeData = null;
+				byte[] arSerializeData = null;
 				using (MemoryStream ms = new MemoryStream())
 				using (BinaryWriter writer = new BinaryWriter(ms))
 				{
@@ -373,11 +373,11 @@ namespace GalmeVan.Support
 					writer.Write(ctsProp.TSLocation.Y);
 					writer.Write(ctsProp.Visible);
 					writer.Flush();
-					arSeriailzeData = ms.ToArray();
+					arSerializeData = ms.ToArray();
 				}
 
-				if (arSeriailzeData != null && arSeriailzeData.Length > 0)
-					return Convert.ToBase64String(arSeriailzeData);
+				if (arSerializeData != null && arSerializeData.Length > 0)
+					return Convert.ToBase64String(arSerializeData);
 
 				return string.Empty;
 			}
@@ -406,14 +406,14 @@ namespace GalmeVan.Support
 				}
 
 				object config = null;
-				byte[] arSeriailzeData = Convert.FromBase64String(strBase64Config);
-				using (MemoryStream ms = new MemoryStream(arSeriailzeData))
+				byte[] arSerializeData = Convert.FromBase64String(strBase64Config);
+				using (MemoryStream ms = new MemoryStream(arSerializeData))
 				using (BinaryReader reader = new BinaryReader(ms))
 				{
 					// Data without the marker leaves config null, and the values already held in
 					// ctsProp are returned. A blob that has the marker but is shorter than 18
 					// bytes throws while reading and ends in the catch block.
-					if (arSeriailzeData.Length >= sizeof(int) && reader.ReadInt32() == ConfigFormatMarker)
+					if (arSerializeData.Length >= sizeof(int) && reader.ReadInt32() == ConfigFormatMarker)
 					{
 						CToolStripSerializeProp prop = new CToolStripSerializeProp();
 						prop.TSDockStyle = (DockStyle)reader.ReadInt32();
