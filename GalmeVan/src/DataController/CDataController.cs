@@ -39,7 +39,7 @@ namespace GalmeVan.DataController
         #region Properties
         public static CDataController Instance
         {
-            get { return GetInsatnce.instance; }
+            get { return GetInstance.instance; }
         }
         public static string ArmID
         {
@@ -422,9 +422,9 @@ namespace GalmeVan.DataController
                 handler(strMessage);
         }
 
-        private class GetInsatnce
+        private class GetInstance
         {
-            static GetInsatnce() { }
+            static GetInstance() { }
 
             internal static readonly CDataController instance = new CDataController();
         }

@@ -61,7 +61,7 @@ namespace GalmeVan.DataServiceDuplex
 		{
 			get
 			{
-				return GetInsatnce.instance;
+				return GetInstance.instance;
 			}
 		}
 
@@ -351,9 +351,9 @@ namespace GalmeVan.DataServiceDuplex
 			}
 		}
 
-		private class GetInsatnce
+		private class GetInstance
 		{
-			static GetInsatnce() { }
+			static GetInstance() { }
 
 			internal static readonly CDuplexController instance = new CDuplexController();
 		}

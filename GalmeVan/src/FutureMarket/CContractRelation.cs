@@ -7,7 +7,7 @@ namespace GalmeVan.FutureMarket
         CContractRelation() {
         }
 
-        class GetInsatnce {
+        class GetInstance {
             /// <summary>
             /// The CLR type initializer creates this single instance once, thread-safely, before
             /// Instance first returns it.
@@ -17,7 +17,7 @@ namespace GalmeVan.FutureMarket
 
         public static CContractRelation Instance {
             get {
-                return GetInsatnce.instance;
+                return GetInstance.instance;
             }
         }
 

@@ -32,7 +32,7 @@ namespace RalbeTix.ChatClient.DataController
 
         public static CChatDataController Instance
         {
-            get { return GetInsatnce.instance; }
+            get { return GetInstance.instance; }
         }
 
         public CBaseChatAsyncController AsyncController
@@ -245,9 +245,9 @@ namespace RalbeTix.ChatClient.DataController
         /// <summary>
         /// Клас-одинак внутрішній
         /// </summary>
-        private class GetInsatnce
+        private class GetInstance
         {
-            static GetInsatnce() { }
+            static GetInstance() { }
             internal static readonly CChatDataController instance = new CChatDataController();
         }
     }

@@ -64,7 +64,7 @@ namespace RalbeTix.ChatClient.DataController.ChatDuplex
         {
             get
             {
-                return GetInsatnce.instance;
+                return GetInstance.instance;
             }
         }
 
@@ -303,9 +303,9 @@ namespace RalbeTix.ChatClient.DataController.ChatDuplex
         /// <summary>
         /// Класс-одиночка внутренний
         /// </summary>
-        private class GetInsatnce
+        private class GetInstance
         {
-            static GetInsatnce() { }
+            static GetInstance() { }
             internal static readonly CChatDuplexController instance = new CChatDuplexController();
         }
     }
