@@ -10,7 +10,7 @@ namespace GalmeVan.Tests
         {
             // Under Mono the duplex channel fails inside CDuplexController.Subscribe (reported as
             // a message); the controller still counts as started.
-            CCallbackConntroller cController = new CCallbackConntroller();
+            CCallbackController cController = new CCallbackController();
             cController.StartController(0);
             Assert.True(cController.IsStarted);
         }

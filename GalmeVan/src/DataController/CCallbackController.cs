@@ -15,7 +15,7 @@ namespace GalmeVan.DataController
     /// Server-driven controller: each duplex callback starts one asynchronous data request, and its
     /// reply runs through the same session and step rules as the polling controller.
     /// </summary>
-    public class CCallbackConntroller : CBaseController, IDisposable
+    public class CCallbackController : CBaseController, IDisposable
     {
         #region Private Data
         /// <summary>
@@ -96,17 +96,17 @@ namespace GalmeVan.DataController
             }
             catch (SocketException ex)
             {
-                CLogger.WriteToLog("CCallbackConntroller.GetDataAsyncComplete: SocketException " + ex.Message);
+                CLogger.WriteToLog("CCallbackController.GetDataAsyncComplete: SocketException " + ex.Message);
             }
             catch (System.Exception ex)
             {
                 try
                 {
-                    CLogger.WriteToLog(DateTime.Now.ToString() + " CCallbackConntroller.GetDataAsyncComplete: " + ex.Message);
+                    CLogger.WriteToLog(DateTime.Now.ToString() + " CCallbackController.GetDataAsyncComplete: " + ex.Message);
                 }
                 catch (System.Exception ex2)
                 {
-                    Trace.WriteLine(" CCallbackConntroller.GetDataAsyncComplete: " + ex2.Message);
+                    Trace.WriteLine(" CCallbackController.GetDataAsyncComplete: " + ex2.Message);
                 }
             }
         }
@@ -116,7 +116,7 @@ namespace GalmeVan.DataController
         /// Subscribes to the duplex callback in the constructor; Dispose removes it with a new
         /// delegate for the same method and instance, which matches by equality.
         /// </summary>
-        public CCallbackConntroller() : base()
+        public CCallbackController() : base()
         {
             CDuplexController.Instance.evtClientCallbackProcessing += new CallbackDataProcessingDelegate( GetData );
         }
@@ -214,7 +214,7 @@ namespace GalmeVan.DataController
                 catch (System.Exception ex)
                 {
                     cResponceFromSvr = null;
-                    string strMsg = string.Format("{0}: CCallbackConntroller GetPeriodData: {1}", DateTime.Now.ToString(), ex.Message);
+                    string strMsg = string.Format("{0}: CCallbackController GetPeriodData: {1}", DateTime.Now.ToString(), ex.Message);
                     ShowMessage(strMsg);
                 }
                 if (cResponceFromSvr != null)
@@ -327,7 +327,7 @@ namespace GalmeVan.DataController
             catch (System.Exception ex)
             {
                 nTradeStepNum = -1;
-                string strMsg = string.Format("{0}: CCallbackConntroller.DataProcessing: {1}", DateTime.Now.ToString(), ex.Message);
+                string strMsg = string.Format("{0}: CCallbackController.DataProcessing: {1}", DateTime.Now.ToString(), ex.Message);
                 ShowMessage(strMsg);
             }
         }

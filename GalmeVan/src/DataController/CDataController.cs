@@ -390,7 +390,7 @@ namespace GalmeVan.DataController
         {
             if (Settings.Default.IsUseCallBack)
             {
-                CCallbackConntroller cController = new CCallbackConntroller();
+                CCallbackController cController = new CCallbackController();
                 cController.InitAsyncRequest();
                 return cController;
             }
