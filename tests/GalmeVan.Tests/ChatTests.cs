@@ -53,7 +53,7 @@ namespace GalmeVan.Tests
                 "127.0.0.1", nPort, false, 9011, 4002));
             var cController = CChatDataController.Instance.AsyncController;
             cController.evtShowMessage += m => { if (cController == CChatDataController.Instance.AsyncController) lstErrors.Add(m); };
-            CChatDataController.Instance.AsyncController.evtIsHasNotReadingMsg += b => { lock (lstHasNotReading) lstHasNotReading.Add(b); };
+            cController.evtIsHasNotReadingMsg += b => { if (cController == CChatDataController.Instance.AsyncController) lock (lstHasNotReading) lstHasNotReading.Add(b); };
         }
 
         private static void WaitFor(Func<bool> cond)
