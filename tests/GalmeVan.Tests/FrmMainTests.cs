@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Drawing;
 using System.Linq;
@@ -108,6 +109,30 @@ namespace GalmeVan.Tests
                 Ui.Click(frm, "btnTestConnect");
             }
             Assert.Equal(new[] { "FrmShowConnect: " }, lstSeen);
+        }
+
+        [Fact]
+        public void SettingsSave_KeepsTheDefaultsOfSettingsLeftAtTheirDefault()
+        {
+            // Mono keeps user.config under $XDG_DATA_HOME: a folder of this test's own, so that no earlier save is read.
+            string strDataHome = Path.Combine(Path.GetTempPath(), "GalmeVan.Settings." + Guid.NewGuid().ToString("N"));
+            string strOldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Type tSettings = typeof(FrmMain).Assembly.GetType("GalmeVan.Properties.Settings");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", strDataHome);
+            try
+            {
+                var settings = (ApplicationSettingsBase)Activator.CreateInstance(tSettings, true);
+                settings["EDRPOU"] = "30000001";   // as FrmSetting's "Так": one setting assigned, the others left at their default
+                settings.Save();
+                var reloaded = (ApplicationSettingsBase)Activator.CreateInstance(tSettings, true);
+                Assert.Equal(new[] { "30000001", "GalmeVan.log", "None" }, new[] { "EDRPOU", "LogFileName", "ProxyAutType" }.Select(s => (string)reloaded[s]));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", strOldDataHome);
+                if (Directory.Exists(strDataHome))
+                    Directory.Delete(strDataHome, true);
+            }
         }
 
         [Fact]
