@@ -250,7 +250,7 @@ namespace GalmeVan.Login
                         return;
                     }
                     GalmeVan.Properties.Settings.Default.LogFileName
-                        = strDir + "\\" + strFile;
+                        = Path.Combine(strDir, strFile);
                     GalmeVan.Properties.Settings.Default.Save();
                 }
             }
